@@ -19,8 +19,6 @@ using Common;
 using log4net;
 using App.Security;
 
-using Microsoft.WindowsAPICodePack.Dialogs;
-using Microsoft.WindowsAPICodePack.Shell;
 
 
 

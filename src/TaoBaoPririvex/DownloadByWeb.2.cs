@@ -15,11 +15,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
-using Common.SQLiteHelper;
-using MelvaVel.Model;
-using Common.BLL;
 using log4net;
-using Common.Win32;
 using App.Security;
 
 

@@ -13,10 +13,8 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
-using Common.Extend;
 using System.Runtime.CompilerServices;
 using log4net;
-using TaoBaoPririvex.Tools;
 using Common.Controls;
 using App.Security;
 

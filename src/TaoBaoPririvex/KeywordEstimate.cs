@@ -14,8 +14,6 @@ using System.Text;
 using log4net;
 
 using App.Security;
-using TMall.Common;
-using TMall.TaoBaoHelper;
 
 namespace TaoBaoPririvex
 {

@@ -7,9 +7,7 @@
  * pause. Once RankPosition reaches the end of PendingKeywordIds, it restarts ranking with the
  * whole list.
  */
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Microsoft.WindowsAPICodePack.Taskbar;
-using mshtml;
 using System;
 using System.Collections;
 using System.Collections.Generic;

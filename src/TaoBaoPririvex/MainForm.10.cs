@@ -15,15 +15,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using App.Security;
-using Common.ClassLibrary;
-using Common.ClassLibrary.Entity;
 using Common.Controls;
-using TaoBaoPririvex.Classes.StateMode.WorkState;
-using TaoBaoPririvex.ClassLibrary;
-using TaoBaoPririvex.Classes;
-using TaoBaoPririvex.db;
-using TaoBaoPririvex.ForForm;
-using TaoBaoPririvex.TreeView;
 
 namespace TaoBaoPririvex
 {

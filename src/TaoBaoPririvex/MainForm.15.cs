@@ -12,11 +12,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using App.Security;
-using TaoBaoPririvex.DataCache;
-using TaoBaoPririvex.testapi;
-using TaoBaoPririvex.testapi.Creative;
-using TaoBaoPririvex.testapi.KeyWord;
-using TaoBaoPririvex.testapi.MyGoods;
 
 namespace TaoBaoPririvex
 {

@@ -17,7 +17,6 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.WindowsAPICodePack.Taskbar;
 
-using TaoBaoClick;
 using Common;
 using NetServ.Net.Json;
 using System.Data.SQLite;

@@ -20,7 +20,6 @@ namespace TaoBaoPririvex
     using System.Linq;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using TaoBaoPririvex.Add;
 
     public partial class MainForm : Form
     {

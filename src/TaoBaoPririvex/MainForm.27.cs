@@ -11,12 +11,6 @@
 using App.Security;
 using Common;
 using Common.Controls;
-using Common.Utils;
-using Common.Shin;
-using Login.Controller;
-using Login.Model;
-using Login.Service;
-using Microsoft.WindowsAPICodePack.Shell;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using NetServ.Net.Json;
 using System;
@@ -29,16 +23,6 @@ using System.Threading;
 using System.Web;
 using System.Web.Services.Description;
 using System.Windows.Forms;
-using TaoBaoPririvex.Action;
-using TaoBaoPririvex.Action.change;
-using TaoBaoPririvex.Classes;
-using TaoBaoPririvex.Controller;
-using TaoBaoPririvex.DAL;
-using TaoBaoPririvex.Entities.Ad;
-using TaoBaoPririvex.Entities.modifysend;
-using TaoBaoPririvex.UI.WDK;
-using TaoBaoPririvex.Utils;
-using TaoBaoPririvex.Win32;
 using Timer = System.Windows.Forms.Timer;
 
 namespace TaoBaoPririvex

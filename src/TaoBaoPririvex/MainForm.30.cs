@@ -14,16 +14,11 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Common;
-using Common.HttpTool;
-using Common.test;
-using Common.Utils;
 using Common.Controls;
 using System.Text;
 using NetServ.Net.Json;
-using TaoBaoPririvex.lib;
 using System.Web;
 using MelvaVel.webztc;
-using MelvaVel.TaoBaoPririvex;
 using MelvaVel;
 
 namespace TaoBaoPririvex

@@ -10,8 +10,6 @@
  * ScanDirectoryFiles separately removes every file under the folder typed into txtCachdir.
  */
 using Common.Controls;
-using Common.DataAccess;
-using Common.Entity;
 using System;
 using System.Collections;
 using System.Data;
@@ -20,7 +18,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Web.Services.Description;
 using System.Windows.Forms;
-using TaoBaoPririvex.Context;
 
 namespace TaoBaoPririvex
 {

@@ -8,8 +8,6 @@
  * the tag of the node it selected.
  */
 using App.Security;
-using Common.DataBase;
-using Common.Operate;
 using System;
 using System.Collections;
 using System.Data;

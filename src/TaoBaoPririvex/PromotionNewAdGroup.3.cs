@@ -15,7 +15,6 @@ using System.Data;
 using System.Collections;
 using System.Text;
 using log4net;
-using mshtml;
 using Common.Controls;
 using NetServ.Net.Json;
 using App.Security;

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using log4net;
 using Common;
 using Common.Controls;
-using TaoBaoClick;
 
 namespace TaoBaoPririvex
 {

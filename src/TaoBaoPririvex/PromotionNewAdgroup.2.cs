@@ -11,7 +11,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
-using Common.Repository;
 using Common.Controls;
 using Common;
 using App.Security;

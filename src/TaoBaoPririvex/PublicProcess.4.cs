@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Common.Controls;
-using TaoBaoPririvex.Model;
 
 namespace TaoBaoPririvex
 {

@@ -17,15 +17,11 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using mshtml;
 using System.Net;
 using log4net;
 using System.Threading;
-using Helper;
 using App.Security;
 using TaoBaoPririvex.BLL;
-using TaoBaoPririvex.TaobaoAPIForZhiTong;
-using TaoBaoPririvex.TaobaoAPIForZhiTong.Services;
 
 
 namespace TaoBaoPririvex

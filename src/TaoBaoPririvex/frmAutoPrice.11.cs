@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using log4net;
 using Common;
 using Common.Controls;
-using Common.Visit;
 using System.IO;
 
 

@@ -11,16 +11,11 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using TaoBaoPririvex;
-using Common.Tools;
 using System.Runtime.Remoting.Proxies;
-using Common.Tools.Json;
 using Common.Controls;
 using System.Runtime.CompilerServices;
-using TaoBaoPririvex.ZTC;
-using Common.API.Taobao;
 using Common;
 using System.Runtime.Remoting.Messaging;
-using TaoBaoPririvex.ZTC.Report;
 using App.Security;
 
 namespace TaoBaoPririvex

@@ -1,0 +1,115 @@
+/*
+ * Runs SQL on the program's SQLite databases. Every member takes a name beside the SQL, as its
+ * callers give it: a name that ends in ".db" is the database file itself (UpdateDB passes "DB/..."
+ * paths and the system database); any other name only labels the result, e.g. the table of a
+ * DataSet, and the SQL runs on the current account's database, Config.ConnectionString under the
+ * program folder followed by Config.DBName. A batch runs in one transaction: a failing statement
+ * rolls the whole batch back and the error goes to the caller.
+ */
+using System.Collections;
+using System.Data;
+using System.Data.SQLite;
+using System.Windows.Forms;
+
+using TaoBaoPririvex;
+
+namespace Common.DB
+{
+    public static class DataBase
+    {
+        /// <summary>
+        /// 执行SQL语句，返回受影响的行数
+        /// </summary>
+        public static int ExecuteNone(string sql, string name)
+        {
+            using (SQLiteConnection connection = Open(name))
+            using (SQLiteCommand command = new SQLiteCommand(sql, connection))
+            {
+                return command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// 返回第一行第一列的值，无结果时为null
+        /// </summary>
+        public static object ExecuteObject(string sql, string name)
+        {
+            using (SQLiteConnection connection = Open(name))
+            using (SQLiteCommand command = new SQLiteCommand(sql, connection))
+            {
+                return command.ExecuteScalar();
+            }
+        }
+
+        public static DataTable ExecuteTable(string sql, string name)
+        {
+            return ExecuteDataSet(sql, name).Tables[0];
+        }
+
+        /// <summary>
+        /// 查询结果放入DataSet，表名为name
+        /// </summary>
+        public static DataSet ExecuteDataSet(string sql, string name)
+        {
+            return ExecuteDataSetForSqlite(sql, new SQLiteParameter[0], name);
+        }
+
+        public static DataSet ExecuteDataSetForSqlite(string sql, SQLiteParameter[] ps, string name)
+        {
+            DataSet set = new DataSet();
+            using (SQLiteConnection connection = Open(name))
+            using (SQLiteCommand command = new SQLiteCommand(sql, connection))
+            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(command))
+            {
+                command.Parameters.AddRange(ps);
+                adapter.Fill(set, name);
+            }
+            return set;
+        }
+
+        /// <summary>
+        /// 在一个事务中执行全部SQL语句，返回受影响的行数之和
+        /// </summary>
+        public static int ExecuteTransForSqlite_Arrylist(string name, ArrayList sqlList)
+        {
+            using (SQLiteConnection connection = Open(name))
+            using (SQLiteTransaction transaction = connection.BeginTransaction())
+            {
+                int count = 0;
+                foreach (string sql in sqlList)
+                {
+                    using (SQLiteCommand command = new SQLiteCommand(sql, connection, transaction))
+                    {
+                        count += command.ExecuteNonQuery();
+                    }
+                }
+                transaction.Commit();
+                return count;
+            }
+        }
+
+        /// <summary>
+        /// 在调用者的事务中执行全部SQL语句，由调用者提交
+        /// </summary>
+        public static void ExecuteTransForSqlite_Arrylist(SQLiteTransaction transaction, string name, ArrayList sqlList)
+        {
+            foreach (string sql in sqlList)
+            {
+                using (SQLiteCommand command = new SQLiteCommand(sql, transaction.Connection, transaction))
+                {
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+
+        private static SQLiteConnection Open(string name)
+        {
+            string connectionString = name.EndsWith(".db")
+                ? "Data Source=" + name
+                : string.Format(Config.ConnectionString, Application.StartupPath) + Config.DBName + ".db";
+            SQLiteConnection connection = new SQLiteConnection(connectionString);
+            connection.Open();
+            return connection;
+        }
+    }
+}
