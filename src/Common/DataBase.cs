@@ -89,16 +89,34 @@ namespace Common.DB
         }
 
         /// <summary>
-        /// 在调用者的事务中执行全部SQL语句，由调用者提交
+        /// 在调用者的事务中执行全部SQL语句，由调用者提交。列表中可夹有SQLiteParameter：
+        /// 语句使用它前面连续的那组参数，下一组参数开始时前一组作废
         /// </summary>
         public static void ExecuteTransForSqlite_Arrylist(SQLiteTransaction transaction, string name, ArrayList sqlList)
         {
-            foreach (string sql in sqlList)
+            ArrayList parameters = new ArrayList();
+            bool afterStatement = false;
+            foreach (object item in sqlList)
             {
-                using (SQLiteCommand command = new SQLiteCommand(sql, transaction.Connection, transaction))
+                if (item is SQLiteParameter)
                 {
+                    if (afterStatement)
+                    {
+                        parameters.Clear();
+                        afterStatement = false;
+                    }
+                    parameters.Add(item);
+                    continue;
+                }
+                using (SQLiteCommand command = new SQLiteCommand((string)item, transaction.Connection, transaction))
+                {
+                    foreach (SQLiteParameter parameter in parameters)
+                    {
+                        command.Parameters.Add(parameter);
+                    }
                     command.ExecuteNonQuery();
                 }
+                afterStatement = true;
             }
         }
 

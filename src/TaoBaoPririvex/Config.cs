@@ -11,6 +11,16 @@ namespace TaoBaoPririvex
         public static string UName = string.Empty;
 
         /// <summary>
+        /// 会员密码
+        /// </summary>
+        public static string UPwd = string.Empty;
+
+        /// <summary>
+        /// 当前平台账户的登录名
+        /// </summary>
+        public static string LoadName = string.Empty;
+
+        /// <summary>
         /// 当前账户的数据库名（不含扩展名）
         /// </summary>
         public static string DBName = string.Empty;
