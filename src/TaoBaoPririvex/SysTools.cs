@@ -1,0 +1,56 @@
+/*
+ * Small helpers of the price window: choosing a file, reading numbers from text, deleting a file.
+ */
+using System.IO;
+using System.Windows.Forms;
+
+namespace TaoBaoPririvex
+{
+    public static class SysTools
+    {
+        /// <summary>
+        /// 打开文件对话框，返回选中的文件；取消时为空串
+        /// </summary>
+        /// <param name="owner">对话框的所有者</param>
+        /// <param name="title">对话框标题</param>
+        /// <param name="initialDirectory">起始目录</param>
+        public static string OpenFileDia(IWin32Window owner, string title, string initialDirectory)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Title = title;
+                dialog.InitialDirectory = initialDirectory;
+                return dialog.ShowDialog(owner) == DialogResult.OK ? dialog.FileName : string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// 文本转为整数，不是整数时为0
+        /// </summary>
+        public static int GetInt(string text)
+        {
+            int value;
+            return int.TryParse(text.Trim(), out value) ? value : 0;
+        }
+
+        /// <summary>
+        /// 文本转为小数，不是数字时为0
+        /// </summary>
+        public static double GetDouble(string text)
+        {
+            double value;
+            return double.TryParse(text.Trim(), out value) ? value : 0;
+        }
+
+        /// <summary>
+        /// 删除文件（文件不存在时什么也不做）
+        /// </summary>
+        public static void DelFile(string path)
+        {
+            if (File.Exists(path))
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
