@@ -1,7 +1,8 @@
 -- The program's databases, schema version 002: each account's database (DB/<account>.db) and the
 -- system database (DB/system.db) are created from this script when missing. Status codes used by
 -- the data classes: LocalStatus 0 unchanged, 1 added, 2 edited, 3 published, 4 deleted;
--- Creatives.Status 0 new, 1 online, 2 published, 4 deleted, 5 refused by review.
+-- Creatives.Status 0 new, 1 online, 2 published, 4 deleted, 5 refused by review. oldPrice and
+-- oldStatus keep the values last downloaded or published, to tell local edits apart.
 
 -- 推广计划
 CREATE TABLE IF NOT EXISTS tb_campaign (
@@ -34,12 +35,14 @@ CREATE TABLE IF NOT EXISTS tb_adgroup (
     campaign_id INTEGER NOT NULL DEFAULT 0,
     NumId TEXT NOT NULL DEFAULT '',
     title TEXT NOT NULL DEFAULT '',
+    itemUrl TEXT NOT NULL DEFAULT '',
     Price REAL NOT NULL DEFAULT 0,
     defaultPrice REAL NOT NULL DEFAULT 0,
     oldPrice REAL NOT NULL DEFAULT 0,
     categoryId TEXT NOT NULL DEFAULT '',
     adgroupPic TEXT NOT NULL DEFAULT '',
     adgroupStatus TEXT NOT NULL DEFAULT '',
+    oldStatus TEXT NOT NULL DEFAULT '',
     marked INTEGER NOT NULL DEFAULT 0,
     LocalStatus INTEGER NOT NULL DEFAULT 0,
     Date TEXT
@@ -59,7 +62,28 @@ CREATE TABLE IF NOT EXISTS tb_keyword (
     quality INTEGER NOT NULL DEFAULT 0,
     rankno INTEGER NOT NULL DEFAULT 0,
     wordstatus TEXT NOT NULL DEFAULT '',
+    pv INTEGER NOT NULL DEFAULT 0,
     LocalStatus INTEGER NOT NULL DEFAULT 0,
+    Date TEXT
+);
+
+-- 推广组的类目出价
+CREATE TABLE IF NOT EXISTS tb_adcat (
+    A_LocalId INTEGER PRIMARY KEY,
+    catId TEXT NOT NULL DEFAULT '',
+    catName TEXT NOT NULL DEFAULT '',
+    price REAL NOT NULL DEFAULT 0,
+    paused TEXT NOT NULL DEFAULT '',
+    Date TEXT
+);
+
+-- 关键词拓展找到的相关词、推荐词
+CREATE TABLE IF NOT EXISTS tb_keyword_ext (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    word TEXT NOT NULL DEFAULT '',
+    flag INTEGER NOT NULL DEFAULT 0,
+    searchMode INTEGER NOT NULL DEFAULT 0,
+    sortNo INTEGER NOT NULL DEFAULT 0,
     Date TEXT
 );
 
