@@ -75,14 +75,7 @@ namespace Common.DB
             using (SQLiteConnection connection = Open(name))
             using (SQLiteTransaction transaction = connection.BeginTransaction())
             {
-                int count = 0;
-                foreach (string sql in sqlList)
-                {
-                    using (SQLiteCommand command = new SQLiteCommand(sql, connection, transaction))
-                    {
-                        count += command.ExecuteNonQuery();
-                    }
-                }
+                int count = ExecuteTransForSqlite_Arrylist(transaction, name, sqlList);
                 transaction.Commit();
                 return count;
             }
@@ -92,10 +85,11 @@ namespace Common.DB
         /// 在调用者的事务中执行全部SQL语句，由调用者提交。列表中可夹有SQLiteParameter：
         /// 语句使用它前面连续的那组参数，下一组参数开始时前一组作废
         /// </summary>
-        public static void ExecuteTransForSqlite_Arrylist(SQLiteTransaction transaction, string name, ArrayList sqlList)
+        public static int ExecuteTransForSqlite_Arrylist(SQLiteTransaction transaction, string name, ArrayList sqlList)
         {
             ArrayList parameters = new ArrayList();
             bool afterStatement = false;
+            int count = 0;
             foreach (object item in sqlList)
             {
                 if (item is SQLiteParameter)
@@ -114,10 +108,11 @@ namespace Common.DB
                     {
                         command.Parameters.Add(parameter);
                     }
-                    command.ExecuteNonQuery();
+                    count += command.ExecuteNonQuery();
                 }
                 afterStatement = true;
             }
+            return count;
         }
 
         private static SQLiteConnection Open(string name)

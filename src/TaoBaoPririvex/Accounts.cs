@@ -84,15 +84,7 @@ namespace TaoBaoPririvex
             list.Add(new SQLiteParameter("@dataType", dataType));
             list.Add("insert or ignore into tb_account (AccountName) values (@name)");
             list.Add("update tb_account set DataType = @dataType, isDownLoad = 1 where AccountName = @name");
-            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + SystemDB))
-            {
-                connection.Open();
-                using (SQLiteTransaction transaction = connection.BeginTransaction())
-                {
-                    DataBase.ExecuteTransForSqlite_Arrylist(transaction, SystemDB, list);
-                    transaction.Commit();
-                }
-            }
+            DataBase.ExecuteTransForSqlite_Arrylist(SystemDB, list);
         }
 
         /// <summary>

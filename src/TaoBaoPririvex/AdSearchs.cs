@@ -24,7 +24,7 @@ namespace TaoBaoPririvex
 
         public int InsertAdSearch(DataRow row)
         {
-            string str = "insert into adsearch(id ,num,name ,maxprice ,minprice ,sorttype,tryreport ,banddata ,returnrate ,taobaourl, bandcomplain,remark) values(";
+            string str = "insert into adsearch(id ,num,name ,maxprice ,minprice ,sorttype,tryreport ,banddata ,returnrate ,taobaourl, bandcomplain,remark) values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}')";
             object[] args = new object[] { Strings.InputText(row["id"].ToString()), row["num"], row["name"], row["maxprice"], row["minprice"], row["sorttype"], row["tryreport"], row["banddata"], row["returnrate"], row["taobaourl"], row["bandcomplain"], row["remark"] };
             return DataBase.ExecuteNone(string.Format(str, args), "execute AdSearchs.InsertAdSearch(DataRow row)");
         }

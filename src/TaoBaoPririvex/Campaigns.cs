@@ -276,7 +276,7 @@ namespace TaoBaoPririvex
             i = 1;
             while (i < strCampaignIds.Length)
             {
-                strTmp = strTmp + "or Campaign_id=" + strCampaignIds[i];
+                strTmp = strTmp + " or Campaign_id=" + strCampaignIds[i];
                 i += 1;
             }
             return Common.DB.DataBase.ExecuteTable(Properties.Resources.Campaign_ResetSql + strTmp, "campaignsPage");

@@ -82,7 +82,7 @@ namespace TaoBaoPririvex
             }
             else
             {
-                singleValueSql = string.Format("Select top {0} * from Creatives where Status=5 order by C_LocalId desc", topId);
+                singleValueSql = string.Format("Select * from Creatives where Status=5 order by C_LocalId desc limit {0}", topId);
             }
             return DataBase.ExecuteTable(singleValueSql, "MelvaVelInfo");
         }
@@ -386,7 +386,7 @@ namespace TaoBaoPririvex
             }
             else if (type == 1)
             {
-                sql = string.Format("select top {0} * from creatives where status in (0,4)", topId);
+                sql = string.Format("select * from creatives where status in (0,4) limit {0}", topId);
             }
             else
             {

@@ -37,7 +37,7 @@ namespace TaoBaoPririvex {
 
           // The first selected tree row's Tag is the group id passed to the Keywords business
           // layer; if it cannot take keywords, nothing is pasted.
-          if (!new TaoBaoPririvex.BLL.Keywords().CanBeCreate(treeView1.SelectedRows[0].Tag.ToString()))
+          if (!new Keywords().CanBeCreate(treeView1.SelectedRows[0].Tag.ToString()))
           {
               MessageBox.Show(this, "请选择关键词分组！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
               return;
@@ -47,7 +47,7 @@ namespace TaoBaoPririvex {
           {
               a = dtForCopyAndCut.Rows.Count;
 
-              b = new TaoBaoPririvex.BLL.Keywords().GetNomalCountByParentId(treeView1.SelectedRows[0].Tag.ToString());
+              b = new Keywords().GetNomalCountByParentId(treeView1.SelectedRows[0].Tag.ToString());
 
               // Rejects the paste when copied rows plus the group's existing normal keywords
               // exceed 200; for example, 150 copied into a group holding 60 gives 210 and is
@@ -62,7 +62,7 @@ namespace TaoBaoPririvex {
               // shown and the list reloads.
               if (a <= MinSelectionCount)
               {
-                  new TaoBaoPririvex.BLL.Keywords().PasteKeyword(dtForCopyAndCut, treeView1.SelectedRows[0].Tag.ToString());
+                  new Keywords().PasteKeyword(dtForCopyAndCut, treeView1.SelectedRows[0].Tag.ToString());
 
                   if (tabControlMain.SelectedTab != tabPageKeyword)
                   {
@@ -100,13 +100,13 @@ namespace TaoBaoPririvex {
 
                       for (k = y; k < x; k += 1)
                       {
-                          keyWordArr = new TaoBaoPririvex.BLL.Keywords().BulidThePasteSql(dtForCopyAndCut.Rows[k], n);
+                          keyWordArr = new Keywords().BulidThePasteSql(dtForCopyAndCut.Rows[k], n);
                           pasteSqlString[c] = keyWordArr[0];
                           pasteSqlString[c + 1] = keyWordArr[1];
                           c += 2;
                           j += 1;
                       }
-                      new TaoBaoPririvex.BLL.Keywords().PasteKeyword(pasteSqlString);
+                      new Keywords().PasteKeyword(pasteSqlString);
 
                       // The progress start is skipped for the final batch, whether it is short or
                       // ends exactly at a, because the final report is made after the loop.
@@ -128,7 +128,7 @@ namespace TaoBaoPririvex {
 
                   // After all batches, the group is refreshed for duplicate keywords, and progress
                   // is reported with the full count a.
-                  new TaoBaoPririvex.BLL.Keywords().ReflashTheSameKeyword(n);
+                  new Keywords().ReflashTheSameKeyword(n);
                   LastProgressIndex = x;
                   LoadWorker.RunWorkerAsync(a);
               }
@@ -337,7 +337,7 @@ namespace TaoBaoPririvex {
 
                 ac.ShowDialog();
             }
-            else if (new TaoBaoPririvex.BLL.Creatives().CanBeCreate(campaignId))
+            else if (new Creatives().CanBeCreate(campaignId))
             {
                 CurrentPath = string.Concat(campaignId, "新增创意", creativeId);
                 // CurrentKeyword is primed before the modal dialog; if it reads "1" afterwards, a

@@ -206,7 +206,7 @@ namespace TaoBaoPririvex
                             manualDataBaseProc.UpdateSQLiteDB(dbPath + dbName);
                             tb_plans = manualDataBaseProc.GetCampaigns(dbPathList + dbName);
                             tb_settings = manualDataBaseProc.GetPlanSettings(dbPathList + dbName);
-                            tb_keywords = manualDataBaseProc.GetKeywordTable(dbPathList + dbName);
+                            tb_keywords = manualDataBaseProc.GetKeywords(dbPathList + dbName);
                             tb_users = manualDataBaseProc.GetUsers(dbPathList + dbName);
                             manualDataBaseProc.ManualUpdateSQLiteDB(tb_keywords, tb_users, tb_plans, tb_settings, dbPath + dbName);
                             // The source file is deleted whether the merge succeeds or fails, so a
@@ -226,7 +226,7 @@ namespace TaoBaoPririvex
                 }
 
                 // Runs once after the loop, even when no file matched.
-                manualDataBaseProc.Add(StringDecryptor.DecryptString2(30924));
+                manualDataBaseProc.UpdateDBVersion(StringDecryptor.DecryptString2(30924));
             }
             catch  //异常处理
             {

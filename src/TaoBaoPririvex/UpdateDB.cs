@@ -9,6 +9,7 @@
 using System;
 using System.Data;
 using System.Collections;
+using System.Data.SQLite;
 
 using Common;
 using Common.DB;
@@ -129,7 +130,7 @@ namespace TaoBaoPririvex
                 // Convert.ToDateTime throws on a DBNull time. zhuangtai has its double quotes
                 // doubled to fit inside the double-quoted literal, while the catid values become
                 // NULL or single-quoted text.
-                sqlAry.Add(string.Format("insert into tbl_campaign_tb (id,name,duration,Start_time,End_time,defaultPrice,zhuangtai,catid1,catid2) values({0},{1},{2},\"{3}\",\"{4}\",{5},\"{6}\",{7},{8})", oldRow["id"], Strings.InputText(oldRow["name"].ToString()), oldRow["duration"], Convert.ToDateTime(oldRow["Start_time"]).ToString("yyyy-MM-dd HH:mm:ss"), Convert.ToDateTime(oldRow["End_time"]).ToString("yyyy-MM-dd HH:mm:ss"), oldRow["defaultPrice"], EscapeQuoted(oldRow["zhuangtai"]), TextLiteral(oldRow["catid1"]), TextLiteral(oldRow["catid2"])));
+                sqlAry.Add(string.Format("insert into tbl_campaign_tb (id,name,duration,Start_time,End_time,defaultPrice,zhuangtai,catid1,catid2) values({0},'{1}',{2},\"{3}\",\"{4}\",{5},\"{6}\",{7},{8})", oldRow["id"], Strings.InputText(oldRow["name"].ToString()), oldRow["duration"], Convert.ToDateTime(oldRow["Start_time"]).ToString("yyyy-MM-dd HH:mm:ss"), Convert.ToDateTime(oldRow["End_time"]).ToString("yyyy-MM-dd HH:mm:ss"), oldRow["defaultPrice"], EscapeQuoted(oldRow["zhuangtai"]), TextLiteral(oldRow["catid1"]), TextLiteral(oldRow["catid2"])));
                 count++;
             }
 
@@ -139,7 +140,7 @@ namespace TaoBaoPririvex
                 {
                     continue;
                 }
-                sqlAry.Add(string.Format("insert into tbl_campaign_tb (id,name,duration,Start_time,End_time,defaultPrice,zhuangtai,catid1,catid2) values({0},{1},{2},\"{3}\",\"{4}\",{5},\"{6}\",{7},{8})", newRow["id"], Strings.InputText(newRow["name"].ToString()), newRow["duration"], Convert.ToDateTime(newRow["Start_time"]).ToString("yyyy-MM-dd HH:mm:ss"), Convert.ToDateTime(newRow["End_time"]).ToString("yyyy-MM-dd HH:mm:ss"), newRow["defaultPrice"], EscapeQuoted(newRow["zhuangtai"]), TextLiteral(newRow["catid1"]), TextLiteral(newRow["catid2"])));
+                sqlAry.Add(string.Format("insert into tbl_campaign_tb (id,name,duration,Start_time,End_time,defaultPrice,zhuangtai,catid1,catid2) values({0},'{1}',{2},\"{3}\",\"{4}\",{5},\"{6}\",{7},{8})", newRow["id"], Strings.InputText(newRow["name"].ToString()), newRow["duration"], Convert.ToDateTime(newRow["Start_time"]).ToString("yyyy-MM-dd HH:mm:ss"), Convert.ToDateTime(newRow["End_time"]).ToString("yyyy-MM-dd HH:mm:ss"), newRow["defaultPrice"], EscapeQuoted(newRow["zhuangtai"]), TextLiteral(newRow["catid1"]), TextLiteral(newRow["catid2"])));
                 count++;
             }
 
@@ -148,7 +149,7 @@ namespace TaoBaoPririvex
                 // F2 and F3 fix the decimals, so a growthPrice of 1.5 becomes 1.50 and a price of
                 // 1.5 becomes 1.500. These rows keep their own wordrtId, wordId, date and
                 // wordstatus.
-                sqlAry.Add(string.Format("insert into tbl_keyword_tb (wordrtId,campaign_id,group_id,wordId,quality,date,adids,adtype,growthPrice,price,rankno,maxPrice,subQuality,pkCount,zhiding,maxQuotePrice,wordstatus) values({0},{1},{2},{3},{4},\"{5}\",\"{6}\",{7},{8:F2},{9:F3},{10},{11},{12},{13},{14},{15},{16})", record["wordrtId"], record["campaign_id"], record["group_id"], record["wordId"], record["quality"], Convert.ToDateTime(record["date"]).ToString("yyyy-MM-dd"), EscapeQuoted(record["adids"]), record["adtype"], record["growthPrice"], record["price"], record["rankno"], record["maxPrice"], record["subQuality"], record["pkCount"], record["zhiding"], record["maxQuotePrice"], Strings.InputText(record["wordstatus"].ToString())));
+                sqlAry.Add(string.Format("insert into tbl_keyword_tb (wordrtId,campaign_id,group_id,wordId,quality,date,adids,adtype,growthPrice,price,rankno,maxPrice,subQuality,pkCount,zhiding,maxQuotePrice,wordstatus) values({0},{1},{2},{3},{4},\"{5}\",\"{6}\",{7},{8:F2},{9:F3},{10},{11},{12},{13},{14},{15},'{16}')", record["wordrtId"], record["campaign_id"], record["group_id"], record["wordId"], record["quality"], Convert.ToDateTime(record["date"]).ToString("yyyy-MM-dd"), EscapeQuoted(record["adids"]), record["adtype"], record["growthPrice"], record["price"], record["rankno"], record["maxPrice"], record["subQuality"], record["pkCount"], record["zhiding"], record["maxQuotePrice"], Strings.InputText(record["wordstatus"].ToString())));
                 count++;
                 // Flushes every 3000 statements and starts a new list, which keeps each
                 // transaction bounded.
@@ -164,7 +165,7 @@ namespace TaoBaoPririvex
             {
                 // Unlike the dtKbl rows, these rows insert id, word and matchType, and their
                 // wordstatus is always the fixed text 生效.
-                sqlAry.Add(string.Format("insert into tbl_keyword_tb (id,word,matchType,campaign_id,group_id,quality,adids,adtype,wordstatus,growthPrice,price,rankno,maxQuotePrice,maxPrice,subQuality,pkCount,zhiding) values({0},{1},{2},{3},{4},{5},\"{6}\",{7},\"{8}\",{9:F2},{10:F3},{11},{12},{13},{14},{15},{16})", newKeyword["id"], Strings.InputText(newKeyword["word"].ToString()), newKeyword["matchType"], newKeyword["campaign_id"], newKeyword["group_id"], newKeyword["quality"], EscapeQuoted(newKeyword["adids"]), newKeyword["adtype"], "生效", newKeyword["growthPrice"], newKeyword["price"], newKeyword["rankno"], newKeyword["maxQuotePrice"], newKeyword["maxPrice"], newKeyword["subQuality"], newKeyword["pkCount"], newKeyword["zhiding"]));
+                sqlAry.Add(string.Format("insert into tbl_keyword_tb (id,word,matchType,campaign_id,group_id,quality,adids,adtype,wordstatus,growthPrice,price,rankno,maxQuotePrice,maxPrice,subQuality,pkCount,zhiding) values({0},'{1}',{2},{3},{4},{5},\"{6}\",{7},\"{8}\",{9:F2},{10:F3},{11},{12},{13},{14},{15},{16})", newKeyword["id"], Strings.InputText(newKeyword["word"].ToString()), newKeyword["matchType"], newKeyword["campaign_id"], newKeyword["group_id"], newKeyword["quality"], EscapeQuoted(newKeyword["adids"]), newKeyword["adtype"], "生效", newKeyword["growthPrice"], newKeyword["price"], newKeyword["rankno"], newKeyword["maxQuotePrice"], newKeyword["maxPrice"], newKeyword["subQuality"], newKeyword["pkCount"], newKeyword["zhiding"]));
                 count++;
                 if (count >= 3000)
                 {
@@ -179,6 +180,66 @@ namespace TaoBaoPririvex
             if (sqlAry.Count > 0)
             {
                 DataBase.ExecuteTransForSqlite_Arrylist(GetDBPath(path), sqlAry);
+            }
+        }
+
+        /// <summary>
+        /// 升级数据库结构：001版（关键词表还没有campaign_id）重建计划表、关键词表加列，计划数据保留
+        /// </summary>
+        public void UpdateSQLiteDB(string path)
+        {
+            if (GetKeywords(path).Columns.Contains("campaign_id"))
+            {
+                return;
+            }
+            DataTable campaigns = GetCampaigns(path);
+            campaigns.Columns.Add("catid1");
+            campaigns.Columns.Add("catid2");
+            DropTableFor001To002(path);
+            DataTable none = new DataTable();
+            UpdateDB001To002(none, none, campaigns, none, path);
+        }
+
+        public DataTable GetPlanSettings(string path)
+        {
+            return DataBase.ExecuteTable("select * from tbl_plansetting_tb", GetDBPath(path));
+        }
+
+        public DataTable GetUsers(string path)
+        {
+            return DataBase.ExecuteTable("select * from tbl_user_tb", GetDBPath(path));
+        }
+
+        /// <summary>
+        /// 导入的关键词、用户、计划和计划设置并入数据库，同一计划ID的计划以导入的为准
+        /// </summary>
+        public void ManualUpdateSQLiteDB(DataTable keywords, DataTable users, DataTable plans, DataTable settings, string path)
+        {
+            ArrayList sqlAry = new ArrayList();
+            AddInserts(sqlAry, "tbl_keyword_tb", keywords);
+            AddInserts(sqlAry, "tbl_user_tb", users);
+            AddInserts(sqlAry, "tbl_campaign_tb", plans);
+            AddInserts(sqlAry, "tbl_plansetting_tb", settings);
+            DataBase.ExecuteTransForSqlite_Arrylist(GetDBPath(path), sqlAry);
+        }
+
+        private static void AddInserts(ArrayList sqlAry, string table, DataTable rows)
+        {
+            string[] names = new string[rows.Columns.Count];
+            string[] slots = new string[rows.Columns.Count];
+            for (int i = 0; i < names.Length; i++)
+            {
+                names[i] = rows.Columns[i].ColumnName;
+                slots[i] = "@p" + i;
+            }
+            string sql = string.Format("insert or replace into {0} ({1}) values ({2})", table, string.Join(",", names), string.Join(",", slots));
+            foreach (DataRow row in rows.Rows)
+            {
+                for (int i = 0; i < names.Length; i++)
+                {
+                    sqlAry.Add(new SQLiteParameter(slots[i], row[i]));
+                }
+                sqlAry.Add(sql);
             }
         }
 

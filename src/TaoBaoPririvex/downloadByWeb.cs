@@ -21,7 +21,6 @@ using System.Net;
 using log4net;
 using System.Threading;
 using App.Security;
-using TaoBaoPririvex.BLL;
 
 
 namespace TaoBaoPririvex
