@@ -1,6 +1,7 @@
 /*
  * Web helpers: URL encoding and opening a page in the browser.
  */
+using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Text;
@@ -31,6 +32,14 @@ namespace Common
             {
                 Process.Start(url);
             }
+        }
+
+        /// <summary>
+        /// 下载网页内容；code带回应答的状态
+        /// </summary>
+        public static string DownLoadString(string url, string cookie, string data, ref object code)
+        {
+            throw new NotImplementedException();
         }
     }
 }

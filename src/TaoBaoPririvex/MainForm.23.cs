@@ -22,8 +22,6 @@ namespace TaoBaoPririvex
 {
     public partial class MainForm : Form
     {
-        public PririVexGridView grdMyGoods;
-
         /// <summary>
         /// Both handlers set this to 100 when they finish their work.
         /// </summary>
@@ -69,7 +67,6 @@ namespace TaoBaoPririvex
 
         private Button button_bady_enter;
 
-        public PririVexGridView grdCampaign;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProcessMyGoodsPrices(object sender, EventArgs e)

@@ -59,7 +59,6 @@ namespace TaoBaoPririvex
         /// </summary>
         private string currentStatusText;
         public PririVexGridView grdCampaign;
-        public string Add { get; set; }
 
         #region ExportPageData
         /// <summary>

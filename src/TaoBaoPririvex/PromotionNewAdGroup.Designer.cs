@@ -8,9 +8,6 @@ namespace TaoBaoPririvex
 	/// </Summary>
 	public partial class PromotionNewAdGroup : Form
 	{
-		public PririVexGridView grdAllItems;
-		private ContextMenuStrip contextmenu1;
-		private System.Windows.Forms.Label errorLabel;
 		
 		/// <summary>
 		/// 复选功能全选
