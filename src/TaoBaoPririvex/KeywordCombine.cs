@@ -401,11 +401,11 @@ namespace TaoBaoPririvex
                 {
                     return;
                 }
-                // GetCookie's result goes to DownloadPath and SettingValue is set through its out
+                // GetCookie's result goes to DownloadPath and SettingValue is set through its ref
                 // parameter, from the user name and the main form's current page.
                 DownloadPath = new AchieveXml().GetCookie(Config.UName
                                                      , frmMain.GetPage()
-                                                     , out SettingValue
+                                                     , ref SettingValue
                                                      );
             }
 
