@@ -264,6 +264,39 @@ namespace TaoBaoPririvex
             }
         }
         /// <summary>
+        /// 设置XML节点的值，若节点不存在则在根节点下创建
+        /// </summary>
+        /// <param name="name">节点名称</param>
+        /// <param name="text">节点的值</param>
+        public void SetNodeValue(string name, string text)
+        {
+            // Like CheckNodes, does nothing when the settings file is missing.
+            if (!File.Exists(pathtemp))
+            {
+                return;
+            }
+            try
+            {
+                XmlDocument xmldoc = new XmlDocument();
+                xmldoc.Load(pathtemp);
+                XmlElement root = xmldoc.DocumentElement;
+                // Looks for a direct child of the root; a missing one is appended as its last
+                // child. The whole text is replaced, not extended.
+                XmlNode node = root.SelectSingleNode(name);
+                if (node == null)
+                {
+                    node = xmldoc.CreateElement(name);
+                    root.AppendChild(node);
+                }
+                node.InnerText = text;
+                xmldoc.Save(pathtemp);
+            }
+            catch (Exception ex)
+            {
+                ilog.Error("调用错误", ex);
+            }
+        }
+        /// <summary>
         /// 检查文件是否存在，若存在该文件则不需要自创建文件和节点
         /// </summary>
         public void CheckXmlState()

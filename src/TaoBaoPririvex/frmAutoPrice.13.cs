@@ -266,6 +266,6 @@ namespace TaoBaoPririvex
         /// <summary>
         /// Matches StartTimerMethod, so that method can be passed to Invoke.
         /// </summary>
-        private delegate void StartTimer(string msg);
+        private delegate void StartTimer();
     }
 }
