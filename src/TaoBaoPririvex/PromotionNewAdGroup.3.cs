@@ -155,7 +155,7 @@ namespace TaoBaoPririvex
             }
             CheckBoxHeaderCell checkboxHeader = new CheckBoxHeaderCell();
             checkboxHeader.Checked = allChecked;
-            checkboxHeader.CheckBoxClicked += new DataGridViewCheckboxHeaderEventHander(checkboxHeader_OnCheckBoxClicked);
+            checkboxHeader.CheckBoxClicked += new DataGridViewCheckboxHeaderEventHander(XCheckboxHeaderCellMouseClick);
             // Column 0 must be a DataGridViewCheckBoxColumn, because the cast result is used
             // without a check.
             DataGridViewCheckBoxColumn checkboxColumn = grdAllItems.Columns[0] as DataGridViewCheckBoxColumn;
