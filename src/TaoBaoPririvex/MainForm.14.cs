@@ -365,7 +365,7 @@ namespace TaoBaoPririvex
             {
                 return;
             }
-            RefreshKeywordGrid(null, null);
+            OnKeywordDeleteClick(null, null);
         }
     }
 }

@@ -98,7 +98,7 @@ namespace TaoBaoPririvex
             {
                 // The menu is hidden before switching so it is never left open over a grid that
                 // has changed.
-                HideContextMenu(contextmenustrip1);
+                HideContextMenu(contextmenustrip1, EventArgs.Empty);
                 if (GetSelectedTab(tabControlMain) == tabPageKeyword)
                 {
                     FocusGrid(grdKeyword);

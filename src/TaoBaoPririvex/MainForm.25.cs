@@ -3,7 +3,7 @@
  * mark the active language item, and fill the campaign edit panel from the grid selection. They
  * also poll spend and balance on timer5 and open the ad-group editor or campaign pages in an
  * external process. The handlers share form state (isLocked, isPlanEditing, isGoTo, CurrentKeyword
- * and the edit controls), and most end by resetting controls through SetEnabled, SetTreeRoot or
+ * and the edit controls), and most end by resetting controls through SetControlEnabled, SetTreeRoot or
  * SetEnableFalse.
  */
 namespace TaoBaoPririvex
@@ -125,9 +125,9 @@ namespace TaoBaoPririvex
 			// The enter button is enabled only while the price box has focus and its text differs
 			// from SelectedPlan, so text set by code while unfocused leaves it disabled.
 			if (text_出价.Focused && text_出价.Text != SelectedPlan) {
-				SetEnabled(button_keyword_enter, true);
+				SetControlEnabled(button_keyword_enter, true);
 			} else {
-				SetEnabled(button_keyword_enter, false);
+				SetControlEnabled(button_keyword_enter, false);
 			}
 		}
 
@@ -152,13 +152,13 @@ namespace TaoBaoPririvex
 			}
 			try {
 				if (grdCampaign.SelectedRows.Count > 0) {
-					SetEnabled(txt_plan_limit, true);
-					SetEnabled(txt_plan, true);
-					SetEnabled(combobox_plan_struts, true);
-					SetEnabled(linklabel_plan_edit_platform, true);
+					SetControlEnabled(txt_plan_limit, true);
+					SetControlEnabled(txt_plan, true);
+					SetControlEnabled(combobox_plan_struts, true);
+					SetControlEnabled(linklabel_plan_edit_platform, true);
 					if (grdCampaign.Rows.GetRowCount(DataGridViewElementStates.Selected) == 1) {
 						if (!txt_plan.Enabled) {
-							SetEnabled(txt_plan, true);
+							SetControlEnabled(txt_plan, true);
 						}
 						DataGridViewRow row = grdCampaign.SelectedRows[0];
 						combobox_plan_struts.SelectedIndex = row.Cells[StringDecryptor.DecryptString2(37656)].Value.ToString() == StringDecryptor.DecryptString2(37660) ? 1 : 0;
@@ -178,13 +178,13 @@ namespace TaoBaoPririvex
 						if (row.Cells[StringDecryptor.DecryptString2(37684)].Value.Equals(StringDecryptor.DecryptString2(37688))) {
 							button_plan_restore.Enabled = false;
 						} else {
-							SetEnabled(button_plan_restore, true);
+							SetControlEnabled(button_plan_restore, true);
 						}
 					} else {
 						// With several rows selected, the name box is disabled. The limit box
 						// shows the common limit, or a stored placeholder if the limits differ.
 						txt_plan.Enabled = false;
-						SetEnabled(button_plan_edit, false);
+						SetControlEnabled(button_plan_edit, false);
 						object firstLimit = grdCampaign.SelectedRows[0].Cells[StringDecryptor.DecryptString2(37692)].Value;
 						object pausedStatus = StringDecryptor.DecryptString2(37696);
 						bool limitsDiffer = false;
@@ -221,11 +221,11 @@ namespace TaoBaoPririvex
 						// change.
 						if (anyActive) {
 							if (!button_plan_restore.Enabled) {
-								SetEnabled(button_plan_restore, true);
+								SetControlEnabled(button_plan_restore, true);
 							}
 						} else {
 							if (button_plan_restore.Enabled) {
-								SetEnabled(button_plan_restore, false);
+								SetControlEnabled(button_plan_restore, false);
 							}
 						}
 					}
@@ -233,10 +233,10 @@ namespace TaoBaoPririvex
 					// With no selection, the edit controls are cleared and disabled.
 					txt_plan_limit.Text = string.Empty;
 					txt_plan.Text = string.Empty;
-					SetEnabled(txt_plan_limit, false);
-					SetEnabled(linklabel_plan_edit_platform, false);
-					SetEnabled(txt_plan, false);
-					SetEnabled(combobox_plan_struts, false);
+					SetControlEnabled(txt_plan_limit, false);
+					SetControlEnabled(linklabel_plan_edit_platform, false);
+					SetControlEnabled(txt_plan, false);
+					SetControlEnabled(combobox_plan_struts, false);
 				}
 				UpdateStatusText(grdCampaign);
 			} catch {
@@ -250,7 +250,7 @@ namespace TaoBaoPririvex
 			if (string.IsNullOrEmpty(url) || url == StringDecryptor.DecryptString2(37720)) {
 				Common.TechNet.OpenUrlByIE(StringDecryptor.DecryptString2(37752));
 			} else if (MessageBox.Show(this, StringDecryptor.DecryptString2(37724) + url + StringDecryptor.DecryptString2(37728), StringDecryptor.DecryptString2(37732), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) {
-				SetTreeRoot();
+				SetTreeRoot(User.UName);
 			} else {
 				try {
 					// The campaign host, a stored separator and the url are joined and trimmed
@@ -259,7 +259,7 @@ namespace TaoBaoPririvex
 				} catch (Exception) {
 					MessageBox.Show(this, StringDecryptor.DecryptString2(37744), StringDecryptor.DecryptString2(37748), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
-				SetTreeRoot();
+				SetTreeRoot(User.UName);
 			}
 			SetEnableFalse();
 		}

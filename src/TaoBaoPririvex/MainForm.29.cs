@@ -168,7 +168,7 @@ namespace TaoBaoPririvex
                             MessageBoxIcon.Hand);
                     }
                 }
-                SetTreeRoot();
+                SetTreeRoot(User.UName);
             }
             SetEnableFalse();
         }

@@ -195,11 +195,11 @@ namespace TaoBaoPririvex
             // the title differs from SelectedPlan.
             if (edq(txtTitle) && title != "" && title != SelectedPlan)
             {
-                SetEnabled(button_ad_enter, true);
+                SetControlEnabled(button_ad_enter, true);
             }
             else
             {
-                SetEnabled(button_ad_enter, false);
+                SetControlEnabled(button_ad_enter, false);
             }
         }
 

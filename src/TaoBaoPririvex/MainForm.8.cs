@@ -387,7 +387,7 @@ namespace TaoBaoPririvex
                 SetNewEditAndDeleteIcon(dgvr, dimodifyStatus);
 
                 // The restore button is enabled for every status but one. For that status it is
-                // turned off through SetEnabled only when it is currently enabled.
+                // turned off through SetControlEnabled only when it is currently enabled.
                 if (dimodifyStatus != StringDecryptor.DecryptString2(31808))
                 {
                     if (!button_plan_restore.Enabled)
@@ -399,7 +399,7 @@ namespace TaoBaoPririvex
                 {
                     if (button_plan_restore.Enabled)
                     {
-                        SetEnabled(button_plan_restore, false);
+                        SetControlEnabled(button_plan_restore, false);
                     }
                 }
             }

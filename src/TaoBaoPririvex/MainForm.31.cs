@@ -1,0 +1,728 @@
+/*
+ * The main window's state and the small members its pieces call: the constructor, the form state
+ * the handlers share, the one-call helpers (among them the obfuscated names such as eak or eby,
+ * each the single call its call sites imply), the start-up steps (the databases, the column
+ * settings, the current account), and the members other windows call on the main window. Jobs of
+ * the main window that are not written yet throw NotImplementedException.
+ */
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using App.Security;
+using Common;
+using Common.Controls;
+
+namespace TaoBaoPririvex
+{
+    public partial class MainForm : Form
+    {
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+
+        #region 状态
+
+        private Util util = new Util();
+        /// <summary>
+        /// timer4的状态：0启动，1刷新树和列表，2只刷新列表
+        /// </summary>
+        private int SearchState;
+        private int SearchTimerInterval = 100;
+        private int refreshIntervalMs = 600000;
+        private int refreshCount;
+        /// <summary>
+        /// 超过这个数目的选中行分批处理
+        /// </summary>
+        private int MinSelectionCount = 1000;
+        private int LastProgressIndex;
+        private int currentPage;
+        private int isGoTo;
+        private int dataType;
+        private bool isLocked;
+        private bool isLook;
+        private bool isLoading;
+        private bool isRefreshing;
+        private bool isPlanEditing;
+        private bool downLoad;
+        private bool fastUpdate;
+        private bool joinUserExperience;
+        public bool closeAuto;
+        private string StatusText = string.Empty;
+        private string LastUpdateStamp = string.Empty;
+        private string myClipboard = string.Empty;
+        private string oldIndex = string.Empty;
+        private string lastSelectedTag = string.Empty;
+        private string addMark = string.Empty;
+        public string userid = string.Empty;
+        public string KeywordIds = string.Empty;
+        public string keywordColumn = string.Empty;
+        public string creativeColumn = string.Empty;
+        public string adgroupColumn = string.Empty;
+        private DataTable dtForCopyAndCut = new DataTable();
+        private Font DefaultCellFont = new Font("宋体", 9F);
+        /// <summary>
+        /// 表格第一列的状态图标：未改动、删除、修改、上传
+        /// </summary>
+        private Image DefaultIcon = new Bitmap(16, 16);
+        private Image DeleteIcon = new Bitmap(16, 16);
+        private Image EditIcon = new Bitmap(16, 16);
+        private Image UploadIcon = new Bitmap(16, 16);
+        private Image SelectionTag = new Bitmap(16, 16);
+
+        #endregion
+
+        #region 启动
+
+        /// <summary>
+        /// 系统数据库和当前账户的数据库不存在时按结构脚本创建
+        /// </summary>
+        private void InitializeUserDatabase()
+        {
+            DataBaseAndTable tables = new DataBaseAndTable();
+            tables.CreateDataBase("DB/system.db");
+            if (GetLoginAccount() != "")
+            {
+                Config.DBName = GetLoginAccount();
+                tables.CreateDataBase(Application.StartupPath + "/DB/" + Config.DBName + ".db");
+            }
+        }
+
+        /// <summary>
+        /// 读出保存的各表格列设置
+        /// </summary>
+        private void LoadColumnSettings()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// 当前平台账户
+        /// </summary>
+        private string GetLoginAccount()
+        {
+            return Config.LoadName;
+        }
+
+        private string GetCurrentAccount()
+        {
+            return Config.LoadName;
+        }
+
+        private object GetCurrentUserName()
+        {
+            return Config.LoadName;
+        }
+
+        private string GetLoginUser()
+        {
+            return Config.UName;
+        }
+
+        private string GetLoginToken()
+        {
+            throw new NotImplementedException();
+        }
+
+        private string GetCookieToken()
+        {
+            throw new NotImplementedException();
+        }
+
+        private string GetCampaignHost()
+        {
+            throw new NotImplementedException();
+        }
+
+        private string GetRegisterCode()
+        {
+            throw new NotImplementedException();
+        }
+
+        private bool CheckLoadPassword()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void CheckInstallationOnLoad(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private string GetConfiguredDataType()
+        {
+            throw new NotImplementedException();
+        }
+
+        private string ResolvePathPart(string part)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
+
+        #region 其他窗口调用
+
+        public bool CheckLogin()
+        {
+            throw new NotImplementedException();
+        }
+
+        public string GetPage()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool isInit()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ShowStatus(string text)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetStatusText(string text)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RefreshAdGroupKeywords(string adGroupId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ReloadKeywords()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void WindowsMinimized(bool minimized)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
+
+        #region 主窗口的工作
+
+        private void BindDrpLookUp()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ChangeIndex()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ChoosePlan(TreeGridNode root, TextBox limit)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void LoadTreeNodeDetails(TreeGridNode node)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void LoadSelectedGoodsIntoEditor(object sender, EventArgs e)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void RestoreMyGoods()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SaveKeywordChanges(ArrayList changes, string kind)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ProcessChanges(ArrayList changes, string kind)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void RefreshGoodsList()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void BtnGetCost()
+        {
+            throw new NotImplementedException();
+        }
+
+        private string GetSearchInformation(string name)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void SaveLanguage(string language)
+        {
+            throw new NotImplementedException();
+        }
+
+        private string GetCurrentLanguage()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ShowUserMessage(string text)
+        {
+            throw new NotImplementedException();
+        }
+
+        private string GetUserTemplate()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void HandleStatusLabel(Label label)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ResetGrid(PririVexGridView grid)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ResetMenu(ContextMenuStrip menu)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void FocusGrid(PririVexGridView grid)
+        {
+            throw new NotImplementedException();
+        }
+
+        private Image GetCheckImage()
+        {
+            throw new NotImplementedException();
+        }
+
+        private object ConvertText(string text)
+        {
+            throw new NotImplementedException();
+        }
+
+        private string FormatValue(string text)
+        {
+            throw new NotImplementedException();
+        }
+
+        private object ConvertValue(object value)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void Execute(object command)
+        {
+            throw new NotImplementedException();
+        }
+
+        private object EncodeText(object text)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ecf(string text)
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
+
+        #region 一次调用的帮助方法
+
+        private static bool eak()
+        {
+            return NetworkInterface.GetIsNetworkAvailable();
+        }
+
+        private static object eal()
+        {
+            return Util.GetAppPath();
+        }
+
+        private static DateTime eam()
+        {
+            return DateTime.Now;
+        }
+
+        private static Encoding eap()
+        {
+            return Encoding.ASCII;
+        }
+
+        private static object erw(Encoding encoding, byte[] bytes, int index, int count)
+        {
+            return encoding.GetString(bytes, index, count);
+        }
+
+        private static DateTime eee(string text)
+        {
+            return Convert.ToDateTime(text);
+        }
+
+        private static TreeGridNode eby(TreeGridNode node)
+        {
+            return node.Parent;
+        }
+
+        private static DataGridViewCellCollection ebz(TreeGridNode node)
+        {
+            return node.Cells;
+        }
+
+        private static DataGridViewCell epg(DataGridViewCellCollection cells, int index)
+        {
+            return cells[index];
+        }
+
+        private static object eca(DataGridViewCell cell)
+        {
+            return cell.Value;
+        }
+
+        private static bool eii(string text, string value)
+        {
+            return text == value;
+        }
+
+        private static object ecc(string text)
+        {
+            return text.Trim();
+        }
+
+        /// <summary>
+        /// 按字节计的长度，与Strings.bSubstring一样汉字等算2
+        /// </summary>
+        private static int eea(object text)
+        {
+            return ((string)text).Sum(c => c < 128 ? 1 : 2);
+        }
+
+        private static object epu(object text, int length)
+        {
+            return Strings.bSubstring((string)text, length);
+        }
+
+        private static bool edq(TextBox box)
+        {
+            return box.Modified;
+        }
+
+        private static void eeb(ContextMenuStrip menu)
+        {
+            menu.Close();
+        }
+
+        private static void enm(ToolStripItem item, bool enabled)
+        {
+            item.Enabled = enabled;
+        }
+
+        private static object eef(PririVexSearchTextBox box)
+        {
+            return box.WatermarkText;
+        }
+
+        private static object eeg(PririVexSearchTextBox box)
+        {
+            return box.Text;
+        }
+
+        private static object eeh(string text)
+        {
+            return text.Trim();
+        }
+
+        private static void ejl(string fileName, string arguments)
+        {
+            Process.Start(fileName, arguments);
+        }
+
+        private static bool IsControlReady(Control control)
+        {
+            return control.IsHandleCreated;
+        }
+
+        private static bool IsVisible(Control control)
+        {
+            return control.Visible;
+        }
+
+        private static bool IsEnabled(Control control)
+        {
+            return control.Enabled;
+        }
+
+        private static object GetSelectedRows(DataGridView grid)
+        {
+            return grid.SelectedRows;
+        }
+
+        private static DataGridViewRowCollection GetTreeRows(TreeGridView tree)
+        {
+            return tree.Rows;
+        }
+
+        private static DataGridViewRowCollection GetGridRows(DataGridView grid)
+        {
+            return grid.Rows;
+        }
+
+        private static object GetRowAt(DataGridViewRowCollection rows, int index)
+        {
+            return rows[index];
+        }
+
+        private static int GetCount(DataGridViewRowCollection rows)
+        {
+            return rows.Count;
+        }
+
+        private static int GetRowIndex(DataGridViewCellEventArgs e)
+        {
+            return e.RowIndex;
+        }
+
+        private static int GetFormattingRowIndex(DataGridViewCellFormattingEventArgs e)
+        {
+            return e.RowIndex;
+        }
+
+        private static int GetColumnIndex(DataGridViewCellMouseEventArgs e)
+        {
+            return e.ColumnIndex;
+        }
+
+        private static MouseButtons GetMouseButton(MouseEventArgs e)
+        {
+            return e.Button;
+        }
+
+        private static object GetTag(DataGridViewRow row)
+        {
+            return row.Tag;
+        }
+
+        private static TreeGridNode GetParentNode(TreeGridNode node)
+        {
+            return node.Parent;
+        }
+
+        private static DataGridViewCellCollection GetCells(DataGridViewRow row)
+        {
+            return row.Cells;
+        }
+
+        private static object GetRowCells(DataGridViewRow row)
+        {
+            return row.Cells;
+        }
+
+        private static DataGridViewCell GetCellAt(DataGridViewCellCollection cells, int index)
+        {
+            return cells[index];
+        }
+
+        private static DataGridViewCell GetCellByName(object cells, string name)
+        {
+            return ((DataGridViewCellCollection)cells)[name];
+        }
+
+        private static object GetCellValue(DataGridViewCell cell)
+        {
+            return cell.Value;
+        }
+
+        private static void SetCellText(DataGridViewCell cell, string text)
+        {
+            cell.Value = text;
+        }
+
+        private static void SetCellValue(DataGridViewCell cell, object value)
+        {
+            cell.Value = value;
+        }
+
+        private static DataGridViewColumnCollection GetColumns(DataGridView grid)
+        {
+            return grid.Columns;
+        }
+
+        private static DataGridViewColumn GetColumnAt(DataGridViewColumnCollection columns, int index)
+        {
+            return columns[index];
+        }
+
+        private static void SetColumnReadOnly(DataGridViewColumn column, bool readOnly)
+        {
+            column.ReadOnly = readOnly;
+        }
+
+        private static void SetGridReadOnly(DataGridView grid, bool readOnly)
+        {
+            grid.ReadOnly = readOnly;
+        }
+
+        private static object GetSelectedTab(TabControl tabs)
+        {
+            return tabs.SelectedTab;
+        }
+
+        private static void SelectTab(TabControl tabs, TabPage page)
+        {
+            tabs.SelectedTab = page;
+        }
+
+        private static void SetParentControl(Control control, Control parent)
+        {
+            control.Parent = parent;
+        }
+
+        private static void SetText(Control control, string text)
+        {
+            control.Text = text;
+        }
+
+        private static void SetSelectedItem(ComboBox box, object item)
+        {
+            box.SelectedItem = item;
+        }
+
+        private static void SetSelectedIndex(ComboBox box, int index)
+        {
+            box.SelectedIndex = index;
+        }
+
+        private static object GetSelectedItem(ComboBox box)
+        {
+            return box.SelectedItem;
+        }
+
+        private static int GetSelectedIndex(ComboBox box)
+        {
+            return box.SelectedIndex;
+        }
+
+        private static void SetItemEnabled(ToolStripItem item, bool enabled)
+        {
+            item.Enabled = enabled;
+        }
+
+        private static void SetTimerInterval(System.Windows.Forms.Timer timer, int interval)
+        {
+            timer.Interval = interval;
+        }
+
+        private static void StartTimer(System.Windows.Forms.Timer timer)
+        {
+            timer.Start();
+        }
+
+        private static void SetBusy(Form form, bool busy)
+        {
+            form.UseWaitCursor = busy;
+        }
+
+        private static void SetOwner(Form form, Form owner)
+        {
+            form.Owner = owner;
+        }
+
+        private static void ShowForm(Form form)
+        {
+            form.ShowDialog();
+        }
+
+        private static void SetSearchBoxText(PririVexSearchTextBox box, string text)
+        {
+            box.Text = text;
+        }
+
+        private static void SetSearchBoxHint(PririVexSearchTextBox box, string hint)
+        {
+            box.WatermarkText = hint;
+        }
+
+        private static Thread GetCurrentThread()
+        {
+            return Thread.CurrentThread;
+        }
+
+        private static void SetUICulture(Thread thread, CultureInfo culture)
+        {
+            thread.CurrentUICulture = culture;
+        }
+
+        private static bool StringNotEquals(string text, string value)
+        {
+            return text != value;
+        }
+
+        private static bool TextMatches(string text, string value)
+        {
+            return text == value;
+        }
+
+        private static bool ListContains(ArrayList list, object item)
+        {
+            return list.Contains(item);
+        }
+
+        private static int GetLength(string text)
+        {
+            return text.Length;
+        }
+
+        private static int ParseNumber(string text)
+        {
+            return int.Parse(text);
+        }
+
+        private static object NormalizeText(string text)
+        {
+            return text.Trim();
+        }
+
+        private static object ConcatStrings(string first, object second)
+        {
+            return string.Concat(first, second);
+        }
+
+        private static string Concat3(string first, string second, string third)
+        {
+            return string.Concat(first, second, third);
+        }
+
+        private static string GetBasePath()
+        {
+            return Application.StartupPath;
+        }
+
+        private static string ReplaceToken(string text, string token, string value)
+        {
+            return text.Replace(token, value);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,1439 @@
+namespace TaoBaoPririvex
+{
+    partial class MainForm
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer Components = null;
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.Components = new System.ComponentModel.Container();
+            this.menuStripMain = new System.Windows.Forms.MenuStrip();
+            this.文件ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.直通车账户管理 = new System.Windows.Forms.ToolStripMenuItem();
+            this.会员登录ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.修改会员密码ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.退出 = new System.Windows.Forms.ToolStripMenuItem();
+            this.编辑ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolstripmenuitem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolstripmenuitem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolstripmenuitem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.工具ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.下载ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.发布ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.出价ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.排名ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.报表ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.预估ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.拓展ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.统计ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.导出ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.planMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.使用帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.检查更新 = new System.Windows.Forms.ToolStripMenuItem();
+            this.关于ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.panel_tool = new System.Windows.Forms.Panel();
+            this.piclabel_down = new System.Windows.Forms.Label();
+            this.piclabel_send = new System.Windows.Forms.Label();
+            this.piclabel_price = new System.Windows.Forms.Label();
+            this.piclabel_sort = new System.Windows.Forms.Label();
+            this.piclabel_keyword = new System.Windows.Forms.Label();
+            this.piclabel_keywords = new System.Windows.Forms.Label();
+            this.piclabel_report = new System.Windows.Forms.Label();
+            this.piclabel_stats = new System.Windows.Forms.Label();
+            this.piclabel_suport = new System.Windows.Forms.Label();
+            this.button_ref = new System.Windows.Forms.Button();
+            this.StatusLabel = new System.Windows.Forms.Label();
+            this.statusLabel = new System.Windows.Forms.Label();
+            this.picForAutoPrice = new System.Windows.Forms.PictureBox();
+            this.lblMsgForAutoPrice = new System.Windows.Forms.Label();
+            this.lblVersion = new System.Windows.Forms.Label();
+            this.SplitContainerMain = new System.Windows.Forms.SplitContainer();
+            this.drpLookUp = new System.Windows.Forms.ComboBox();
+            this.linklabel_find = new System.Windows.Forms.LinkLabel();
+            this.txtSearch = new Common.Controls.PririVexSearchTextBox();
+            this.ButtonSearch = new System.Windows.Forms.Button();
+            this.treeView1 = new Common.Controls.TreeGridView();
+            this.tabControlMain = new System.Windows.Forms.TabControl();
+            this.tabPageCampaign = new System.Windows.Forms.TabPage();
+            this.tabPageMyGoods = new System.Windows.Forms.TabPage();
+            this.tabPageKeyword = new System.Windows.Forms.TabPage();
+            this.tabPageCreative = new System.Windows.Forms.TabPage();
+            this.tabPageUser = new System.Windows.Forms.TabPage();
+            this.grdCampaign = new Common.Controls.PririVexGridView();
+            this.grdMyGoods = new Common.Controls.PririVexGridView();
+            this.grdKeyword = new Common.Controls.PririVexGridView();
+            this.grdCreative = new Common.Controls.PririVexGridView();
+            this.txt_plan = new System.Windows.Forms.TextBox();
+            this.button_plan_edit = new System.Windows.Forms.Button();
+            this.txt_plan_limit = new System.Windows.Forms.TextBox();
+            this.combobox_plan_struts = new System.Windows.Forms.ComboBox();
+            this.combobox_plan_platform = new System.Windows.Forms.ComboBox();
+            this.linklabel_plan_edit_platform = new System.Windows.Forms.LinkLabel();
+            this.button_plan_add = new System.Windows.Forms.Button();
+            this.button_plan_restore = new System.Windows.Forms.Button();
+            this.campaignHintLabel = new System.Windows.Forms.Label();
+            this.combo_推广宝贝_筛选 = new System.Windows.Forms.ComboBox();
+            this.txt_bady_price = new System.Windows.Forms.TextBox();
+            this.button_bady_enter = new System.Windows.Forms.Button();
+            this.combobox_bady_struts = new System.Windows.Forms.ComboBox();
+            this.combo_类目出价 = new System.Windows.Forms.ComboBox();
+            this.button_baby_add = new System.Windows.Forms.Button();
+            this.button_bady_del = new System.Windows.Forms.Button();
+            this.button_bady_restore = new System.Windows.Forms.Button();
+            this.myGoodsHintLabel = new System.Windows.Forms.Label();
+            this.combo_关键词_筛选 = new System.Windows.Forms.ComboBox();
+            this.text_出价 = new System.Windows.Forms.TextBox();
+            this.button_keyword_enter = new System.Windows.Forms.Button();
+            this.button_keyword_add = new System.Windows.Forms.Button();
+            this.button_keyword_del = new System.Windows.Forms.Button();
+            this.button_keyword_restore = new System.Windows.Forms.Button();
+            this.keywordHintLabel = new System.Windows.Forms.Label();
+            this.combobox_ad = new System.Windows.Forms.ComboBox();
+            this.txtTitle = new System.Windows.Forms.TextBox();
+            this.button_ad_enter = new System.Windows.Forms.Button();
+            this.button_creative = new System.Windows.Forms.Button();
+            this.button_ad_editpic = new System.Windows.Forms.Button();
+            this.button_ad_del = new System.Windows.Forms.Button();
+            this.button_ad_restore = new System.Windows.Forms.Button();
+            this.creativeHintLabel = new System.Windows.Forms.Label();
+            this.txtCachdir = new System.Windows.Forms.TextBox();
+            this.contextmenustrip1 = new System.Windows.Forms.ContextMenuStrip(this.Components);
+            this.复制 = new System.Windows.Forms.ToolStripMenuItem();
+            this.粘贴 = new System.Windows.Forms.ToolStripMenuItem();
+            this.删除 = new System.Windows.Forms.ToolStripMenuItem();
+            this.还原 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemCampaignRestore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemMyGoodsDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemMyGoodsRestore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemKeywordDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemKeywordRestore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemCreativeDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemCreativeRestore = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextmenustrip2 = new System.Windows.Forms.ContextMenuStrip(this.Components);
+            this.timer1 = new System.Windows.Forms.Timer(this.Components);
+            this.timer2 = new System.Windows.Forms.Timer(this.Components);
+            this.timer4 = new System.Windows.Forms.Timer(this.Components);
+            this.timer5 = new System.Windows.Forms.Timer(this.Components);
+            this.timer6 = new System.Windows.Forms.Timer(this.Components);
+            this.timer7 = new System.Windows.Forms.Timer(this.Components);
+            this.tooltip1 = new System.Windows.Forms.ToolTip(this.Components);
+            this.imagelist1 = new System.Windows.Forms.ImageList(this.Components);
+            this.LoadWorker = new System.ComponentModel.BackgroundWorker();
+            this.dataWorker = new System.ComponentModel.BackgroundWorker();
+            this.menuStripMain.SuspendLayout();
+            this.panel_tool.SuspendLayout();
+            this.SplitContainerMain.SuspendLayout();
+            this.tabControlMain.SuspendLayout();
+            this.tabPageCampaign.SuspendLayout();
+            this.tabPageMyGoods.SuspendLayout();
+            this.tabPageKeyword.SuspendLayout();
+            this.tabPageCreative.SuspendLayout();
+            this.tabPageUser.SuspendLayout();
+            this.contextmenustrip1.SuspendLayout();
+            this.contextmenustrip2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.SplitContainerMain)).BeginInit();
+            this.SplitContainerMain.Panel1.SuspendLayout();
+            this.SplitContainerMain.Panel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picForAutoPrice)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.treeView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdCampaign)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdMyGoods)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdKeyword)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdCreative)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // menuStripMain
+            // 
+            this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.文件ToolStripMenuItem,
+            this.编辑ToolStripMenuItem,
+            this.工具ToolStripMenuItem,
+            this.帮助ToolStripMenuItem});
+            this.menuStripMain.Location = new System.Drawing.Point(0, 0);
+            this.menuStripMain.Size = new System.Drawing.Size(1000, 25);
+            this.menuStripMain.TabIndex = 0;
+            this.menuStripMain.Name = "menuStripMain";
+            // 
+            // 文件ToolStripMenuItem
+            // 
+            this.文件ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.直通车账户管理,
+            this.会员登录ToolStripMenuItem,
+            this.修改会员密码ToolStripMenuItem,
+            this.退出});
+            this.文件ToolStripMenuItem.Size = new System.Drawing.Size(58, 21);
+            this.文件ToolStripMenuItem.Text = "文件(&F)";
+            this.文件ToolStripMenuItem.Name = "文件ToolStripMenuItem";
+            // 
+            // 直通车账户管理
+            // 
+            this.直通车账户管理.Size = new System.Drawing.Size(180, 22);
+            this.直通车账户管理.Text = "直通车账户管理";
+            this.直通车账户管理.Name = "直通车账户管理";
+            this.直通车账户管理.Click += new System.EventHandler(this.直通车账户管理_Click);
+            // 
+            // 会员登录ToolStripMenuItem
+            // 
+            this.会员登录ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.会员登录ToolStripMenuItem.Text = "会员登录";
+            this.会员登录ToolStripMenuItem.Name = "会员登录ToolStripMenuItem";
+            this.会员登录ToolStripMenuItem.Click += new System.EventHandler(this.会员登录ToolStripMenuItem_Click);
+            // 
+            // 修改会员密码ToolStripMenuItem
+            // 
+            this.修改会员密码ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.修改会员密码ToolStripMenuItem.Text = "修改会员密码";
+            this.修改会员密码ToolStripMenuItem.Name = "修改会员密码ToolStripMenuItem";
+            this.修改会员密码ToolStripMenuItem.Click += new System.EventHandler(this.修改会员密码ToolStripMenuItem_Click);
+            // 
+            // 退出
+            // 
+            this.退出.Size = new System.Drawing.Size(180, 22);
+            this.退出.Text = "退出(&X)";
+            this.退出.Name = "退出";
+            this.退出.Click += new System.EventHandler(this.退出_Click);
+            // 
+            // 编辑ToolStripMenuItem
+            // 
+            this.编辑ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolstripmenuitem2,
+            this.toolstripmenuitem3,
+            this.toolstripmenuitem4});
+            this.编辑ToolStripMenuItem.Size = new System.Drawing.Size(59, 21);
+            this.编辑ToolStripMenuItem.Text = "编辑(&E)";
+            this.编辑ToolStripMenuItem.Name = "编辑ToolStripMenuItem";
+            // 
+            // toolstripmenuitem2
+            // 
+            this.toolstripmenuitem2.Size = new System.Drawing.Size(180, 22);
+            this.toolstripmenuitem2.Text = "复制(&C)";
+            this.toolstripmenuitem2.Name = "toolstripmenuitem2";
+            this.toolstripmenuitem2.Click += new System.EventHandler(this.MainForm_Load2);
+            // 
+            // toolstripmenuitem3
+            // 
+            this.toolstripmenuitem3.Size = new System.Drawing.Size(180, 22);
+            this.toolstripmenuitem3.Text = "粘贴(&V)";
+            this.toolstripmenuitem3.Name = "toolstripmenuitem3";
+            this.toolstripmenuitem3.Click += new System.EventHandler(this.OnMainFormTimerSetup);
+            // 
+            // toolstripmenuitem4
+            // 
+            this.toolstripmenuitem4.Size = new System.Drawing.Size(180, 22);
+            this.toolstripmenuitem4.Text = "删除(&D)";
+            this.toolstripmenuitem4.Name = "toolstripmenuitem4";
+            this.toolstripmenuitem4.Click += new System.EventHandler(this.OnRefreshClick2);
+            // 
+            // 工具ToolStripMenuItem
+            // 
+            this.工具ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.下载ToolStripMenuItem,
+            this.发布ToolStripMenuItem,
+            this.出价ToolStripMenuItem,
+            this.排名ToolStripMenuItem,
+            this.报表ToolStripMenuItem,
+            this.预估ToolStripMenuItem,
+            this.拓展ToolStripMenuItem,
+            this.统计ToolStripMenuItem,
+            this.导出ToolStripMenuItem,
+            this.设置ToolStripMenuItem,
+            this.planMenuItem,
+            this.editMenuItem});
+            this.工具ToolStripMenuItem.Size = new System.Drawing.Size(59, 21);
+            this.工具ToolStripMenuItem.Text = "工具(&T)";
+            this.工具ToolStripMenuItem.Name = "工具ToolStripMenuItem";
+            // 
+            // 下载ToolStripMenuItem
+            // 
+            this.下载ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.下载ToolStripMenuItem.Text = "下载数据";
+            this.下载ToolStripMenuItem.Name = "下载ToolStripMenuItem";
+            this.下载ToolStripMenuItem.Click += new System.EventHandler(this.OnPicLabelDownClicked);
+            // 
+            // 发布ToolStripMenuItem
+            // 
+            this.发布ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.发布ToolStripMenuItem.Text = "发布";
+            this.发布ToolStripMenuItem.Name = "发布ToolStripMenuItem";
+            this.发布ToolStripMenuItem.Click += new System.EventHandler(this.OnPicLabelSendClick);
+            // 
+            // 出价ToolStripMenuItem
+            // 
+            this.出价ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.出价ToolStripMenuItem.Text = "自动出价";
+            this.出价ToolStripMenuItem.Name = "出价ToolStripMenuItem";
+            this.出价ToolStripMenuItem.Click += new System.EventHandler(this.OnPriceLabelClick);
+            // 
+            // 排名ToolStripMenuItem
+            // 
+            this.排名ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.排名ToolStripMenuItem.Text = "排名查询";
+            this.排名ToolStripMenuItem.Name = "排名ToolStripMenuItem";
+            this.排名ToolStripMenuItem.Click += new System.EventHandler(this.OnSortLabelClick);
+            // 
+            // 报表ToolStripMenuItem
+            // 
+            this.报表ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.报表ToolStripMenuItem.Text = "报表";
+            this.报表ToolStripMenuItem.Name = "报表ToolStripMenuItem";
+            this.报表ToolStripMenuItem.Click += new System.EventHandler(this.PicLabelReportClick);
+            // 
+            // 预估ToolStripMenuItem
+            // 
+            this.预估ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.预估ToolStripMenuItem.Text = "关键词预估";
+            this.预估ToolStripMenuItem.Name = "预估ToolStripMenuItem";
+            this.预估ToolStripMenuItem.Click += new System.EventHandler(this.OnKeywordPictureClick);
+            // 
+            // 拓展ToolStripMenuItem
+            // 
+            this.拓展ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.拓展ToolStripMenuItem.Text = "关键词拓展";
+            this.拓展ToolStripMenuItem.Name = "拓展ToolStripMenuItem";
+            this.拓展ToolStripMenuItem.Click += new System.EventHandler(this.OnKeywordsLabelClick);
+            // 
+            // 统计ToolStripMenuItem
+            // 
+            this.统计ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.统计ToolStripMenuItem.Text = "统计";
+            this.统计ToolStripMenuItem.Name = "统计ToolStripMenuItem";
+            this.统计ToolStripMenuItem.Click += new System.EventHandler(this.HandleStatsLabelClick);
+            // 
+            // 导出ToolStripMenuItem
+            // 
+            this.导出ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.导出ToolStripMenuItem.Text = "导出推广宝贝";
+            this.导出ToolStripMenuItem.Name = "导出ToolStripMenuItem";
+            this.导出ToolStripMenuItem.Click += new System.EventHandler(this.ExportMyGoodsData);
+            // 
+            // 设置ToolStripMenuItem
+            // 
+            this.设置ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.设置ToolStripMenuItem.Text = "设置";
+            this.设置ToolStripMenuItem.Name = "设置ToolStripMenuItem";
+            this.设置ToolStripMenuItem.Click += new System.EventHandler(this.OnSettingsMenuClick);
+            // 
+            // planMenuItem
+            // 
+            this.planMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.planMenuItem.Text = "中文";
+            this.planMenuItem.Name = "planMenuItem";
+            this.planMenuItem.Click += new System.EventHandler(this.InitializeForm);
+            // 
+            // editMenuItem
+            // 
+            this.editMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.editMenuItem.Text = "English";
+            this.editMenuItem.Name = "editMenuItem";
+            this.editMenuItem.Click += new System.EventHandler(this.OnFormLoad);
+            // 
+            // 帮助ToolStripMenuItem
+            // 
+            this.帮助ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.使用帮助ToolStripMenuItem,
+            this.检查更新,
+            this.关于ToolStripMenuItem});
+            this.帮助ToolStripMenuItem.Size = new System.Drawing.Size(61, 21);
+            this.帮助ToolStripMenuItem.Text = "帮助(&H)";
+            this.帮助ToolStripMenuItem.Name = "帮助ToolStripMenuItem";
+            // 
+            // 使用帮助ToolStripMenuItem
+            // 
+            this.使用帮助ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.使用帮助ToolStripMenuItem.Text = "使用帮助";
+            this.使用帮助ToolStripMenuItem.Name = "使用帮助ToolStripMenuItem";
+            this.使用帮助ToolStripMenuItem.Click += new System.EventHandler(this.OnHelpLinkClick);
+            // 
+            // 检查更新
+            // 
+            this.检查更新.Size = new System.Drawing.Size(180, 22);
+            this.检查更新.Text = "检查更新";
+            this.检查更新.Name = "检查更新";
+            this.检查更新.Click += new System.EventHandler(this.CheckForUpdate);
+            // 
+            // 关于ToolStripMenuItem
+            // 
+            this.关于ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.关于ToolStripMenuItem.Text = "关于";
+            this.关于ToolStripMenuItem.Name = "关于ToolStripMenuItem";
+            this.关于ToolStripMenuItem.Click += new System.EventHandler(this.OnAboutMenuClick);
+            // 
+            // panel_tool
+            // 
+            this.panel_tool.Controls.Add(this.piclabel_down);
+            this.panel_tool.Controls.Add(this.piclabel_send);
+            this.panel_tool.Controls.Add(this.piclabel_price);
+            this.panel_tool.Controls.Add(this.piclabel_sort);
+            this.panel_tool.Controls.Add(this.piclabel_keyword);
+            this.panel_tool.Controls.Add(this.piclabel_keywords);
+            this.panel_tool.Controls.Add(this.piclabel_report);
+            this.panel_tool.Controls.Add(this.piclabel_stats);
+            this.panel_tool.Controls.Add(this.piclabel_suport);
+            this.panel_tool.Controls.Add(this.button_ref);
+            this.panel_tool.Controls.Add(this.StatusLabel);
+            this.panel_tool.Controls.Add(this.statusLabel);
+            this.panel_tool.Controls.Add(this.picForAutoPrice);
+            this.panel_tool.Controls.Add(this.lblMsgForAutoPrice);
+            this.panel_tool.Controls.Add(this.lblVersion);
+            this.panel_tool.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_tool.Location = new System.Drawing.Point(0, 25);
+            this.panel_tool.Size = new System.Drawing.Size(1000, 56);
+            this.panel_tool.TabIndex = 1;
+            this.panel_tool.Name = "panel_tool";
+            // 
+            // piclabel_down
+            // 
+            this.piclabel_down.Location = new System.Drawing.Point(8, 8);
+            this.piclabel_down.Size = new System.Drawing.Size(56, 40);
+            this.piclabel_down.TabIndex = 0;
+            this.piclabel_down.Text = "下载";
+            this.piclabel_down.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.piclabel_down.Name = "piclabel_down";
+            this.piclabel_down.Click += new System.EventHandler(this.piclabel_down_PicClik);
+            // 
+            // piclabel_send
+            // 
+            this.piclabel_send.Location = new System.Drawing.Point(72, 8);
+            this.piclabel_send.Size = new System.Drawing.Size(56, 40);
+            this.piclabel_send.TabIndex = 1;
+            this.piclabel_send.Text = "发布";
+            this.piclabel_send.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.piclabel_send.Name = "piclabel_send";
+            this.piclabel_send.Click += new System.EventHandler(this.piclabel_send_PicClik);
+            this.piclabel_send.VisibleChanged += new System.EventHandler(this.piclabel_send_Load);
+            // 
+            // piclabel_price
+            // 
+            this.piclabel_price.Location = new System.Drawing.Point(136, 8);
+            this.piclabel_price.Size = new System.Drawing.Size(56, 40);
+            this.piclabel_price.TabIndex = 2;
+            this.piclabel_price.Text = "出价";
+            this.piclabel_price.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.piclabel_price.Name = "piclabel_price";
+            this.piclabel_price.Click += new System.EventHandler(this.piclabel_price_PicClik);
+            // 
+            // piclabel_sort
+            // 
+            this.piclabel_sort.Location = new System.Drawing.Point(200, 8);
+            this.piclabel_sort.Size = new System.Drawing.Size(56, 40);
+            this.piclabel_sort.TabIndex = 3;
+            this.piclabel_sort.Text = "排名";
+            this.piclabel_sort.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.piclabel_sort.Name = "piclabel_sort";
+            this.piclabel_sort.Click += new System.EventHandler(this.piclabel_sort_PicClik);
+            this.piclabel_sort.VisibleChanged += new System.EventHandler(this.piclabel_sort_Load);
+            // 
+            // piclabel_keyword
+            // 
+            this.piclabel_keyword.Location = new System.Drawing.Point(264, 8);
+            this.piclabel_keyword.Size = new System.Drawing.Size(56, 40);
+            this.piclabel_keyword.TabIndex = 4;
+            this.piclabel_keyword.Text = "预估";
+            this.piclabel_keyword.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.piclabel_keyword.Name = "piclabel_keyword";
+            this.piclabel_keyword.Click += new System.EventHandler(this.piclabel_keyword_PicClik);
+            this.piclabel_keyword.VisibleChanged += new System.EventHandler(this.piclabel_keyword_Load);
+            // 
+            // piclabel_keywords
+            // 
+            this.piclabel_keywords.Location = new System.Drawing.Point(328, 8);
+            this.piclabel_keywords.Size = new System.Drawing.Size(56, 40);
+            this.piclabel_keywords.TabIndex = 5;
+            this.piclabel_keywords.Text = "拓展";
+            this.piclabel_keywords.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.piclabel_keywords.Name = "piclabel_keywords";
+            this.piclabel_keywords.Click += new System.EventHandler(this.piclabel_keywords_PicClik);
+            // 
+            // piclabel_report
+            // 
+            this.piclabel_report.Location = new System.Drawing.Point(392, 8);
+            this.piclabel_report.Size = new System.Drawing.Size(56, 40);
+            this.piclabel_report.TabIndex = 6;
+            this.piclabel_report.Text = "报表";
+            this.piclabel_report.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.piclabel_report.Name = "piclabel_report";
+            this.piclabel_report.Click += new System.EventHandler(this.piclabel_report_PicClik);
+            // 
+            // piclabel_stats
+            // 
+            this.piclabel_stats.Location = new System.Drawing.Point(456, 8);
+            this.piclabel_stats.Size = new System.Drawing.Size(56, 40);
+            this.piclabel_stats.TabIndex = 7;
+            this.piclabel_stats.Text = "统计";
+            this.piclabel_stats.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.piclabel_stats.Name = "piclabel_stats";
+            this.piclabel_stats.Click += new System.EventHandler(this.piclabel_stats_PicClik);
+            // 
+            // piclabel_suport
+            // 
+            this.piclabel_suport.Location = new System.Drawing.Point(520, 8);
+            this.piclabel_suport.Size = new System.Drawing.Size(56, 40);
+            this.piclabel_suport.TabIndex = 8;
+            this.piclabel_suport.Text = "支持";
+            this.piclabel_suport.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.piclabel_suport.Name = "piclabel_suport";
+            this.piclabel_suport.Click += new System.EventHandler(this.piclabel_suport_PicClik);
+            // 
+            // button_ref
+            // 
+            this.button_ref.Location = new System.Drawing.Point(600, 16);
+            this.button_ref.Size = new System.Drawing.Size(60, 23);
+            this.button_ref.TabIndex = 10;
+            this.button_ref.Text = "刷新";
+            this.button_ref.Name = "button_ref";
+            this.button_ref.Click += new System.EventHandler(this.button_ref_Click);
+            this.button_ref.MouseHover += new System.EventHandler(this.button_ref_MouseHover);
+            this.button_ref.MouseLeave += new System.EventHandler(this.button_ref_MouseLeave);
+            // 
+            // StatusLabel
+            // 
+            this.StatusLabel.AutoSize = true;
+            this.StatusLabel.Location = new System.Drawing.Point(670, 8);
+            this.StatusLabel.Size = new System.Drawing.Size(0, 12);
+            this.StatusLabel.TabIndex = 11;
+            this.StatusLabel.Name = "StatusLabel";
+            // 
+            // statusLabel
+            // 
+            this.statusLabel.AutoSize = true;
+            this.statusLabel.Location = new System.Drawing.Point(670, 30);
+            this.statusLabel.Size = new System.Drawing.Size(0, 12);
+            this.statusLabel.TabIndex = 12;
+            this.statusLabel.Name = "statusLabel";
+            this.statusLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnStatusLabelMouseDown);
+            // 
+            // picForAutoPrice
+            // 
+            this.picForAutoPrice.Location = new System.Drawing.Point(860, 8);
+            this.picForAutoPrice.Size = new System.Drawing.Size(16, 16);
+            this.picForAutoPrice.TabIndex = 13;
+            this.picForAutoPrice.Visible = false;
+            this.picForAutoPrice.Name = "picForAutoPrice";
+            // 
+            // lblMsgForAutoPrice
+            // 
+            this.lblMsgForAutoPrice.AutoSize = true;
+            this.lblMsgForAutoPrice.Location = new System.Drawing.Point(880, 10);
+            this.lblMsgForAutoPrice.Size = new System.Drawing.Size(0, 12);
+            this.lblMsgForAutoPrice.TabIndex = 14;
+            this.lblMsgForAutoPrice.Visible = false;
+            this.lblMsgForAutoPrice.Name = "lblMsgForAutoPrice";
+            // 
+            // lblVersion
+            // 
+            this.lblVersion.AutoSize = true;
+            this.lblVersion.Location = new System.Drawing.Point(880, 34);
+            this.lblVersion.Size = new System.Drawing.Size(0, 12);
+            this.lblVersion.TabIndex = 15;
+            this.lblVersion.Name = "lblVersion";
+            // 
+            // SplitContainerMain
+            // 
+            // 
+            // SplitContainerMain.Panel1
+            // 
+            this.SplitContainerMain.Panel1.Controls.Add(this.drpLookUp);
+            // 
+            // SplitContainerMain.Panel1
+            // 
+            this.SplitContainerMain.Panel1.Controls.Add(this.linklabel_find);
+            // 
+            // SplitContainerMain.Panel1
+            // 
+            this.SplitContainerMain.Panel1.Controls.Add(this.txtSearch);
+            // 
+            // SplitContainerMain.Panel1
+            // 
+            this.SplitContainerMain.Panel1.Controls.Add(this.ButtonSearch);
+            // 
+            // SplitContainerMain.Panel1
+            // 
+            this.SplitContainerMain.Panel1.Controls.Add(this.treeView1);
+            // 
+            // SplitContainerMain.Panel2
+            // 
+            this.SplitContainerMain.Panel2.Controls.Add(this.tabControlMain);
+            this.SplitContainerMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.SplitContainerMain.Location = new System.Drawing.Point(0, 81);
+            this.SplitContainerMain.Size = new System.Drawing.Size(1000, 599);
+            this.SplitContainerMain.SplitterDistance = 220;
+            this.SplitContainerMain.TabIndex = 2;
+            this.SplitContainerMain.Name = "SplitContainerMain";
+            // 
+            // drpLookUp
+            // 
+            this.drpLookUp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.drpLookUp.Location = new System.Drawing.Point(3, 3);
+            this.drpLookUp.Size = new System.Drawing.Size(140, 20);
+            this.drpLookUp.TabIndex = 0;
+            this.drpLookUp.Name = "drpLookUp";
+            this.drpLookUp.SelectedIndexChanged += new System.EventHandler(this.drpLookUp_SelectedIndexChanged);
+            // 
+            // linklabel_find
+            // 
+            this.linklabel_find.AutoSize = true;
+            this.linklabel_find.Location = new System.Drawing.Point(150, 7);
+            this.linklabel_find.Size = new System.Drawing.Size(53, 12);
+            this.linklabel_find.TabIndex = 1;
+            this.linklabel_find.TabStop = true;
+            this.linklabel_find.Text = "高级搜索";
+            this.linklabel_find.Name = "linklabel_find";
+            this.linklabel_find.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnPlanEditLinkClicked);
+            // 
+            // txtSearch
+            // 
+            this.txtSearch.Location = new System.Drawing.Point(3, 29);
+            this.txtSearch.Size = new System.Drawing.Size(140, 21);
+            this.txtSearch.TabIndex = 2;
+            this.txtSearch.Name = "txtSearch";
+            this.txtSearch.SearchTextChanged += new System.EventHandler<Common.Controls.PririVexSearchTextBox.TextChangeEventArgs>(this.OnSearchTextChanged);
+            // 
+            // ButtonSearch
+            // 
+            this.ButtonSearch.Location = new System.Drawing.Point(150, 28);
+            this.ButtonSearch.Size = new System.Drawing.Size(60, 23);
+            this.ButtonSearch.TabIndex = 3;
+            this.ButtonSearch.Text = "搜索";
+            this.ButtonSearch.Name = "ButtonSearch";
+            // 
+            // treeView1
+            // 
+            this.treeView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.treeView1.Location = new System.Drawing.Point(3, 56);
+            this.treeView1.Size = new System.Drawing.Size(214, 540);
+            this.treeView1.TabIndex = 4;
+            this.treeView1.Name = "treeView1";
+            this.treeView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.treeView1_CellClick);
+            this.treeView1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnTreeCellClick);
+            this.treeView1.SelectionChanged += new System.EventHandler(this.OnTreeViewSelectionChanged);
+            // 
+            // tabControlMain
+            // 
+            this.tabControlMain.Controls.Add(this.tabPageCampaign);
+            this.tabControlMain.Controls.Add(this.tabPageMyGoods);
+            this.tabControlMain.Controls.Add(this.tabPageKeyword);
+            this.tabControlMain.Controls.Add(this.tabPageCreative);
+            this.tabControlMain.Controls.Add(this.tabPageUser);
+            this.tabControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlMain.Location = new System.Drawing.Point(0, 0);
+            this.tabControlMain.Size = new System.Drawing.Size(776, 599);
+            this.tabControlMain.TabIndex = 0;
+            this.tabControlMain.Name = "tabControlMain";
+            this.tabControlMain.SelectedIndexChanged += new System.EventHandler(this.TabControlMainSelectedIndexChanged);
+            this.tabControlMain.Selected += new System.Windows.Forms.TabControlEventHandler(this.DrawTabBorder);
+            // 
+            // tabPageCampaign
+            // 
+            this.tabPageCampaign.Controls.Add(this.grdCampaign);
+            this.tabPageCampaign.Controls.Add(this.txt_plan);
+            this.tabPageCampaign.Controls.Add(this.button_plan_edit);
+            this.tabPageCampaign.Controls.Add(this.txt_plan_limit);
+            this.tabPageCampaign.Controls.Add(this.combobox_plan_struts);
+            this.tabPageCampaign.Controls.Add(this.combobox_plan_platform);
+            this.tabPageCampaign.Controls.Add(this.linklabel_plan_edit_platform);
+            this.tabPageCampaign.Controls.Add(this.button_plan_add);
+            this.tabPageCampaign.Controls.Add(this.button_plan_restore);
+            this.tabPageCampaign.Controls.Add(this.campaignHintLabel);
+            this.tabPageCampaign.Location = new System.Drawing.Point(4, 22);
+            this.tabPageCampaign.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageCampaign.Size = new System.Drawing.Size(768, 573);
+            this.tabPageCampaign.TabIndex = 0;
+            this.tabPageCampaign.Text = "推广计划";
+            this.tabPageCampaign.UseVisualStyleBackColor = true;
+            this.tabPageCampaign.Name = "tabPageCampaign";
+            // 
+            // tabPageMyGoods
+            // 
+            this.tabPageMyGoods.Controls.Add(this.grdMyGoods);
+            this.tabPageMyGoods.Controls.Add(this.combo_推广宝贝_筛选);
+            this.tabPageMyGoods.Controls.Add(this.txt_bady_price);
+            this.tabPageMyGoods.Controls.Add(this.button_bady_enter);
+            this.tabPageMyGoods.Controls.Add(this.combobox_bady_struts);
+            this.tabPageMyGoods.Controls.Add(this.combo_类目出价);
+            this.tabPageMyGoods.Controls.Add(this.button_baby_add);
+            this.tabPageMyGoods.Controls.Add(this.button_bady_del);
+            this.tabPageMyGoods.Controls.Add(this.button_bady_restore);
+            this.tabPageMyGoods.Controls.Add(this.myGoodsHintLabel);
+            this.tabPageMyGoods.Location = new System.Drawing.Point(4, 22);
+            this.tabPageMyGoods.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageMyGoods.Size = new System.Drawing.Size(768, 573);
+            this.tabPageMyGoods.TabIndex = 1;
+            this.tabPageMyGoods.Text = "推广宝贝";
+            this.tabPageMyGoods.UseVisualStyleBackColor = true;
+            this.tabPageMyGoods.Name = "tabPageMyGoods";
+            // 
+            // tabPageKeyword
+            // 
+            this.tabPageKeyword.Controls.Add(this.grdKeyword);
+            this.tabPageKeyword.Controls.Add(this.combo_关键词_筛选);
+            this.tabPageKeyword.Controls.Add(this.text_出价);
+            this.tabPageKeyword.Controls.Add(this.button_keyword_enter);
+            this.tabPageKeyword.Controls.Add(this.button_keyword_add);
+            this.tabPageKeyword.Controls.Add(this.button_keyword_del);
+            this.tabPageKeyword.Controls.Add(this.button_keyword_restore);
+            this.tabPageKeyword.Controls.Add(this.keywordHintLabel);
+            this.tabPageKeyword.Location = new System.Drawing.Point(4, 22);
+            this.tabPageKeyword.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageKeyword.Size = new System.Drawing.Size(768, 573);
+            this.tabPageKeyword.TabIndex = 2;
+            this.tabPageKeyword.Text = "关键词";
+            this.tabPageKeyword.UseVisualStyleBackColor = true;
+            this.tabPageKeyword.Name = "tabPageKeyword";
+            // 
+            // tabPageCreative
+            // 
+            this.tabPageCreative.Controls.Add(this.grdCreative);
+            this.tabPageCreative.Controls.Add(this.combobox_ad);
+            this.tabPageCreative.Controls.Add(this.txtTitle);
+            this.tabPageCreative.Controls.Add(this.button_ad_enter);
+            this.tabPageCreative.Controls.Add(this.button_creative);
+            this.tabPageCreative.Controls.Add(this.button_ad_editpic);
+            this.tabPageCreative.Controls.Add(this.button_ad_del);
+            this.tabPageCreative.Controls.Add(this.button_ad_restore);
+            this.tabPageCreative.Controls.Add(this.creativeHintLabel);
+            this.tabPageCreative.Location = new System.Drawing.Point(4, 22);
+            this.tabPageCreative.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageCreative.Size = new System.Drawing.Size(768, 573);
+            this.tabPageCreative.TabIndex = 3;
+            this.tabPageCreative.Text = "创意";
+            this.tabPageCreative.UseVisualStyleBackColor = true;
+            this.tabPageCreative.Name = "tabPageCreative";
+            // 
+            // tabPageUser
+            // 
+            this.tabPageUser.Controls.Add(this.txtCachdir);
+            this.tabPageUser.Location = new System.Drawing.Point(4, 22);
+            this.tabPageUser.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageUser.Size = new System.Drawing.Size(768, 573);
+            this.tabPageUser.TabIndex = 4;
+            this.tabPageUser.Text = "搜索结果";
+            this.tabPageUser.UseVisualStyleBackColor = true;
+            this.tabPageUser.Name = "tabPageUser";
+            // 
+            // grdCampaign
+            // 
+            this.grdCampaign.AllowUserToAddRows = false;
+            this.grdCampaign.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdCampaign.Location = new System.Drawing.Point(3, 3);
+            this.grdCampaign.Size = new System.Drawing.Size(762, 510);
+            this.grdCampaign.TabIndex = 0;
+            this.grdCampaign.Name = "grdCampaign";
+            this.grdCampaign.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCampaignGridCellClick);
+            this.grdCampaign.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CampaignGridCellClick);
+            this.grdCampaign.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCampaignCellMouseDown);
+            this.grdCampaign.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCampaignColumnHeaderClick);
+            this.grdCampaign.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnCampaignGridMouseDown);
+            this.grdCampaign.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MainFormKeyPress);
+            // 
+            // grdMyGoods
+            // 
+            this.grdMyGoods.AllowUserToAddRows = false;
+            this.grdMyGoods.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdMyGoods.Location = new System.Drawing.Point(3, 3);
+            this.grdMyGoods.Size = new System.Drawing.Size(762, 510);
+            this.grdMyGoods.TabIndex = 0;
+            this.grdMyGoods.Name = "grdMyGoods";
+            this.grdMyGoods.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridMyGoodsCellClick);
+            this.grdMyGoods.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnMyGoodsCellClick2);
+            this.grdMyGoods.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.grdMyGoods_CellFormatting);
+            this.grdMyGoods.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnMyGoodsCellMouse);
+            this.grdMyGoods.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGoodsGridMouse);
+            this.grdMyGoods.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleDeleteKeyDown);
+            this.grdMyGoods.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressShortcut);
+            this.grdMyGoods.SelectionChanged += new System.EventHandler(this.LoadSelectedGoodsIntoEditor);
+            // 
+            // grdKeyword
+            // 
+            this.grdKeyword.AllowUserToAddRows = false;
+            this.grdKeyword.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdKeyword.Location = new System.Drawing.Point(3, 3);
+            this.grdKeyword.Size = new System.Drawing.Size(762, 510);
+            this.grdKeyword.TabIndex = 0;
+            this.grdKeyword.Name = "grdKeyword";
+            this.grdKeyword.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.KeywordGridCellClick);
+            this.grdKeyword.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnKeywordCellClick);
+            this.grdKeyword.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.OnKeywordCellFormatting);
+            this.grdKeyword.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdKeyword_CellMouseClick);
+            this.grdKeyword.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellMouseDown);
+            this.grdKeyword.MouseDown += new System.Windows.Forms.MouseEventHandler(this.KeywordGridMouseDown);
+            this.grdKeyword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeywordKeyDown);
+            this.grdKeyword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnClipboardKeyPress);
+            // 
+            // grdCreative
+            // 
+            this.grdCreative.AllowUserToAddRows = false;
+            this.grdCreative.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdCreative.Location = new System.Drawing.Point(3, 3);
+            this.grdCreative.Size = new System.Drawing.Size(762, 510);
+            this.grdCreative.TabIndex = 0;
+            this.grdCreative.Name = "grdCreative";
+            this.grdCreative.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CreativeGridCellClick);
+            this.grdCreative.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeGridCellClick);
+            this.grdCreative.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeGridCellClick2);
+            this.grdCreative.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.OnCreativeCellFormatting);
+            this.grdCreative.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.CreativeHeaderMouseDown);
+            this.grdCreative.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CreativeGridMouseDown);
+            this.grdCreative.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+            this.grdCreative.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HandleClipboardKeyPress);
+            // 
+            // txt_plan
+            // 
+            this.txt_plan.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txt_plan.Location = new System.Drawing.Point(3, 522);
+            this.txt_plan.Size = new System.Drawing.Size(140, 23);
+            this.txt_plan.TabIndex = 1;
+            this.txt_plan.Name = "txt_plan";
+            this.txt_plan.Enter += new System.EventHandler(this.OnPlanTextChanged);
+            this.txt_plan.TextChanged += new System.EventHandler(this.OnPlanTextChanged2);
+            // 
+            // button_plan_edit
+            // 
+            this.button_plan_edit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_plan_edit.Location = new System.Drawing.Point(149, 522);
+            this.button_plan_edit.Size = new System.Drawing.Size(70, 23);
+            this.button_plan_edit.TabIndex = 15;
+            this.button_plan_edit.Text = "修改名称";
+            this.button_plan_edit.Name = "button_plan_edit";
+            this.button_plan_edit.Click += new System.EventHandler(this.ProcessCampaignNameChange);
+            // 
+            // txt_plan_limit
+            // 
+            this.txt_plan_limit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txt_plan_limit.Location = new System.Drawing.Point(225, 522);
+            this.txt_plan_limit.Size = new System.Drawing.Size(70, 23);
+            this.txt_plan_limit.TabIndex = 23;
+            this.txt_plan_limit.Name = "txt_plan_limit";
+            this.txt_plan_limit.TextChanged += new System.EventHandler(this.UpdateCampaignProgress);
+            this.txt_plan_limit.Leave += new System.EventHandler(this.ValidatePlanLimit);
+            this.txt_plan_limit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PlanLimitKeyPress);
+            // 
+            // combobox_plan_struts
+            // 
+            this.combobox_plan_struts.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.combobox_plan_struts.Location = new System.Drawing.Point(301, 522);
+            this.combobox_plan_struts.Size = new System.Drawing.Size(70, 23);
+            this.combobox_plan_struts.TabIndex = 31;
+            this.combobox_plan_struts.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combobox_plan_struts.Items.AddRange(new object[] { "启动", "暂停" });
+            this.combobox_plan_struts.Name = "combobox_plan_struts";
+            this.combobox_plan_struts.SelectedIndexChanged += new System.EventHandler(this.ApplyPlanToRows);
+            // 
+            // combobox_plan_platform
+            // 
+            this.combobox_plan_platform.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.combobox_plan_platform.Location = new System.Drawing.Point(377, 522);
+            this.combobox_plan_platform.Size = new System.Drawing.Size(90, 23);
+            this.combobox_plan_platform.TabIndex = 38;
+            this.combobox_plan_platform.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combobox_plan_platform.Name = "combobox_plan_platform";
+            // 
+            // linklabel_plan_edit_platform
+            // 
+            this.linklabel_plan_edit_platform.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.linklabel_plan_edit_platform.Location = new System.Drawing.Point(473, 522);
+            this.linklabel_plan_edit_platform.Size = new System.Drawing.Size(80, 23);
+            this.linklabel_plan_edit_platform.TabIndex = 48;
+            this.linklabel_plan_edit_platform.Text = "设置投放平台";
+            this.linklabel_plan_edit_platform.TabStop = true;
+            this.linklabel_plan_edit_platform.Name = "linklabel_plan_edit_platform";
+            this.linklabel_plan_edit_platform.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.SaveCampaignInfo);
+            // 
+            // button_plan_add
+            // 
+            this.button_plan_add.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_plan_add.Location = new System.Drawing.Point(559, 522);
+            this.button_plan_add.Size = new System.Drawing.Size(70, 23);
+            this.button_plan_add.TabIndex = 56;
+            this.button_plan_add.Text = "新建计划";
+            this.button_plan_add.Name = "button_plan_add";
+            this.button_plan_add.Click += new System.EventHandler(this.UpdatePlanAddButton);
+            // 
+            // button_plan_restore
+            // 
+            this.button_plan_restore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_plan_restore.Location = new System.Drawing.Point(635, 522);
+            this.button_plan_restore.Size = new System.Drawing.Size(60, 23);
+            this.button_plan_restore.TabIndex = 64;
+            this.button_plan_restore.Text = "还原";
+            this.button_plan_restore.Name = "button_plan_restore";
+            this.button_plan_restore.Click += new System.EventHandler(this.UpdatePlanRestoreButton);
+            // 
+            // campaignHintLabel
+            // 
+            this.campaignHintLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.campaignHintLabel.Location = new System.Drawing.Point(701, 522);
+            this.campaignHintLabel.Size = new System.Drawing.Size(120, 23);
+            this.campaignHintLabel.TabIndex = 71;
+            this.campaignHintLabel.Text = "请选择推广计划";
+            this.campaignHintLabel.Name = "campaignHintLabel";
+            // 
+            // combo_推广宝贝_筛选
+            // 
+            this.combo_推广宝贝_筛选.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.combo_推广宝贝_筛选.Location = new System.Drawing.Point(3, 522);
+            this.combo_推广宝贝_筛选.Size = new System.Drawing.Size(80, 23);
+            this.combo_推广宝贝_筛选.TabIndex = 1;
+            this.combo_推广宝贝_筛选.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combo_推广宝贝_筛选.Items.AddRange(new object[] { "今天", "昨天", "过去7天", "过去30天" });
+            this.combo_推广宝贝_筛选.Name = "combo_推广宝贝_筛选";
+            this.combo_推广宝贝_筛选.VisibleChanged += new System.EventHandler(this.OnComboLoad);
+            // 
+            // txt_bady_price
+            // 
+            this.txt_bady_price.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txt_bady_price.Location = new System.Drawing.Point(89, 522);
+            this.txt_bady_price.Size = new System.Drawing.Size(70, 23);
+            this.txt_bady_price.TabIndex = 9;
+            this.txt_bady_price.Name = "txt_bady_price";
+            this.txt_bady_price.Enter += new System.EventHandler(this.ValidatePriceInput);
+            this.txt_bady_price.TextChanged += new System.EventHandler(this.OnPriceTextChanged);
+            this.txt_bady_price.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnPriceKeyPress);
+            // 
+            // button_bady_enter
+            // 
+            this.button_bady_enter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_bady_enter.Location = new System.Drawing.Point(165, 522);
+            this.button_bady_enter.Size = new System.Drawing.Size(60, 23);
+            this.button_bady_enter.TabIndex = 17;
+            this.button_bady_enter.Text = "确定";
+            this.button_bady_enter.Name = "button_bady_enter";
+            this.button_bady_enter.Click += new System.EventHandler(this.ProcessMyGoodsPrices);
+            // 
+            // combobox_bady_struts
+            // 
+            this.combobox_bady_struts.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.combobox_bady_struts.Location = new System.Drawing.Point(231, 522);
+            this.combobox_bady_struts.Size = new System.Drawing.Size(70, 23);
+            this.combobox_bady_struts.TabIndex = 24;
+            this.combobox_bady_struts.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combobox_bady_struts.Items.AddRange(new object[] { "启动", "暂停" });
+            this.combobox_bady_struts.Name = "combobox_bady_struts";
+            this.combobox_bady_struts.SelectedIndexChanged += new System.EventHandler(this.LoadMyGoodsRows);
+            // 
+            // combo_类目出价
+            // 
+            this.combo_类目出价.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.combo_类目出价.Location = new System.Drawing.Point(307, 522);
+            this.combo_类目出价.Size = new System.Drawing.Size(80, 23);
+            this.combo_类目出价.TabIndex = 31;
+            this.combo_类目出价.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combo_类目出价.Items.AddRange(new object[] { "使用", "不使用" });
+            this.combo_类目出价.Name = "combo_类目出价";
+            // 
+            // button_baby_add
+            // 
+            this.button_baby_add.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_baby_add.Location = new System.Drawing.Point(393, 522);
+            this.button_baby_add.Size = new System.Drawing.Size(70, 23);
+            this.button_baby_add.TabIndex = 40;
+            this.button_baby_add.Text = "新建推广";
+            this.button_baby_add.Name = "button_baby_add";
+            this.button_baby_add.Click += new System.EventHandler(this.OpenAdGroupEditor);
+            // 
+            // button_bady_del
+            // 
+            this.button_bady_del.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_bady_del.Location = new System.Drawing.Point(469, 522);
+            this.button_bady_del.Size = new System.Drawing.Size(60, 23);
+            this.button_bady_del.TabIndex = 47;
+            this.button_bady_del.Text = "删除";
+            this.button_bady_del.Name = "button_bady_del";
+            this.button_bady_del.Click += new System.EventHandler(this.UpdateMyGoodsButtons);
+            // 
+            // button_bady_restore
+            // 
+            this.button_bady_restore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_bady_restore.Location = new System.Drawing.Point(535, 522);
+            this.button_bady_restore.Size = new System.Drawing.Size(60, 23);
+            this.button_bady_restore.TabIndex = 54;
+            this.button_bady_restore.Text = "还原";
+            this.button_bady_restore.Name = "button_bady_restore";
+            this.button_bady_restore.Click += new System.EventHandler(this.ButtonBadyRestore_Click);
+            // 
+            // myGoodsHintLabel
+            // 
+            this.myGoodsHintLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.myGoodsHintLabel.Location = new System.Drawing.Point(601, 522);
+            this.myGoodsHintLabel.Size = new System.Drawing.Size(120, 23);
+            this.myGoodsHintLabel.TabIndex = 61;
+            this.myGoodsHintLabel.Text = "请选择推广宝贝";
+            this.myGoodsHintLabel.Name = "myGoodsHintLabel";
+            // 
+            // combo_关键词_筛选
+            // 
+            this.combo_关键词_筛选.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.combo_关键词_筛选.Location = new System.Drawing.Point(3, 522);
+            this.combo_关键词_筛选.Size = new System.Drawing.Size(80, 23);
+            this.combo_关键词_筛选.TabIndex = 1;
+            this.combo_关键词_筛选.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combo_关键词_筛选.Items.AddRange(new object[] { "今天", "昨天", "过去7天", "过去30天" });
+            this.combo_关键词_筛选.Name = "combo_关键词_筛选";
+            this.combo_关键词_筛选.VisibleChanged += new System.EventHandler(this.InitializeFilterCombos);
+            // 
+            // text_出价
+            // 
+            this.text_出价.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.text_出价.Location = new System.Drawing.Point(89, 522);
+            this.text_出价.Size = new System.Drawing.Size(70, 23);
+            this.text_出价.TabIndex = 9;
+            this.text_出价.Name = "text_出价";
+            this.text_出价.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnPriceTextKeyPress);
+            this.text_出价.TextChanged += new System.EventHandler(this.OnPriceTextChanged2);
+            // 
+            // button_keyword_enter
+            // 
+            this.button_keyword_enter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_keyword_enter.Location = new System.Drawing.Point(165, 522);
+            this.button_keyword_enter.Size = new System.Drawing.Size(60, 23);
+            this.button_keyword_enter.TabIndex = 17;
+            this.button_keyword_enter.Text = "确定";
+            this.button_keyword_enter.Name = "button_keyword_enter";
+            this.button_keyword_enter.Click += new System.EventHandler(this.OnKeywordSaveClick);
+            // 
+            // button_keyword_add
+            // 
+            this.button_keyword_add.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_keyword_add.Location = new System.Drawing.Point(231, 522);
+            this.button_keyword_add.Size = new System.Drawing.Size(80, 23);
+            this.button_keyword_add.TabIndex = 24;
+            this.button_keyword_add.Text = "添加关键词";
+            this.button_keyword_add.Name = "button_keyword_add";
+            this.button_keyword_add.Click += new System.EventHandler(this.button_keyword_add_Click);
+            // 
+            // button_keyword_del
+            // 
+            this.button_keyword_del.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_keyword_del.Location = new System.Drawing.Point(317, 522);
+            this.button_keyword_del.Size = new System.Drawing.Size(60, 23);
+            this.button_keyword_del.TabIndex = 32;
+            this.button_keyword_del.Text = "删除";
+            this.button_keyword_del.Name = "button_keyword_del";
+            // 
+            // button_keyword_restore
+            // 
+            this.button_keyword_restore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_keyword_restore.Location = new System.Drawing.Point(383, 522);
+            this.button_keyword_restore.Size = new System.Drawing.Size(60, 23);
+            this.button_keyword_restore.TabIndex = 39;
+            this.button_keyword_restore.Text = "还原";
+            this.button_keyword_restore.Name = "button_keyword_restore";
+            this.button_keyword_restore.Click += new System.EventHandler(this.RefreshKeywordGrid2);
+            // 
+            // keywordHintLabel
+            // 
+            this.keywordHintLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.keywordHintLabel.Location = new System.Drawing.Point(449, 522);
+            this.keywordHintLabel.Size = new System.Drawing.Size(120, 23);
+            this.keywordHintLabel.TabIndex = 45;
+            this.keywordHintLabel.Text = "请选择关键词";
+            this.keywordHintLabel.Name = "keywordHintLabel";
+            // 
+            // combobox_ad
+            // 
+            this.combobox_ad.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.combobox_ad.Location = new System.Drawing.Point(3, 522);
+            this.combobox_ad.Size = new System.Drawing.Size(80, 23);
+            this.combobox_ad.TabIndex = 1;
+            this.combobox_ad.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combobox_ad.Items.AddRange(new object[] { "今天", "昨天", "过去7天", "过去30天" });
+            this.combobox_ad.Name = "combobox_ad";
+            this.combobox_ad.VisibleChanged += new System.EventHandler(this.InitFilterCombos);
+            // 
+            // txtTitle
+            // 
+            this.txtTitle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.txtTitle.Location = new System.Drawing.Point(89, 522);
+            this.txtTitle.Size = new System.Drawing.Size(160, 23);
+            this.txtTitle.TabIndex = 9;
+            this.txtTitle.MaxLength = 40;
+            this.txtTitle.Name = "txtTitle";
+            this.txtTitle.TextChanged += new System.EventHandler(this.UpdateTitleAndButtonState);
+            this.txtTitle.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTitleTextKeyPress);
+            this.txtTitle.Enter += new System.EventHandler(this.OnTitleChanged);
+            // 
+            // button_ad_enter
+            // 
+            this.button_ad_enter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_ad_enter.Location = new System.Drawing.Point(255, 522);
+            this.button_ad_enter.Size = new System.Drawing.Size(60, 23);
+            this.button_ad_enter.TabIndex = 26;
+            this.button_ad_enter.Text = "确定";
+            this.button_ad_enter.Name = "button_ad_enter";
+            this.button_ad_enter.Click += new System.EventHandler(this.OnAdListRefresh);
+            // 
+            // button_creative
+            // 
+            this.button_creative.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_creative.Location = new System.Drawing.Point(321, 522);
+            this.button_creative.Size = new System.Drawing.Size(70, 23);
+            this.button_creative.TabIndex = 33;
+            this.button_creative.Text = "添加创意";
+            this.button_creative.Name = "button_creative";
+            this.button_creative.Click += new System.EventHandler(this.button_creative_Click);
+            // 
+            // button_ad_editpic
+            // 
+            this.button_ad_editpic.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_ad_editpic.Location = new System.Drawing.Point(397, 522);
+            this.button_ad_editpic.Size = new System.Drawing.Size(70, 23);
+            this.button_ad_editpic.TabIndex = 40;
+            this.button_ad_editpic.Text = "修改图片";
+            this.button_ad_editpic.Name = "button_ad_editpic";
+            this.button_ad_editpic.Click += new System.EventHandler(this.OnCheckAchieveNode);
+            // 
+            // button_ad_del
+            // 
+            this.button_ad_del.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_ad_del.Location = new System.Drawing.Point(473, 522);
+            this.button_ad_del.Size = new System.Drawing.Size(60, 23);
+            this.button_ad_del.TabIndex = 48;
+            this.button_ad_del.Text = "删除";
+            this.button_ad_del.Name = "button_ad_del";
+            this.button_ad_del.Click += new System.EventHandler(this.ButtonAdDelete_Click);
+            // 
+            // button_ad_restore
+            // 
+            this.button_ad_restore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_ad_restore.Location = new System.Drawing.Point(539, 522);
+            this.button_ad_restore.Size = new System.Drawing.Size(60, 23);
+            this.button_ad_restore.TabIndex = 54;
+            this.button_ad_restore.Text = "还原";
+            this.button_ad_restore.Name = "button_ad_restore";
+            this.button_ad_restore.Click += new System.EventHandler(this.OnAdRestoreStateUpdate);
+            // 
+            // creativeHintLabel
+            // 
+            this.creativeHintLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.creativeHintLabel.Location = new System.Drawing.Point(605, 522);
+            this.creativeHintLabel.Size = new System.Drawing.Size(100, 23);
+            this.creativeHintLabel.TabIndex = 61;
+            this.creativeHintLabel.Text = "请选择创意";
+            this.creativeHintLabel.Name = "creativeHintLabel";
+            // 
+            // txtCachdir
+            // 
+            this.txtCachdir.Location = new System.Drawing.Point(6, 6);
+            this.txtCachdir.ReadOnly = true;
+            this.txtCachdir.Size = new System.Drawing.Size(400, 21);
+            this.txtCachdir.TabIndex = 0;
+            this.txtCachdir.Name = "txtCachdir";
+            // 
+            // contextmenustrip1
+            // 
+            this.contextmenustrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.复制,
+            this.粘贴,
+            this.删除,
+            this.还原,
+            this.menuItemCampaignRestore,
+            this.menuItemMyGoodsDelete,
+            this.menuItemMyGoodsRestore,
+            this.menuItemKeywordDelete,
+            this.menuItemKeywordRestore,
+            this.menuItemCreativeDelete,
+            this.menuItemCreativeRestore});
+            this.contextmenustrip1.Size = new System.Drawing.Size(153, 92);
+            this.contextmenustrip1.Name = "contextmenustrip1";
+            this.contextmenustrip1.Opening += new System.ComponentModel.CancelEventHandler(this.ContextMenuStripOpening);
+            // 
+            // 复制
+            // 
+            this.复制.Size = new System.Drawing.Size(180, 22);
+            this.复制.Text = "复制";
+            this.复制.Name = "复制";
+            this.复制.Click += new System.EventHandler(this.MainForm_Load2);
+            // 
+            // 粘贴
+            // 
+            this.粘贴.Size = new System.Drawing.Size(180, 22);
+            this.粘贴.Text = "粘贴";
+            this.粘贴.Name = "粘贴";
+            this.粘贴.Click += new System.EventHandler(this.OnMainFormTimerSetup);
+            // 
+            // 删除
+            // 
+            this.删除.Size = new System.Drawing.Size(180, 22);
+            this.删除.Text = "删除";
+            this.删除.Name = "删除";
+            this.删除.Click += new System.EventHandler(this.UpdateDeleteButtons);
+            // 
+            // 还原
+            // 
+            this.还原.Size = new System.Drawing.Size(180, 22);
+            this.还原.Text = "还原";
+            this.还原.Name = "还原";
+            this.还原.Click += new System.EventHandler(this.ContextMenuOpening);
+            // 
+            // menuItemCampaignRestore
+            // 
+            this.menuItemCampaignRestore.Size = new System.Drawing.Size(180, 22);
+            this.menuItemCampaignRestore.Text = "还原计划";
+            this.menuItemCampaignRestore.Name = "menuItemCampaignRestore";
+            this.menuItemCampaignRestore.Click += new System.EventHandler(this.OnRefreshCampaignClick);
+            // 
+            // menuItemMyGoodsDelete
+            // 
+            this.menuItemMyGoodsDelete.Size = new System.Drawing.Size(180, 22);
+            this.menuItemMyGoodsDelete.Text = "删除推广宝贝";
+            this.menuItemMyGoodsDelete.Name = "menuItemMyGoodsDelete";
+            this.menuItemMyGoodsDelete.Click += new System.EventHandler(this.OnRefreshClick);
+            // 
+            // menuItemMyGoodsRestore
+            // 
+            this.menuItemMyGoodsRestore.Size = new System.Drawing.Size(180, 22);
+            this.menuItemMyGoodsRestore.Text = "还原推广宝贝";
+            this.menuItemMyGoodsRestore.Name = "menuItemMyGoodsRestore";
+            this.menuItemMyGoodsRestore.Click += new System.EventHandler(this.OnBadyRestoreClick);
+            // 
+            // menuItemKeywordDelete
+            // 
+            this.menuItemKeywordDelete.Size = new System.Drawing.Size(180, 22);
+            this.menuItemKeywordDelete.Text = "删除关键词";
+            this.menuItemKeywordDelete.Name = "menuItemKeywordDelete";
+            this.menuItemKeywordDelete.Click += new System.EventHandler(this.OnKeywordDeleteClick);
+            // 
+            // menuItemKeywordRestore
+            // 
+            this.menuItemKeywordRestore.Size = new System.Drawing.Size(180, 22);
+            this.menuItemKeywordRestore.Text = "还原关键词";
+            this.menuItemKeywordRestore.Name = "menuItemKeywordRestore";
+            this.menuItemKeywordRestore.Click += new System.EventHandler(this.OnKeywordRestoreClicked);
+            // 
+            // menuItemCreativeDelete
+            // 
+            this.menuItemCreativeDelete.Size = new System.Drawing.Size(180, 22);
+            this.menuItemCreativeDelete.Text = "删除创意";
+            this.menuItemCreativeDelete.Name = "menuItemCreativeDelete";
+            this.menuItemCreativeDelete.Click += new System.EventHandler(this.OnAdDeleteClick);
+            // 
+            // menuItemCreativeRestore
+            // 
+            this.menuItemCreativeRestore.Size = new System.Drawing.Size(180, 22);
+            this.menuItemCreativeRestore.Text = "还原创意";
+            this.menuItemCreativeRestore.Name = "menuItemCreativeRestore";
+            this.menuItemCreativeRestore.Click += new System.EventHandler(this.OnAdRestoreClick);
+            // 
+            // contextmenustrip2
+            // 
+            this.contextmenustrip2.Size = new System.Drawing.Size(153, 26);
+            this.contextmenustrip2.Name = "contextmenustrip2";
+            this.contextmenustrip2.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnContextMenuItemClicked);
+            this.contextmenustrip2.Opening += new System.ComponentModel.CancelEventHandler(this.OnContextMenuOpening);
+            this.contextmenustrip2.Closed += new System.Windows.Forms.ToolStripDropDownClosedEventHandler(this.HideContextMenu);
+            // 
+            // timer1
+            // 
+            this.timer1.Interval = 100;
+            this.timer1.Tick += new System.EventHandler(this.Timer1Tick);
+            // 
+            // timer2
+            // 
+            this.timer2.Interval = 100;
+            this.timer2.Tick += new System.EventHandler(this.OnRefreshTimerTick2);
+            // 
+            // timer4
+            // 
+            this.timer4.Interval = 100;
+            this.timer4.Tick += new System.EventHandler(this.HandleInitTimerTick);
+            // 
+            // timer5
+            // 
+            this.timer5.Interval = 600000;
+            this.timer5.Tick += new System.EventHandler(this.LoadCampaignInfo);
+            // 
+            // timer6
+            // 
+            this.timer6.Enabled = true;
+            this.timer6.Interval = 1000;
+            this.timer6.Tick += new System.EventHandler(this.timer6_Tick);
+            // 
+            // timer7
+            // 
+            this.timer7.Interval = 600000;
+            this.timer7.Tick += new System.EventHandler(this.timer7_Tick);
+            // 
+            // tooltip1
+            // 
+            // 
+            // imagelist1
+            // 
+            this.imagelist1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.imagelist1.ImageSize = new System.Drawing.Size(16, 16);
+            this.imagelist1.TransparentColor = System.Drawing.Color.Transparent;
+            // 
+            // LoadWorker
+            // 
+            this.LoadWorker.WorkerReportsProgress = true;
+            this.LoadWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerDoWork);
+            this.LoadWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BackgroundWorkerProgressChanged);
+            this.LoadWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnWorkerCompleted);
+            // 
+            // dataWorker
+            // 
+            this.dataWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.TimeControlProgram);
+            this.dataWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnWorkerCompleted2);
+            // 
+            // MainForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1000, 680);
+            this.Controls.Add(this.SplitContainerMain);
+            this.Controls.Add(this.panel_tool);
+            this.Controls.Add(this.menuStripMain);
+            this.IsMdiContainer = true;
+            this.KeyPreview = true;
+            this.MainMenuStrip = this.menuStripMain;
+            this.MinimumSize = new System.Drawing.Size(800, 600);
+            this.Name = "MainForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "推广管理";
+            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SaveConfigOnClose);
+            ((System.ComponentModel.ISupportInitialize)(this.picForAutoPrice)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.treeView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdCampaign)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdMyGoods)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdKeyword)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdCreative)).EndInit();
+            this.SplitContainerMain.Panel1.ResumeLayout(false);
+            this.SplitContainerMain.Panel1.PerformLayout();
+            this.SplitContainerMain.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.SplitContainerMain)).EndInit();
+            this.contextmenustrip2.ResumeLayout(false);
+            this.contextmenustrip1.ResumeLayout(false);
+            this.tabPageUser.ResumeLayout(false);
+            this.tabPageUser.PerformLayout();
+            this.tabPageCreative.ResumeLayout(false);
+            this.tabPageCreative.PerformLayout();
+            this.tabPageKeyword.ResumeLayout(false);
+            this.tabPageKeyword.PerformLayout();
+            this.tabPageMyGoods.ResumeLayout(false);
+            this.tabPageMyGoods.PerformLayout();
+            this.tabPageCampaign.ResumeLayout(false);
+            this.tabPageCampaign.PerformLayout();
+            this.tabControlMain.ResumeLayout(false);
+            this.tabControlMain.PerformLayout();
+            this.SplitContainerMain.ResumeLayout(false);
+            this.panel_tool.ResumeLayout(false);
+            this.panel_tool.PerformLayout();
+            this.menuStripMain.ResumeLayout(false);
+            this.menuStripMain.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.MenuStrip menuStripMain;
+        private System.Windows.Forms.ToolStripMenuItem 文件ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 直通车账户管理;
+        private System.Windows.Forms.ToolStripMenuItem 会员登录ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 修改会员密码ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 退出;
+        private System.Windows.Forms.ToolStripMenuItem 编辑ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem2;
+        private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem3;
+        private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem4;
+        private System.Windows.Forms.ToolStripMenuItem 工具ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 下载ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 发布ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 出价ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 排名ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 报表ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 预估ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 拓展ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 统计ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 导出ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem planMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem editMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 使用帮助ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 检查更新;
+        private System.Windows.Forms.ToolStripMenuItem 关于ToolStripMenuItem;
+        private System.Windows.Forms.Panel panel_tool;
+        private System.Windows.Forms.Label piclabel_down;
+        private System.Windows.Forms.Label piclabel_send;
+        private System.Windows.Forms.Label piclabel_price;
+        private System.Windows.Forms.Label piclabel_sort;
+        private System.Windows.Forms.Label piclabel_keyword;
+        private System.Windows.Forms.Label piclabel_keywords;
+        private System.Windows.Forms.Label piclabel_report;
+        private System.Windows.Forms.Label piclabel_stats;
+        private System.Windows.Forms.Label piclabel_suport;
+        public System.Windows.Forms.Button button_ref;
+        private System.Windows.Forms.Label StatusLabel;
+        public System.Windows.Forms.Label statusLabel;
+        public System.Windows.Forms.PictureBox picForAutoPrice;
+        public System.Windows.Forms.Label lblMsgForAutoPrice;
+        private System.Windows.Forms.Label lblVersion;
+        private System.Windows.Forms.SplitContainer SplitContainerMain;
+        private System.Windows.Forms.LinkLabel linklabel_find;
+        public Common.Controls.PririVexSearchTextBox txtSearch;
+        private System.Windows.Forms.Button ButtonSearch;
+        public System.Windows.Forms.TabControl tabControlMain;
+        public System.Windows.Forms.TabPage tabPageUser;
+        public System.Windows.Forms.TextBox txt_plan;
+        private System.Windows.Forms.Button button_plan_edit;
+        private System.Windows.Forms.TextBox txt_plan_limit;
+        public System.Windows.Forms.ComboBox combobox_plan_struts;
+        public System.Windows.Forms.ComboBox combobox_plan_platform;
+        private System.Windows.Forms.LinkLabel linklabel_plan_edit_platform;
+        public System.Windows.Forms.Label campaignHintLabel;
+        public System.Windows.Forms.ComboBox combo_推广宝贝_筛选;
+        public System.Windows.Forms.ComboBox combobox_bady_struts;
+        private System.Windows.Forms.ComboBox combo_类目出价;
+        private System.Windows.Forms.Button button_baby_add;
+        public System.Windows.Forms.Label myGoodsHintLabel;
+        public System.Windows.Forms.ComboBox combo_关键词_筛选;
+        private System.Windows.Forms.TextBox text_出价;
+        private System.Windows.Forms.Button button_keyword_enter;
+        private System.Windows.Forms.Button button_keyword_add;
+        private System.Windows.Forms.Button button_keyword_del;
+        public System.Windows.Forms.Button button_keyword_restore;
+        public System.Windows.Forms.ComboBox combobox_ad;
+        public System.Windows.Forms.TextBox txtTitle;
+        private System.Windows.Forms.Button button_ad_enter;
+        private System.Windows.Forms.Button button_creative;
+        private System.Windows.Forms.Button button_ad_editpic;
+        public System.Windows.Forms.Button button_ad_del;
+        public System.Windows.Forms.Button button_ad_restore;
+        private System.Windows.Forms.Label creativeHintLabel;
+        public System.Windows.Forms.TextBox txtCachdir;
+        public System.Windows.Forms.ContextMenuStrip contextmenustrip1;
+        private System.Windows.Forms.ToolStripMenuItem 复制;
+        private System.Windows.Forms.ToolStripMenuItem 粘贴;
+        private System.Windows.Forms.ToolStripMenuItem 删除;
+        private System.Windows.Forms.ToolStripMenuItem 还原;
+        private System.Windows.Forms.ToolStripMenuItem menuItemCampaignRestore;
+        private System.Windows.Forms.ToolStripMenuItem menuItemMyGoodsDelete;
+        private System.Windows.Forms.ToolStripMenuItem menuItemMyGoodsRestore;
+        private System.Windows.Forms.ToolStripMenuItem menuItemKeywordDelete;
+        private System.Windows.Forms.ToolStripMenuItem menuItemKeywordRestore;
+        private System.Windows.Forms.ToolStripMenuItem menuItemCreativeDelete;
+        private System.Windows.Forms.ToolStripMenuItem menuItemCreativeRestore;
+        private System.Windows.Forms.ContextMenuStrip contextmenustrip2;
+        public System.Windows.Forms.Timer timer1;
+        public System.Windows.Forms.Timer timer4;
+        private System.Windows.Forms.Timer timer5;
+        private System.Windows.Forms.Timer timer6;
+        private System.Windows.Forms.Timer timer7;
+        public System.Windows.Forms.ToolTip tooltip1;
+        private System.Windows.Forms.ImageList imagelist1;
+        private System.ComponentModel.BackgroundWorker LoadWorker;
+        private System.ComponentModel.BackgroundWorker dataWorker;
+    }
+}
