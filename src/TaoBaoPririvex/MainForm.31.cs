@@ -12,11 +12,13 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using App.Security;
 using Common;
 using Common.Controls;
@@ -102,7 +104,23 @@ namespace TaoBaoPririvex
         /// </summary>
         private void LoadColumnSettings()
         {
-            throw new NotImplementedException();
+            // 读关闭时SaveConfigOnClose写入的同一文件和节点
+            string configPath = Application.StartupPath + StringDecryptor.DecryptString2(31928);
+            if (!File.Exists(configPath))
+            {
+                return;
+            }
+            XmlDocument doc = new XmlDocument();
+            doc.Load(configPath);
+            keywordColumn = ReadSetting(doc.DocumentElement[StringDecryptor.DecryptString2(31956)]);
+            creativeColumn = ReadSetting(doc.DocumentElement[StringDecryptor.DecryptString2(31960)]);
+            adgroupColumn = ReadSetting(doc.DocumentElement[StringDecryptor.DecryptString2(31964)]);
+            campaignColumn = ReadSetting(doc.SelectSingleNode(StringDecryptor.DecryptString2(31968)));
+        }
+
+        private static string ReadSetting(XmlNode node)
+        {
+            return node == null ? string.Empty : node.InnerText;
         }
 
         /// <summary>

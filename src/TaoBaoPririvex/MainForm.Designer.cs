@@ -132,6 +132,94 @@ namespace TaoBaoPririvex
             this.imagelist1 = new System.Windows.Forms.ImageList(this.Components);
             this.LoadWorker = new System.ComponentModel.BackgroundWorker();
             this.dataWorker = new System.ComponentModel.BackgroundWorker();
+            this.grdCampaign_PPlanCloumn1 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdCampaign_PPlanCloumn2 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdCampaign_PPlanCloumn3 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdCampaign_adgroupCount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignAPVMIndex = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignBeginDatetime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignBudget = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignCPC = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignCPM = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignCTRLevel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignCpc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignEndDatetime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignOfflineDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignOnlineDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignPic = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignROILevel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignRegularBidWord_Add = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignTarget = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_campaignTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_commissionRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_PAdGColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdMyGoods_PAdGColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdMyGoods_PAdGColumn3 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdMyGoods_AllSale = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_COCost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_CPC = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_CPM = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_CTR = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_CartTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_CartUser = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_Click = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_ClickNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_DirectCartTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_DirectPay = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_Favorites = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_Fs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_IfDaySale = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_IfPlace = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_IndirectCartTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_IndirectPay = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_IsDel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_Num = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_PageNO = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_Pay = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_PresentPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_adgroupCpc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_adgroupCreateTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_adgroupID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_adgroupManualStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_adgroupName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_adgroupPic = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_adgroupStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_bidStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_campaignID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_loseRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_PKWKWColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdKeyword_PKWKWColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdKeyword_PKWKWColumn3 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdKeyword_adgroupID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_campaignID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_keywordCreateTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_keywordID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_keywordMatchType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_keywordPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_keywordStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_keywordTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_qscore = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_qscore_category = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_qscore_semantic = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_qscore_words = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_searchType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_dataGridViewImageColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdCreative_dataGridViewImageColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdCreative_dataGridViewImageColumn3 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdCreative_adgroupID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_campaignID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_creativeID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_market = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_mobile_address = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_picture_url = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_title = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_web_address = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.treeView1_treeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.menuStripMain.SuspendLayout();
             this.panel_tool.SuspendLayout();
             this.SplitContainerMain.SuspendLayout();
@@ -610,6 +698,8 @@ namespace TaoBaoPririvex
             // 
             // treeView1
             // 
+            this.treeView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.treeView1_treeColumn});
             this.treeView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.treeView1.Location = new System.Drawing.Point(3, 56);
             this.treeView1.Size = new System.Drawing.Size(214, 540);
@@ -724,6 +814,30 @@ namespace TaoBaoPririvex
             // 
             // grdCampaign
             // 
+            this.grdCampaign.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.grdCampaign_PPlanCloumn1,
+            this.grdCampaign_PPlanCloumn2,
+            this.grdCampaign_PPlanCloumn3,
+            this.grdCampaign_adgroupCount,
+            this.grdCampaign_campaignAPVMIndex,
+            this.grdCampaign_campaignBeginDatetime,
+            this.grdCampaign_campaignBudget,
+            this.grdCampaign_campaignCPC,
+            this.grdCampaign_campaignCPM,
+            this.grdCampaign_campaignCTRLevel,
+            this.grdCampaign_campaignCpc,
+            this.grdCampaign_campaignEndDatetime,
+            this.grdCampaign_campaignID,
+            this.grdCampaign_campaignName,
+            this.grdCampaign_campaignOfflineDate,
+            this.grdCampaign_campaignOnlineDate,
+            this.grdCampaign_campaignPic,
+            this.grdCampaign_campaignROILevel,
+            this.grdCampaign_campaignRegularBidWord_Add,
+            this.grdCampaign_campaignStatus,
+            this.grdCampaign_campaignTarget,
+            this.grdCampaign_campaignTitle,
+            this.grdCampaign_commissionRate});
             this.grdCampaign.AllowUserToAddRows = false;
             this.grdCampaign.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grdCampaign.Location = new System.Drawing.Point(3, 3);
@@ -739,6 +853,43 @@ namespace TaoBaoPririvex
             // 
             // grdMyGoods
             // 
+            this.grdMyGoods.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.grdMyGoods_PAdGColumn1,
+            this.grdMyGoods_PAdGColumn2,
+            this.grdMyGoods_PAdGColumn3,
+            this.grdMyGoods_AllSale,
+            this.grdMyGoods_COCost,
+            this.grdMyGoods_CPC,
+            this.grdMyGoods_CPM,
+            this.grdMyGoods_CTR,
+            this.grdMyGoods_CartTotal,
+            this.grdMyGoods_CartUser,
+            this.grdMyGoods_Click,
+            this.grdMyGoods_ClickNum,
+            this.grdMyGoods_Cost,
+            this.grdMyGoods_DirectCartTotal,
+            this.grdMyGoods_DirectPay,
+            this.grdMyGoods_Favorites,
+            this.grdMyGoods_Fs,
+            this.grdMyGoods_IfDaySale,
+            this.grdMyGoods_IfPlace,
+            this.grdMyGoods_IndirectCartTotal,
+            this.grdMyGoods_IndirectPay,
+            this.grdMyGoods_IsDel,
+            this.grdMyGoods_Num,
+            this.grdMyGoods_PageNO,
+            this.grdMyGoods_Pay,
+            this.grdMyGoods_PresentPrice,
+            this.grdMyGoods_adgroupCpc,
+            this.grdMyGoods_adgroupCreateTime,
+            this.grdMyGoods_adgroupID,
+            this.grdMyGoods_adgroupManualStatus,
+            this.grdMyGoods_adgroupName,
+            this.grdMyGoods_adgroupPic,
+            this.grdMyGoods_adgroupStatus,
+            this.grdMyGoods_bidStatus,
+            this.grdMyGoods_campaignID,
+            this.grdMyGoods_loseRate});
             this.grdMyGoods.AllowUserToAddRows = false;
             this.grdMyGoods.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grdMyGoods.Location = new System.Drawing.Point(3, 3);
@@ -756,6 +907,23 @@ namespace TaoBaoPririvex
             // 
             // grdKeyword
             // 
+            this.grdKeyword.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.grdKeyword_PKWKWColumn1,
+            this.grdKeyword_PKWKWColumn2,
+            this.grdKeyword_PKWKWColumn3,
+            this.grdKeyword_adgroupID,
+            this.grdKeyword_campaignID,
+            this.grdKeyword_keywordCreateTime,
+            this.grdKeyword_keywordID,
+            this.grdKeyword_keywordMatchType,
+            this.grdKeyword_keywordPrice,
+            this.grdKeyword_keywordStatus,
+            this.grdKeyword_keywordTitle,
+            this.grdKeyword_qscore,
+            this.grdKeyword_qscore_category,
+            this.grdKeyword_qscore_semantic,
+            this.grdKeyword_qscore_words,
+            this.grdKeyword_searchType});
             this.grdKeyword.AllowUserToAddRows = false;
             this.grdKeyword.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grdKeyword.Location = new System.Drawing.Point(3, 3);
@@ -773,6 +941,19 @@ namespace TaoBaoPririvex
             // 
             // grdCreative
             // 
+            this.grdCreative.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.grdCreative_dataGridViewImageColumn1,
+            this.grdCreative_dataGridViewImageColumn2,
+            this.grdCreative_dataGridViewImageColumn3,
+            this.grdCreative_adgroupID,
+            this.grdCreative_campaignID,
+            this.grdCreative_creativeID,
+            this.grdCreative_market,
+            this.grdCreative_mobile_address,
+            this.grdCreative_picture_url,
+            this.grdCreative_status,
+            this.grdCreative_title,
+            this.grdCreative_web_address});
             this.grdCreative.AllowUserToAddRows = false;
             this.grdCreative.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grdCreative.Location = new System.Drawing.Point(3, 3);
@@ -1285,6 +1466,533 @@ namespace TaoBaoPririvex
             this.dataWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.TimeControlProgram);
             this.dataWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnWorkerCompleted2);
             // 
+            // grdCampaign_PPlanCloumn1
+            // 
+            this.grdCampaign_PPlanCloumn1.HeaderText = "";
+            this.grdCampaign_PPlanCloumn1.Name = "PPlanCloumn1";
+            this.grdCampaign_PPlanCloumn1.Width = 20;
+            // 
+            // grdCampaign_PPlanCloumn2
+            // 
+            this.grdCampaign_PPlanCloumn2.HeaderText = "";
+            this.grdCampaign_PPlanCloumn2.Name = "PPlanCloumn2";
+            this.grdCampaign_PPlanCloumn2.Width = 20;
+            // 
+            // grdCampaign_PPlanCloumn3
+            // 
+            this.grdCampaign_PPlanCloumn3.HeaderText = "";
+            this.grdCampaign_PPlanCloumn3.Name = "PPlanCloumn3";
+            this.grdCampaign_PPlanCloumn3.Width = 20;
+            // 
+            // grdCampaign_adgroupCount
+            // 
+            this.grdCampaign_adgroupCount.DataPropertyName = "adgroupCount";
+            this.grdCampaign_adgroupCount.HeaderText = "adgroupCount";
+            this.grdCampaign_adgroupCount.Name = "adgroupCount";
+            // 
+            // grdCampaign_campaignAPVMIndex
+            // 
+            this.grdCampaign_campaignAPVMIndex.DataPropertyName = "campaignAPVMIndex";
+            this.grdCampaign_campaignAPVMIndex.HeaderText = "campaignAPVMIndex";
+            this.grdCampaign_campaignAPVMIndex.Name = "campaignAPVMIndex";
+            // 
+            // grdCampaign_campaignBeginDatetime
+            // 
+            this.grdCampaign_campaignBeginDatetime.DataPropertyName = "campaignBeginDatetime";
+            this.grdCampaign_campaignBeginDatetime.HeaderText = "campaignBeginDatetime";
+            this.grdCampaign_campaignBeginDatetime.Name = "campaignBeginDatetime";
+            // 
+            // grdCampaign_campaignBudget
+            // 
+            this.grdCampaign_campaignBudget.DataPropertyName = "campaignBudget";
+            this.grdCampaign_campaignBudget.HeaderText = "campaignBudget";
+            this.grdCampaign_campaignBudget.Name = "campaignBudget";
+            // 
+            // grdCampaign_campaignCPC
+            // 
+            this.grdCampaign_campaignCPC.DataPropertyName = "campaignCPC";
+            this.grdCampaign_campaignCPC.HeaderText = "campaignCPC";
+            this.grdCampaign_campaignCPC.Name = "campaignCPC";
+            // 
+            // grdCampaign_campaignCPM
+            // 
+            this.grdCampaign_campaignCPM.DataPropertyName = "campaignCPM";
+            this.grdCampaign_campaignCPM.HeaderText = "campaignCPM";
+            this.grdCampaign_campaignCPM.Name = "campaignCPM";
+            // 
+            // grdCampaign_campaignCTRLevel
+            // 
+            this.grdCampaign_campaignCTRLevel.DataPropertyName = "campaignCTRLevel";
+            this.grdCampaign_campaignCTRLevel.HeaderText = "campaignCTRLevel";
+            this.grdCampaign_campaignCTRLevel.Name = "campaignCTRLevel";
+            // 
+            // grdCampaign_campaignCpc
+            // 
+            this.grdCampaign_campaignCpc.DataPropertyName = "campaignCpc";
+            this.grdCampaign_campaignCpc.HeaderText = "campaignCpc";
+            this.grdCampaign_campaignCpc.Name = "campaignCpc";
+            // 
+            // grdCampaign_campaignEndDatetime
+            // 
+            this.grdCampaign_campaignEndDatetime.DataPropertyName = "campaignEndDatetime";
+            this.grdCampaign_campaignEndDatetime.HeaderText = "campaignEndDatetime";
+            this.grdCampaign_campaignEndDatetime.Name = "campaignEndDatetime";
+            // 
+            // grdCampaign_campaignID
+            // 
+            this.grdCampaign_campaignID.DataPropertyName = "campaignID";
+            this.grdCampaign_campaignID.HeaderText = "campaignID";
+            this.grdCampaign_campaignID.Name = "campaignID";
+            // 
+            // grdCampaign_campaignName
+            // 
+            this.grdCampaign_campaignName.DataPropertyName = "campaignName";
+            this.grdCampaign_campaignName.HeaderText = "campaignName";
+            this.grdCampaign_campaignName.Name = "campaignName";
+            // 
+            // grdCampaign_campaignOfflineDate
+            // 
+            this.grdCampaign_campaignOfflineDate.DataPropertyName = "campaignOfflineDate";
+            this.grdCampaign_campaignOfflineDate.HeaderText = "campaignOfflineDate";
+            this.grdCampaign_campaignOfflineDate.Name = "campaignOfflineDate";
+            // 
+            // grdCampaign_campaignOnlineDate
+            // 
+            this.grdCampaign_campaignOnlineDate.DataPropertyName = "campaignOnlineDate";
+            this.grdCampaign_campaignOnlineDate.HeaderText = "campaignOnlineDate";
+            this.grdCampaign_campaignOnlineDate.Name = "campaignOnlineDate";
+            // 
+            // grdCampaign_campaignPic
+            // 
+            this.grdCampaign_campaignPic.DataPropertyName = "campaignPic";
+            this.grdCampaign_campaignPic.HeaderText = "campaignPic";
+            this.grdCampaign_campaignPic.Name = "campaignPic";
+            // 
+            // grdCampaign_campaignROILevel
+            // 
+            this.grdCampaign_campaignROILevel.DataPropertyName = "campaignROILevel";
+            this.grdCampaign_campaignROILevel.HeaderText = "campaignROILevel";
+            this.grdCampaign_campaignROILevel.Name = "campaignROILevel";
+            // 
+            // grdCampaign_campaignRegularBidWord_Add
+            // 
+            this.grdCampaign_campaignRegularBidWord_Add.DataPropertyName = "campaignRegularBidWord_Add";
+            this.grdCampaign_campaignRegularBidWord_Add.HeaderText = "campaignRegularBidWord_Add";
+            this.grdCampaign_campaignRegularBidWord_Add.Name = "campaignRegularBidWord_Add";
+            // 
+            // grdCampaign_campaignStatus
+            // 
+            this.grdCampaign_campaignStatus.DataPropertyName = "campaignStatus";
+            this.grdCampaign_campaignStatus.HeaderText = "campaignStatus";
+            this.grdCampaign_campaignStatus.Name = "campaignStatus";
+            // 
+            // grdCampaign_campaignTarget
+            // 
+            this.grdCampaign_campaignTarget.DataPropertyName = "campaignTarget";
+            this.grdCampaign_campaignTarget.HeaderText = "campaignTarget";
+            this.grdCampaign_campaignTarget.Name = "campaignTarget";
+            // 
+            // grdCampaign_campaignTitle
+            // 
+            this.grdCampaign_campaignTitle.DataPropertyName = "campaignTitle";
+            this.grdCampaign_campaignTitle.HeaderText = "campaignTitle";
+            this.grdCampaign_campaignTitle.Name = "campaignTitle";
+            // 
+            // grdCampaign_commissionRate
+            // 
+            this.grdCampaign_commissionRate.DataPropertyName = "commissionRate";
+            this.grdCampaign_commissionRate.HeaderText = "commissionRate";
+            this.grdCampaign_commissionRate.Name = "commissionRate";
+            // 
+            // grdMyGoods_PAdGColumn1
+            // 
+            this.grdMyGoods_PAdGColumn1.HeaderText = "";
+            this.grdMyGoods_PAdGColumn1.Name = "PAdGColumn1";
+            this.grdMyGoods_PAdGColumn1.Width = 20;
+            // 
+            // grdMyGoods_PAdGColumn2
+            // 
+            this.grdMyGoods_PAdGColumn2.HeaderText = "";
+            this.grdMyGoods_PAdGColumn2.Name = "PAdGColumn2";
+            this.grdMyGoods_PAdGColumn2.Width = 20;
+            // 
+            // grdMyGoods_PAdGColumn3
+            // 
+            this.grdMyGoods_PAdGColumn3.HeaderText = "";
+            this.grdMyGoods_PAdGColumn3.Name = "PAdGColumn3";
+            this.grdMyGoods_PAdGColumn3.Width = 20;
+            // 
+            // grdMyGoods_AllSale
+            // 
+            this.grdMyGoods_AllSale.DataPropertyName = "AllSale";
+            this.grdMyGoods_AllSale.HeaderText = "AllSale";
+            this.grdMyGoods_AllSale.Name = "AllSale";
+            // 
+            // grdMyGoods_COCost
+            // 
+            this.grdMyGoods_COCost.DataPropertyName = "COCost";
+            this.grdMyGoods_COCost.HeaderText = "COCost";
+            this.grdMyGoods_COCost.Name = "COCost";
+            // 
+            // grdMyGoods_CPC
+            // 
+            this.grdMyGoods_CPC.DataPropertyName = "CPC";
+            this.grdMyGoods_CPC.HeaderText = "CPC";
+            this.grdMyGoods_CPC.Name = "CPC";
+            // 
+            // grdMyGoods_CPM
+            // 
+            this.grdMyGoods_CPM.DataPropertyName = "CPM";
+            this.grdMyGoods_CPM.HeaderText = "CPM";
+            this.grdMyGoods_CPM.Name = "CPM";
+            // 
+            // grdMyGoods_CTR
+            // 
+            this.grdMyGoods_CTR.DataPropertyName = "CTR";
+            this.grdMyGoods_CTR.HeaderText = "CTR";
+            this.grdMyGoods_CTR.Name = "CTR";
+            // 
+            // grdMyGoods_CartTotal
+            // 
+            this.grdMyGoods_CartTotal.DataPropertyName = "CartTotal";
+            this.grdMyGoods_CartTotal.HeaderText = "CartTotal";
+            this.grdMyGoods_CartTotal.Name = "CartTotal";
+            // 
+            // grdMyGoods_CartUser
+            // 
+            this.grdMyGoods_CartUser.DataPropertyName = "CartUser";
+            this.grdMyGoods_CartUser.HeaderText = "CartUser";
+            this.grdMyGoods_CartUser.Name = "CartUser";
+            // 
+            // grdMyGoods_Click
+            // 
+            this.grdMyGoods_Click.DataPropertyName = "Click";
+            this.grdMyGoods_Click.HeaderText = "Click";
+            this.grdMyGoods_Click.Name = "Click";
+            // 
+            // grdMyGoods_ClickNum
+            // 
+            this.grdMyGoods_ClickNum.DataPropertyName = "ClickNum";
+            this.grdMyGoods_ClickNum.HeaderText = "ClickNum";
+            this.grdMyGoods_ClickNum.Name = "ClickNum";
+            // 
+            // grdMyGoods_Cost
+            // 
+            this.grdMyGoods_Cost.DataPropertyName = "Cost";
+            this.grdMyGoods_Cost.HeaderText = "Cost";
+            this.grdMyGoods_Cost.Name = "Cost";
+            // 
+            // grdMyGoods_DirectCartTotal
+            // 
+            this.grdMyGoods_DirectCartTotal.DataPropertyName = "DirectCartTotal";
+            this.grdMyGoods_DirectCartTotal.HeaderText = "DirectCartTotal";
+            this.grdMyGoods_DirectCartTotal.Name = "DirectCartTotal";
+            // 
+            // grdMyGoods_DirectPay
+            // 
+            this.grdMyGoods_DirectPay.DataPropertyName = "DirectPay";
+            this.grdMyGoods_DirectPay.HeaderText = "DirectPay";
+            this.grdMyGoods_DirectPay.Name = "DirectPay";
+            // 
+            // grdMyGoods_Favorites
+            // 
+            this.grdMyGoods_Favorites.DataPropertyName = "Favorites";
+            this.grdMyGoods_Favorites.HeaderText = "Favorites";
+            this.grdMyGoods_Favorites.Name = "Favorites";
+            // 
+            // grdMyGoods_Fs
+            // 
+            this.grdMyGoods_Fs.DataPropertyName = "Fs";
+            this.grdMyGoods_Fs.HeaderText = "Fs";
+            this.grdMyGoods_Fs.Name = "Fs";
+            // 
+            // grdMyGoods_IfDaySale
+            // 
+            this.grdMyGoods_IfDaySale.DataPropertyName = "IfDaySale";
+            this.grdMyGoods_IfDaySale.HeaderText = "IfDaySale";
+            this.grdMyGoods_IfDaySale.Name = "IfDaySale";
+            // 
+            // grdMyGoods_IfPlace
+            // 
+            this.grdMyGoods_IfPlace.DataPropertyName = "IfPlace";
+            this.grdMyGoods_IfPlace.HeaderText = "IfPlace";
+            this.grdMyGoods_IfPlace.Name = "IfPlace";
+            // 
+            // grdMyGoods_IndirectCartTotal
+            // 
+            this.grdMyGoods_IndirectCartTotal.DataPropertyName = "IndirectCartTotal";
+            this.grdMyGoods_IndirectCartTotal.HeaderText = "IndirectCartTotal";
+            this.grdMyGoods_IndirectCartTotal.Name = "IndirectCartTotal";
+            // 
+            // grdMyGoods_IndirectPay
+            // 
+            this.grdMyGoods_IndirectPay.DataPropertyName = "IndirectPay";
+            this.grdMyGoods_IndirectPay.HeaderText = "IndirectPay";
+            this.grdMyGoods_IndirectPay.Name = "IndirectPay";
+            // 
+            // grdMyGoods_IsDel
+            // 
+            this.grdMyGoods_IsDel.DataPropertyName = "IsDel";
+            this.grdMyGoods_IsDel.HeaderText = "IsDel";
+            this.grdMyGoods_IsDel.Name = "IsDel";
+            // 
+            // grdMyGoods_Num
+            // 
+            this.grdMyGoods_Num.DataPropertyName = "Num";
+            this.grdMyGoods_Num.HeaderText = "Num";
+            this.grdMyGoods_Num.Name = "Num";
+            // 
+            // grdMyGoods_PageNO
+            // 
+            this.grdMyGoods_PageNO.DataPropertyName = "PageNO";
+            this.grdMyGoods_PageNO.HeaderText = "PageNO";
+            this.grdMyGoods_PageNO.Name = "PageNO";
+            // 
+            // grdMyGoods_Pay
+            // 
+            this.grdMyGoods_Pay.DataPropertyName = "Pay";
+            this.grdMyGoods_Pay.HeaderText = "Pay";
+            this.grdMyGoods_Pay.Name = "Pay";
+            // 
+            // grdMyGoods_PresentPrice
+            // 
+            this.grdMyGoods_PresentPrice.DataPropertyName = "PresentPrice";
+            this.grdMyGoods_PresentPrice.HeaderText = "PresentPrice";
+            this.grdMyGoods_PresentPrice.Name = "PresentPrice";
+            // 
+            // grdMyGoods_adgroupCpc
+            // 
+            this.grdMyGoods_adgroupCpc.DataPropertyName = "adgroupCpc";
+            this.grdMyGoods_adgroupCpc.HeaderText = "adgroupCpc";
+            this.grdMyGoods_adgroupCpc.Name = "adgroupCpc";
+            // 
+            // grdMyGoods_adgroupCreateTime
+            // 
+            this.grdMyGoods_adgroupCreateTime.DataPropertyName = "adgroupCreateTime";
+            this.grdMyGoods_adgroupCreateTime.HeaderText = "adgroupCreateTime";
+            this.grdMyGoods_adgroupCreateTime.Name = "adgroupCreateTime";
+            // 
+            // grdMyGoods_adgroupID
+            // 
+            this.grdMyGoods_adgroupID.DataPropertyName = "adgroupID";
+            this.grdMyGoods_adgroupID.HeaderText = "adgroupID";
+            this.grdMyGoods_adgroupID.Name = "adgroupID";
+            // 
+            // grdMyGoods_adgroupManualStatus
+            // 
+            this.grdMyGoods_adgroupManualStatus.DataPropertyName = "adgroupManualStatus";
+            this.grdMyGoods_adgroupManualStatus.HeaderText = "adgroupManualStatus";
+            this.grdMyGoods_adgroupManualStatus.Name = "adgroupManualStatus";
+            // 
+            // grdMyGoods_adgroupName
+            // 
+            this.grdMyGoods_adgroupName.DataPropertyName = "adgroupName";
+            this.grdMyGoods_adgroupName.HeaderText = "adgroupName";
+            this.grdMyGoods_adgroupName.Name = "adgroupName";
+            // 
+            // grdMyGoods_adgroupPic
+            // 
+            this.grdMyGoods_adgroupPic.DataPropertyName = "adgroupPic";
+            this.grdMyGoods_adgroupPic.HeaderText = "adgroupPic";
+            this.grdMyGoods_adgroupPic.Name = "adgroupPic";
+            // 
+            // grdMyGoods_adgroupStatus
+            // 
+            this.grdMyGoods_adgroupStatus.DataPropertyName = "adgroupStatus";
+            this.grdMyGoods_adgroupStatus.HeaderText = "adgroupStatus";
+            this.grdMyGoods_adgroupStatus.Name = "adgroupStatus";
+            // 
+            // grdMyGoods_bidStatus
+            // 
+            this.grdMyGoods_bidStatus.DataPropertyName = "bidStatus";
+            this.grdMyGoods_bidStatus.HeaderText = "bidStatus";
+            this.grdMyGoods_bidStatus.Name = "bidStatus";
+            // 
+            // grdMyGoods_campaignID
+            // 
+            this.grdMyGoods_campaignID.DataPropertyName = "campaignID";
+            this.grdMyGoods_campaignID.HeaderText = "campaignID";
+            this.grdMyGoods_campaignID.Name = "campaignID";
+            // 
+            // grdMyGoods_loseRate
+            // 
+            this.grdMyGoods_loseRate.DataPropertyName = "loseRate";
+            this.grdMyGoods_loseRate.HeaderText = "loseRate";
+            this.grdMyGoods_loseRate.Name = "loseRate";
+            // 
+            // grdKeyword_PKWKWColumn1
+            // 
+            this.grdKeyword_PKWKWColumn1.HeaderText = "";
+            this.grdKeyword_PKWKWColumn1.Name = "PKWKWColumn1";
+            this.grdKeyword_PKWKWColumn1.Width = 20;
+            // 
+            // grdKeyword_PKWKWColumn2
+            // 
+            this.grdKeyword_PKWKWColumn2.HeaderText = "";
+            this.grdKeyword_PKWKWColumn2.Name = "PKWKWColumn2";
+            this.grdKeyword_PKWKWColumn2.Width = 20;
+            // 
+            // grdKeyword_PKWKWColumn3
+            // 
+            this.grdKeyword_PKWKWColumn3.HeaderText = "";
+            this.grdKeyword_PKWKWColumn3.Name = "PKWKWColumn3";
+            this.grdKeyword_PKWKWColumn3.Width = 20;
+            // 
+            // grdKeyword_adgroupID
+            // 
+            this.grdKeyword_adgroupID.DataPropertyName = "adgroupID";
+            this.grdKeyword_adgroupID.HeaderText = "adgroupID";
+            this.grdKeyword_adgroupID.Name = "adgroupID";
+            // 
+            // grdKeyword_campaignID
+            // 
+            this.grdKeyword_campaignID.DataPropertyName = "campaignID";
+            this.grdKeyword_campaignID.HeaderText = "campaignID";
+            this.grdKeyword_campaignID.Name = "campaignID";
+            // 
+            // grdKeyword_keywordCreateTime
+            // 
+            this.grdKeyword_keywordCreateTime.DataPropertyName = "keywordCreateTime";
+            this.grdKeyword_keywordCreateTime.HeaderText = "keywordCreateTime";
+            this.grdKeyword_keywordCreateTime.Name = "keywordCreateTime";
+            // 
+            // grdKeyword_keywordID
+            // 
+            this.grdKeyword_keywordID.DataPropertyName = "keywordID";
+            this.grdKeyword_keywordID.HeaderText = "keywordID";
+            this.grdKeyword_keywordID.Name = "keywordID";
+            // 
+            // grdKeyword_keywordMatchType
+            // 
+            this.grdKeyword_keywordMatchType.DataPropertyName = "keywordMatchType";
+            this.grdKeyword_keywordMatchType.HeaderText = "keywordMatchType";
+            this.grdKeyword_keywordMatchType.Name = "keywordMatchType";
+            // 
+            // grdKeyword_keywordPrice
+            // 
+            this.grdKeyword_keywordPrice.DataPropertyName = "keywordPrice";
+            this.grdKeyword_keywordPrice.HeaderText = "keywordPrice";
+            this.grdKeyword_keywordPrice.Name = "keywordPrice";
+            // 
+            // grdKeyword_keywordStatus
+            // 
+            this.grdKeyword_keywordStatus.DataPropertyName = "keywordStatus";
+            this.grdKeyword_keywordStatus.HeaderText = "keywordStatus";
+            this.grdKeyword_keywordStatus.Name = "keywordStatus";
+            // 
+            // grdKeyword_keywordTitle
+            // 
+            this.grdKeyword_keywordTitle.DataPropertyName = "keywordTitle";
+            this.grdKeyword_keywordTitle.HeaderText = "keywordTitle";
+            this.grdKeyword_keywordTitle.Name = "keywordTitle";
+            // 
+            // grdKeyword_qscore
+            // 
+            this.grdKeyword_qscore.DataPropertyName = "qscore";
+            this.grdKeyword_qscore.HeaderText = "qscore";
+            this.grdKeyword_qscore.Name = "qscore";
+            // 
+            // grdKeyword_qscore_category
+            // 
+            this.grdKeyword_qscore_category.DataPropertyName = "qscore_category";
+            this.grdKeyword_qscore_category.HeaderText = "qscore_category";
+            this.grdKeyword_qscore_category.Name = "qscore_category";
+            // 
+            // grdKeyword_qscore_semantic
+            // 
+            this.grdKeyword_qscore_semantic.DataPropertyName = "qscore_semantic";
+            this.grdKeyword_qscore_semantic.HeaderText = "qscore_semantic";
+            this.grdKeyword_qscore_semantic.Name = "qscore_semantic";
+            // 
+            // grdKeyword_qscore_words
+            // 
+            this.grdKeyword_qscore_words.DataPropertyName = "qscore_words";
+            this.grdKeyword_qscore_words.HeaderText = "qscore_words";
+            this.grdKeyword_qscore_words.Name = "qscore_words";
+            // 
+            // grdKeyword_searchType
+            // 
+            this.grdKeyword_searchType.DataPropertyName = "searchType";
+            this.grdKeyword_searchType.HeaderText = "searchType";
+            this.grdKeyword_searchType.Name = "searchType";
+            // 
+            // grdCreative_dataGridViewImageColumn1
+            // 
+            this.grdCreative_dataGridViewImageColumn1.HeaderText = "";
+            this.grdCreative_dataGridViewImageColumn1.Name = "dataGridViewImageColumn1";
+            this.grdCreative_dataGridViewImageColumn1.Width = 20;
+            // 
+            // grdCreative_dataGridViewImageColumn2
+            // 
+            this.grdCreative_dataGridViewImageColumn2.HeaderText = "";
+            this.grdCreative_dataGridViewImageColumn2.Name = "dataGridViewImageColumn2";
+            this.grdCreative_dataGridViewImageColumn2.Width = 20;
+            // 
+            // grdCreative_dataGridViewImageColumn3
+            // 
+            this.grdCreative_dataGridViewImageColumn3.HeaderText = "";
+            this.grdCreative_dataGridViewImageColumn3.Name = "dataGridViewImageColumn3";
+            this.grdCreative_dataGridViewImageColumn3.Width = 20;
+            // 
+            // grdCreative_adgroupID
+            // 
+            this.grdCreative_adgroupID.DataPropertyName = "adgroupID";
+            this.grdCreative_adgroupID.HeaderText = "adgroupID";
+            this.grdCreative_adgroupID.Name = "adgroupID";
+            // 
+            // grdCreative_campaignID
+            // 
+            this.grdCreative_campaignID.DataPropertyName = "campaignID";
+            this.grdCreative_campaignID.HeaderText = "campaignID";
+            this.grdCreative_campaignID.Name = "campaignID";
+            // 
+            // grdCreative_creativeID
+            // 
+            this.grdCreative_creativeID.DataPropertyName = "creativeID";
+            this.grdCreative_creativeID.HeaderText = "creativeID";
+            this.grdCreative_creativeID.Name = "creativeID";
+            // 
+            // grdCreative_market
+            // 
+            this.grdCreative_market.DataPropertyName = "market";
+            this.grdCreative_market.HeaderText = "market";
+            this.grdCreative_market.Name = "market";
+            // 
+            // grdCreative_mobile_address
+            // 
+            this.grdCreative_mobile_address.DataPropertyName = "mobile_address";
+            this.grdCreative_mobile_address.HeaderText = "mobile_address";
+            this.grdCreative_mobile_address.Name = "mobile_address";
+            // 
+            // grdCreative_picture_url
+            // 
+            this.grdCreative_picture_url.DataPropertyName = "picture_url";
+            this.grdCreative_picture_url.HeaderText = "picture_url";
+            this.grdCreative_picture_url.Name = "picture_url";
+            // 
+            // grdCreative_status
+            // 
+            this.grdCreative_status.DataPropertyName = "status";
+            this.grdCreative_status.HeaderText = "status";
+            this.grdCreative_status.Name = "status";
+            // 
+            // grdCreative_title
+            // 
+            this.grdCreative_title.DataPropertyName = "title";
+            this.grdCreative_title.HeaderText = "title";
+            this.grdCreative_title.Name = "title";
+            // 
+            // grdCreative_web_address
+            // 
+            this.grdCreative_web_address.DataPropertyName = "web_address";
+            this.grdCreative_web_address.HeaderText = "web_address";
+            this.grdCreative_web_address.Name = "web_address";
+            // 
+            // treeView1_treeColumn
+            // 
+            this.treeView1_treeColumn.HeaderText = "推广计划";
+            this.treeView1_treeColumn.Name = "treeColumn";
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -1435,5 +2143,93 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.ImageList imagelist1;
         private System.ComponentModel.BackgroundWorker LoadWorker;
         private System.ComponentModel.BackgroundWorker dataWorker;
+        private System.Windows.Forms.DataGridViewImageColumn grdCampaign_PPlanCloumn1;
+        private System.Windows.Forms.DataGridViewImageColumn grdCampaign_PPlanCloumn2;
+        private System.Windows.Forms.DataGridViewImageColumn grdCampaign_PPlanCloumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_adgroupCount;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignAPVMIndex;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignBeginDatetime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignBudget;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignCPC;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignCPM;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignCTRLevel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignCpc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignEndDatetime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignOfflineDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignOnlineDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignPic;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignROILevel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignRegularBidWord_Add;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignStatus;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignTarget;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignTitle;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_commissionRate;
+        private System.Windows.Forms.DataGridViewImageColumn grdMyGoods_PAdGColumn1;
+        private System.Windows.Forms.DataGridViewImageColumn grdMyGoods_PAdGColumn2;
+        private System.Windows.Forms.DataGridViewImageColumn grdMyGoods_PAdGColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_AllSale;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_COCost;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_CPC;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_CPM;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_CTR;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_CartTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_CartUser;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_Click;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_ClickNum;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_Cost;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_DirectCartTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_DirectPay;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_Favorites;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_Fs;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_IfDaySale;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_IfPlace;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_IndirectCartTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_IndirectPay;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_IsDel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_Num;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_PageNO;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_Pay;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_PresentPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_adgroupCpc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_adgroupCreateTime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_adgroupID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_adgroupManualStatus;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_adgroupName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_adgroupPic;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_adgroupStatus;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_bidStatus;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_campaignID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_loseRate;
+        private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn1;
+        private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn2;
+        private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_adgroupID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_campaignID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordCreateTime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordMatchType;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordStatus;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordTitle;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_qscore;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_qscore_category;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_qscore_semantic;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_qscore_words;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_searchType;
+        private System.Windows.Forms.DataGridViewImageColumn grdCreative_dataGridViewImageColumn1;
+        private System.Windows.Forms.DataGridViewImageColumn grdCreative_dataGridViewImageColumn2;
+        private System.Windows.Forms.DataGridViewImageColumn grdCreative_dataGridViewImageColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_adgroupID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_campaignID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_creativeID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_market;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_mobile_address;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_picture_url;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_status;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_title;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_web_address;
+        private System.Windows.Forms.DataGridViewTextBoxColumn treeView1_treeColumn;
     }
 }

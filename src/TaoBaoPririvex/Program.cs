@@ -3,6 +3,7 @@
  */
 using System;
 using System.Windows.Forms;
+using log4net;
 
 namespace TaoBaoPririvex
 {
@@ -18,6 +19,7 @@ namespace TaoBaoPririvex
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += (sender, e) => LogManager.GetLogger(typeof(Program)).Error(e.Exception);
             Application.Run(new MainForm());
         }
     }
