@@ -1,5 +1,6 @@
 /*
- * The start-up splash.
+ * The start-up splash: shows the program's name while the main window loads, and closes itself
+ * after three seconds.
  */
 using System;
 using System.ComponentModel;
@@ -9,6 +10,14 @@ namespace TaoBaoPririvex
 {
     public partial class frmLogo : Form
     {
+        public frmLogo()
+        {
+            InitializeComponent();
+        }
 
+        private void timerClose_Tick(object sender, EventArgs e)
+        {
+            this.Close();
+        }
     }
 }
