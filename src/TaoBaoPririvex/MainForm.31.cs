@@ -2,14 +2,15 @@
  * The main window's state and the small members its pieces call: the constructor, the form state
  * the handlers share, the one-call helpers (among them the obfuscated names such as eak or eby,
  * each the single call its call sites imply), the start-up steps (the databases, the column
- * settings, the current account), and the members other windows call on the main window. Jobs of
- * the main window that are not written yet throw NotImplementedException.
+ * settings, the current account), the members other windows call on the main window, and the
+ * missing steps of the main window's jobs.
  */
 using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
+using System.Data.SQLite;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -148,42 +149,51 @@ namespace TaoBaoPririvex
 
         private string GetLoginToken()
         {
-            throw new NotImplementedException();
+            string token = string.Empty;
+            new AchieveXml().GetCookie(GetLoginUser(), GetLoginAccount(), ref token);
+            return token;
         }
 
         private string GetCookieToken()
         {
-            throw new NotImplementedException();
+            return GetLoginToken();
         }
 
         private string GetCampaignHost()
         {
-            throw new NotImplementedException();
+            return Config.LoadName;
         }
 
         private string GetRegisterCode()
         {
-            throw new NotImplementedException();
+            return Hardware.username;
         }
 
         private bool CheckLoadPassword()
         {
-            throw new NotImplementedException();
+            // 没有选定并登录的直通车账户时提示先登录
+            if (GetLoginAccount() == "")
+            {
+                MessageBox.Show(this, "请先在直通车账户管理中登录账户。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+            return true;
         }
 
         private void CheckInstallationOnLoad(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            InitializeUserDatabase();
+            InitListData(null);
         }
 
         private string GetConfiguredDataType()
         {
-            throw new NotImplementedException();
+            return combo_关键词_筛选.SelectedIndex < 0 ? string.Empty : combo_关键词_筛选.SelectedIndex.ToString();
         }
 
         private string ResolvePathPart(string part)
         {
-            throw new NotImplementedException();
+            return Strings.Md5Encrypt(part);
         }
 
         #endregion
@@ -192,42 +202,43 @@ namespace TaoBaoPririvex
 
         public bool CheckLogin()
         {
-            throw new NotImplementedException();
+            return CheckLoadPassword();
         }
 
         public string GetPage()
         {
-            throw new NotImplementedException();
+            return GetLoginAccount();
         }
 
         public bool isInit()
         {
-            throw new NotImplementedException();
+            return GetLoginAccount() != "" && treeView1.Nodes.Count > 0;
         }
 
         public void ShowStatus(string text)
         {
-            throw new NotImplementedException();
+            StatusLabel.Text = text;
         }
 
         public void SetStatusText(string text)
         {
-            throw new NotImplementedException();
+            statusLabel.Text = text;
         }
 
         public void RefreshAdGroupKeywords(string adGroupId)
         {
-            throw new NotImplementedException();
+            SelectTreeNodeByName(adGroupId);
+            InitListData(null);
         }
 
         public void ReloadKeywords()
         {
-            throw new NotImplementedException();
+            InitListData(null);
         }
 
         public void WindowsMinimized(bool minimized)
         {
-            throw new NotImplementedException();
+            WindowState = minimized ? FormWindowState.Minimized : FormWindowState.Maximized;
         }
 
         #endregion
@@ -236,132 +247,183 @@ namespace TaoBaoPririvex
 
         private void BindDrpLookUp()
         {
-            throw new NotImplementedException();
+            // 四个固定项，其后为保存的搜索条件
+            drpLookUp.Items.Clear();
+            drpLookUp.Items.AddRange(new object[] { SearchConstantHelper.Search, SearchConstantHelper.AllMyGoods, SearchConstantHelper.AllAdGroup, SearchConstantHelper.AllCreative });
+            foreach (DataRow row in new AdSearchs().GetSearchByDynic("").Rows)
+            {
+                drpLookUp.Items.Add(row["name"].ToString());
+            }
         }
 
         private void ChangeIndex()
         {
-            throw new NotImplementedException();
+            // 固定项不带附加条件
+            creativeFilter = string.Empty;
+            oldIndex = drpLookUp.Text;
         }
 
         private void ChoosePlan(TreeGridNode root, TextBox limit)
         {
-            throw new NotImplementedException();
+            // 选中的是计划节点时显示它的日限额
+            limit.Text = string.Empty;
+            if (treeView1.SelectedRows.Count != 1)
+            {
+                return;
+            }
+            TreeGridNode node = (TreeGridNode)treeView1.SelectedRows[0];
+            if (node.Parent != root || node.Tag == null)
+            {
+                return;
+            }
+            DataTable campaign = new Campaigns().GetCampaignInfoFrombl(node.Tag.ToString(), "campaignBudget");
+            if (campaign.Rows.Count > 0)
+            {
+                limit.Text = campaign.Rows[0][0].ToString();
+            }
         }
 
         private void LoadTreeNodeDetails(TreeGridNode node)
         {
-            throw new NotImplementedException();
+            // 展开并选中节点，列表随之刷新
+            if (node.Index < 0)
+            {
+                return;
+            }
+            node.Expand();
+            treeView1.ClearSelection();
+            node.Selected = true;
+            InitListData(null);
         }
 
         private void LoadSelectedGoodsIntoEditor(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (grdMyGoods.SelectedRows.Count != 1)
+            {
+                txt_bady_price.Text = string.Empty;
+                return;
+            }
+            DataGridViewRow row = grdMyGoods.SelectedRows[0];
+            txt_bady_price.Text = Convert.ToString(row.Cells["adgroupCpc"].Value);
+            combobox_bady_struts.SelectedItem = Convert.ToString(row.Cells["adgroupStatus"].Value);
         }
 
         private void RestoreMyGoods()
         {
-            throw new NotImplementedException();
+            // 选中的推广宝贝恢复为最后下载或发布时的出价
+            ArrayList list = new ArrayList();
+            foreach (DataGridViewRow row in grdMyGoods.SelectedRows)
+            {
+                list.Add(new SQLiteParameter("@id", row.Cells["adgroupID"].Value));
+                list.Add("update tb_adgroup set Price = oldPrice, LocalStatus = 0 where AG_ID = @id and LocalStatus = 2");
+            }
+            new Keywords().DoTheSqlWithArrayList(list);
+            InitListData(null);
         }
 
         private void SaveKeywordChanges(ArrayList changes, string kind)
         {
-            throw new NotImplementedException();
+            new Keywords().DoTheSqlWithArrayList(changes);
         }
 
         private void ProcessChanges(ArrayList changes, string kind)
         {
-            throw new NotImplementedException();
+            new Keywords().DoTheSqlWithArrayList(changes);
         }
 
         private void RefreshGoodsList()
         {
-            throw new NotImplementedException();
+            InitListData(null);
         }
 
         private void BtnGetCost()
         {
-            throw new NotImplementedException();
+            LoadCampaignInfo(null, null);
         }
 
         private string GetSearchInformation(string name)
         {
-            throw new NotImplementedException();
+            return " and name = '" + Strings.InputText(name) + "'";
         }
 
         private void SaveLanguage(string language)
         {
-            throw new NotImplementedException();
+            new AchieveXml().SetNodeValue("Language", language);
         }
 
         private string GetCurrentLanguage()
         {
-            throw new NotImplementedException();
+            return Thread.CurrentThread.CurrentUICulture.Name;
         }
 
         private void ShowUserMessage(string text)
         {
-            throw new NotImplementedException();
+            MessageBox.Show(this, text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private string GetUserTemplate()
         {
-            throw new NotImplementedException();
+            return "欢迎使用推广管理！";
         }
 
         private void HandleStatusLabel(Label label)
         {
-            throw new NotImplementedException();
+            label.Visible = false;
         }
 
         private void ResetGrid(PririVexGridView grid)
         {
-            throw new NotImplementedException();
+            grid.EndEdit();
         }
 
         private void ResetMenu(ContextMenuStrip menu)
         {
-            throw new NotImplementedException();
+            menu.Close();
         }
 
         private void FocusGrid(PririVexGridView grid)
         {
-            throw new NotImplementedException();
+            grid.Focus();
         }
 
         private Image GetCheckImage()
         {
-            throw new NotImplementedException();
+            Bitmap check = new Bitmap(16, 16);
+            using (Graphics graphics = Graphics.FromImage(check))
+            {
+                graphics.DrawLines(Pens.Black, new Point[] { new Point(3, 8), new Point(6, 11), new Point(12, 4) });
+            }
+            return check;
         }
 
         private object ConvertText(string text)
         {
-            throw new NotImplementedException();
+            return Strings.InputText(text);
         }
 
         private string FormatValue(string text)
         {
-            throw new NotImplementedException();
+            return Strings.InputText(text);
         }
 
         private object ConvertValue(object value)
         {
-            throw new NotImplementedException();
+            return "\"" + value + "\"";
         }
 
         private void Execute(object command)
         {
-            throw new NotImplementedException();
+            Process.Start(Convert.ToString(command));
         }
 
         private object EncodeText(object text)
         {
-            throw new NotImplementedException();
+            return Convert.ToString(text).Trim();
         }
 
         private void ecf(string text)
         {
-            throw new NotImplementedException();
+            new AchieveXml().SetNodeValue("NetDate", text);
         }
 
         #endregion
