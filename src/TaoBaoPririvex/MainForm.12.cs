@@ -168,7 +168,7 @@ namespace TaoBaoPririvex
                 var dataGridViewRow = grdCreative.SelectedRows[0];
                 if (!new Creatives().CanBeDelete(dataGridViewRow.Cells["channel_id"].Value))
                 {
-                    MessageBox.Show(this, "警告", "提示:请注意只能选中一个需要删除的创意", MessageBoxButtons.OK,
+                    MessageBox.Show(this, "提示:请注意只能选中一个需要删除的创意", "警告", MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                 }
                 else if (dataGridViewRow.Cells[StringDecryptor.DecryptString2(32364)].Value.ToString() !=

@@ -291,6 +291,7 @@ namespace TaoBaoPririvex
                 messages.Add(StringDecryptor.DecryptString2(32636));
                 SelectedPlan = null;
             }
+            ProcessChanges(messages, "MyGoods");
 
             // Progress is reported as 100 only after every row is done, and then timer2 starts
             // with SearchTimerInterval.

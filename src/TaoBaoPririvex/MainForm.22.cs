@@ -54,7 +54,7 @@ namespace TaoBaoPririvex {
               // refused.
               if (a + b > 200)
               {
-                  MessageBox.Show(this, "限制400个关键词，示例科技", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                  MessageBox.Show(this, "限制200个关键词，示例科技", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                   return;
               }
 

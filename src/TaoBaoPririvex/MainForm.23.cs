@@ -5,7 +5,7 @@
  * enables the delete and restore buttons from the resulting states. The campaign handler collects
  * each campaign's platform detail, fetching and caching any that are missing. It passes the joined
  * list to a modal EditPlatform dialog through CurrentPath and writes the returned entries back
- * into the campaign grid. Both handlers end by setting ProgressPercent to 100 and stopping timer2
+ * into the campaign grid. Both handlers end by setting ProgressPercent to 100 and starting timer2
  * with its interval restored.
  */
 using System;
@@ -171,13 +171,14 @@ namespace TaoBaoPririvex
                 }
 
                 arrayList.Add(StringDecryptor.DecryptString2(37412));
+                ProcessChanges(arrayList, "MyGoods");
                 SelectedPlan = null;
                 RefreshPriceText();
             }
 
             ProgressPercent = 100;
             timer2.Interval = timerInterval;
-            timer2.Stop();
+            timer2.Start();
             button_bady_enter.Enabled = false;
         }
 
@@ -310,7 +311,7 @@ namespace TaoBaoPririvex
             // keyword.
             ProgressPercent = 100;
             timer2.Interval = timerInterval;
-            timer2.Stop();
+            timer2.Start();
         }
 
 

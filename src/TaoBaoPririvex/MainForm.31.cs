@@ -428,6 +428,41 @@ namespace TaoBaoPririvex
 
         #endregion
 
+        /// <summary>
+        /// 删除选中的关键词：没发布过的直接删掉，发布过的标记删除
+        /// </summary>
+        private void button_keyword_del_Click(object sender, EventArgs e)
+        {
+            grdKeyword.EndEdit();
+            int count = grdKeyword.SelectedRows.Count;
+            if (!button_keyword_del.Enabled || count == 0)
+            {
+                UpdateButtonStates();
+                return;
+            }
+            SQLiteParameter[] keywordIds = new SQLiteParameter[count];
+            SQLiteParameter[] groupIds = new SQLiteParameter[count];
+            int i = 0;
+            foreach (DataGridViewRow row in grdKeyword.SelectedRows)
+            {
+                keywordIds[i] = new SQLiteParameter("@keywordId", row.Cells["keywordID"].Value);
+                groupIds[i] = new SQLiteParameter("@groupId", row.Cells["adgroupID"].Value);
+                i++;
+            }
+            new Keywords().DelKeyword(groupIds, keywordIds, new SQLiteParameter[0], count, 0);
+            InitListData(null);
+        }
+
+        /// <summary>
+        /// 关键词排名查询
+        /// </summary>
+        private void SearchKeywordsRankToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            KeywordRanking ranking = new KeywordRanking();
+            ranking.Owner = this;
+            ranking.Show();
+        }
+
         #region 一次调用的帮助方法
 
         private static bool eak()

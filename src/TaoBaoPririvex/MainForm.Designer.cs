@@ -1201,6 +1201,7 @@ namespace TaoBaoPririvex
             this.button_keyword_del.TabIndex = 32;
             this.button_keyword_del.Text = "删除";
             this.button_keyword_del.Name = "button_keyword_del";
+            this.button_keyword_del.Click += new System.EventHandler(this.button_keyword_del_Click);
             // 
             // button_keyword_restore
             // 
