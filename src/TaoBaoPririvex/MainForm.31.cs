@@ -62,7 +62,10 @@ namespace TaoBaoPririvex
         public bool closeAuto;
         private string StatusText = string.Empty;
         private string LastUpdateStamp = string.Empty;
-        private string myClipboard = string.Empty;
+        /// <summary>
+        /// 首字符标明复制的是什么；"0"为没有复制
+        /// </summary>
+        private string myClipboard = "0";
         private string oldIndex = string.Empty;
         private string lastSelectedTag = string.Empty;
         private string addMark = string.Empty;

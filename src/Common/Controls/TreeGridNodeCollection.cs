@@ -52,9 +52,10 @@ namespace Common.Controls
             node.CreateCells(grid);
             node.Cells[0].Value = text;
             node.Visible = owner.ChildrenShown;
-            grid.Rows.Insert(last.Index + 1, node);
+            // 先入集合，表格插入行时引发的事件就能找到这个节点
             node.Grid = grid;
             list.Add(node);
+            grid.Rows.Insert(last.Index + 1, node);
             return node;
         }
 
