@@ -25,12 +25,15 @@ namespace TaoBaoPririvex
             this.编辑ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolstripmenuitem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolstripmenuitem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.还原ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolstripmenuitem4 = new System.Windows.Forms.ToolStripMenuItem();
             this.工具ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.下载ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.发布ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.出价ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.排名ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SearchKeywordsRankToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.排名2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.报表ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.预估ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.拓展ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -42,6 +45,8 @@ namespace TaoBaoPririvex
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.使用帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.检查更新 = new System.Windows.Forms.ToolStripMenuItem();
+            this.检查安装ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.会员信息ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.关于ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panel_tool = new System.Windows.Forms.Panel();
             this.piclabel_down = new System.Windows.Forms.Label();
@@ -121,6 +126,11 @@ namespace TaoBaoPririvex
             this.menuItemKeywordRestore = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemCreativeDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemCreativeRestore = new System.Windows.Forms.ToolStripMenuItem();
+            this.自动出价ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.排名查询ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.关键词排名ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.添加创意ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.新建推广ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextmenustrip2 = new System.Windows.Forms.ContextMenuStrip(this.Components);
             this.timer1 = new System.Windows.Forms.Timer(this.Components);
             this.timer2 = new System.Windows.Forms.Timer(this.Components);
@@ -298,6 +308,7 @@ namespace TaoBaoPririvex
             this.编辑ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolstripmenuitem2,
             this.toolstripmenuitem3,
+            this.还原ToolStripMenuItem,
             this.toolstripmenuitem4});
             this.编辑ToolStripMenuItem.Size = new System.Drawing.Size(59, 21);
             this.编辑ToolStripMenuItem.Text = "编辑(&E)";
@@ -315,7 +326,14 @@ namespace TaoBaoPririvex
             this.toolstripmenuitem3.Size = new System.Drawing.Size(180, 22);
             this.toolstripmenuitem3.Text = "粘贴(&V)";
             this.toolstripmenuitem3.Name = "toolstripmenuitem3";
-            this.toolstripmenuitem3.Click += new System.EventHandler(this.OnMainFormTimerSetup);
+            this.toolstripmenuitem3.Click += new System.EventHandler(this.OnReloadClick);
+            // 
+            // 还原ToolStripMenuItem
+            // 
+            this.还原ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.还原ToolStripMenuItem.Text = "还原(&Z)";
+            this.还原ToolStripMenuItem.Name = "还原ToolStripMenuItem";
+            this.还原ToolStripMenuItem.Click += new System.EventHandler(this.OnRefreshClicked);
             // 
             // toolstripmenuitem4
             // 
@@ -331,6 +349,8 @@ namespace TaoBaoPririvex
             this.发布ToolStripMenuItem,
             this.出价ToolStripMenuItem,
             this.排名ToolStripMenuItem,
+            this.SearchKeywordsRankToolStripMenuItem,
+            this.排名2ToolStripMenuItem,
             this.报表ToolStripMenuItem,
             this.预估ToolStripMenuItem,
             this.拓展ToolStripMenuItem,
@@ -370,6 +390,20 @@ namespace TaoBaoPririvex
             this.排名ToolStripMenuItem.Text = "排名查询";
             this.排名ToolStripMenuItem.Name = "排名ToolStripMenuItem";
             this.排名ToolStripMenuItem.Click += new System.EventHandler(this.OnSortLabelClick);
+            // 
+            // SearchKeywordsRankToolStripMenuItem
+            // 
+            this.SearchKeywordsRankToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.SearchKeywordsRankToolStripMenuItem.Text = "关键词排名";
+            this.SearchKeywordsRankToolStripMenuItem.Name = "SearchKeywordsRankToolStripMenuItem";
+            this.SearchKeywordsRankToolStripMenuItem.Click += new System.EventHandler(this.SearchKeywordsRankToolStripMenuItem_Click);
+            // 
+            // 排名2ToolStripMenuItem
+            // 
+            this.排名2ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.排名2ToolStripMenuItem.Text = "排名（当前推广组）";
+            this.排名2ToolStripMenuItem.Name = "排名2ToolStripMenuItem";
+            this.排名2ToolStripMenuItem.Click += new System.EventHandler(this.OnSortLabelClick2);
             // 
             // 报表ToolStripMenuItem
             // 
@@ -432,6 +466,8 @@ namespace TaoBaoPririvex
             this.帮助ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.使用帮助ToolStripMenuItem,
             this.检查更新,
+            this.检查安装ToolStripMenuItem,
+            this.会员信息ToolStripMenuItem,
             this.关于ToolStripMenuItem});
             this.帮助ToolStripMenuItem.Size = new System.Drawing.Size(61, 21);
             this.帮助ToolStripMenuItem.Text = "帮助(&H)";
@@ -450,6 +486,20 @@ namespace TaoBaoPririvex
             this.检查更新.Text = "检查更新";
             this.检查更新.Name = "检查更新";
             this.检查更新.Click += new System.EventHandler(this.CheckForUpdate);
+            // 
+            // 检查安装ToolStripMenuItem
+            // 
+            this.检查安装ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.检查安装ToolStripMenuItem.Text = "检查数据库";
+            this.检查安装ToolStripMenuItem.Name = "检查安装ToolStripMenuItem";
+            this.检查安装ToolStripMenuItem.Click += new System.EventHandler(this.HandleRefreshClick);
+            // 
+            // 会员信息ToolStripMenuItem
+            // 
+            this.会员信息ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.会员信息ToolStripMenuItem.Text = "会员信息";
+            this.会员信息ToolStripMenuItem.Name = "会员信息ToolStripMenuItem";
+            this.会员信息ToolStripMenuItem.Click += new System.EventHandler(this.ShowUserGreeting);
             // 
             // 关于ToolStripMenuItem
             // 
@@ -626,6 +676,7 @@ namespace TaoBaoPririvex
             this.lblVersion.Size = new System.Drawing.Size(0, 12);
             this.lblVersion.TabIndex = 15;
             this.lblVersion.Name = "lblVersion";
+            this.lblVersion.Click += new System.EventHandler(this.HandleEmptyEvent);
             // 
             // SplitContainerMain
             // 
@@ -695,6 +746,7 @@ namespace TaoBaoPririvex
             this.ButtonSearch.TabIndex = 3;
             this.ButtonSearch.Text = "搜索";
             this.ButtonSearch.Name = "ButtonSearch";
+            this.ButtonSearch.Click += new System.EventHandler(this.OnRefreshTimerTick);
             // 
             // treeView1
             // 
@@ -850,6 +902,7 @@ namespace TaoBaoPririvex
             this.grdCampaign.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCampaignColumnHeaderClick);
             this.grdCampaign.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnCampaignGridMouseDown);
             this.grdCampaign.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MainFormKeyPress);
+            this.grdCampaign.MouseClick += new System.Windows.Forms.MouseEventHandler(this.HandleLeftClick);
             // 
             // grdMyGoods
             // 
@@ -904,6 +957,10 @@ namespace TaoBaoPririvex
             this.grdMyGoods.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleDeleteKeyDown);
             this.grdMyGoods.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressShortcut);
             this.grdMyGoods.SelectionChanged += new System.EventHandler(this.LoadSelectedGoodsIntoEditor);
+            this.grdMyGoods.MouseClick += new System.Windows.Forms.MouseEventHandler(this.HandleLeftMouseAction);
+            this.grdMyGoods.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.KeywordGridCellMouseDown);
+            this.grdMyGoods.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnMyGoodsCellClick);
+            this.grdMyGoods.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnGridCellClick);
             // 
             // grdKeyword
             // 
@@ -938,6 +995,7 @@ namespace TaoBaoPririvex
             this.grdKeyword.MouseDown += new System.Windows.Forms.MouseEventHandler(this.KeywordGridMouseDown);
             this.grdKeyword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeywordKeyDown);
             this.grdKeyword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnClipboardKeyPress);
+            this.grdKeyword.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown);
             // 
             // grdCreative
             // 
@@ -968,6 +1026,10 @@ namespace TaoBaoPririvex
             this.grdCreative.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CreativeGridMouseDown);
             this.grdCreative.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.grdCreative.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HandleClipboardKeyPress);
+            this.grdCreative.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown2);
+            this.grdCreative.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeCellClick);
+            this.grdCreative.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeCellClick2);
+            this.grdCreative.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCreativeCellMouse);
             // 
             // txt_plan
             // 
@@ -1325,7 +1387,12 @@ namespace TaoBaoPririvex
             this.menuItemKeywordDelete,
             this.menuItemKeywordRestore,
             this.menuItemCreativeDelete,
-            this.menuItemCreativeRestore});
+            this.menuItemCreativeRestore,
+            this.自动出价ToolStripMenuItem,
+            this.排名查询ToolStripMenuItem,
+            this.关键词排名ToolStripMenuItem,
+            this.添加创意ToolStripMenuItem,
+            this.新建推广ToolStripMenuItem});
             this.contextmenustrip1.Size = new System.Drawing.Size(153, 92);
             this.contextmenustrip1.Name = "contextmenustrip1";
             this.contextmenustrip1.Opening += new System.ComponentModel.CancelEventHandler(this.ContextMenuStripOpening);
@@ -1406,6 +1473,41 @@ namespace TaoBaoPririvex
             this.menuItemCreativeRestore.Text = "还原创意";
             this.menuItemCreativeRestore.Name = "menuItemCreativeRestore";
             this.menuItemCreativeRestore.Click += new System.EventHandler(this.OnAdRestoreClick);
+            // 
+            // 自动出价ToolStripMenuItem
+            // 
+            this.自动出价ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.自动出价ToolStripMenuItem.Text = "自动出价";
+            this.自动出价ToolStripMenuItem.Name = "自动出价ToolStripMenuItem";
+            this.自动出价ToolStripMenuItem.Click += new System.EventHandler(this.ApplyTabContextMenu);
+            // 
+            // 排名查询ToolStripMenuItem
+            // 
+            this.排名查询ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.排名查询ToolStripMenuItem.Text = "排名查询";
+            this.排名查询ToolStripMenuItem.Name = "排名查询ToolStripMenuItem";
+            this.排名查询ToolStripMenuItem.Click += new System.EventHandler(this.OnContextMenuOpening2);
+            // 
+            // 关键词排名ToolStripMenuItem
+            // 
+            this.关键词排名ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.关键词排名ToolStripMenuItem.Text = "关键词排名";
+            this.关键词排名ToolStripMenuItem.Name = "关键词排名ToolStripMenuItem";
+            this.关键词排名ToolStripMenuItem.Click += new System.EventHandler(this.OnPicLabelSortClick);
+            // 
+            // 添加创意ToolStripMenuItem
+            // 
+            this.添加创意ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.添加创意ToolStripMenuItem.Text = "添加创意";
+            this.添加创意ToolStripMenuItem.Name = "添加创意ToolStripMenuItem";
+            this.添加创意ToolStripMenuItem.Click += new System.EventHandler(this.OnRefreshButtonClick);
+            // 
+            // 新建推广ToolStripMenuItem
+            // 
+            this.新建推广ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.新建推广ToolStripMenuItem.Text = "新建推广";
+            this.新建推广ToolStripMenuItem.Name = "新建推广ToolStripMenuItem";
+            this.新建推广ToolStripMenuItem.Click += new System.EventHandler(this.SwitchToMyGoodsTab);
             // 
             // contextmenustrip2
             // 
@@ -2055,12 +2157,15 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.ToolStripMenuItem 编辑ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem2;
         private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem3;
+        private System.Windows.Forms.ToolStripMenuItem 还原ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem4;
         private System.Windows.Forms.ToolStripMenuItem 工具ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 下载ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 发布ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 出价ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 排名ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem SearchKeywordsRankToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 排名2ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 报表ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 预估ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 拓展ToolStripMenuItem;
@@ -2072,6 +2177,8 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 使用帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 检查更新;
+        private System.Windows.Forms.ToolStripMenuItem 检查安装ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 会员信息ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 关于ToolStripMenuItem;
         private System.Windows.Forms.Panel panel_tool;
         private System.Windows.Forms.Label piclabel_down;
@@ -2134,6 +2241,11 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.ToolStripMenuItem menuItemKeywordRestore;
         private System.Windows.Forms.ToolStripMenuItem menuItemCreativeDelete;
         private System.Windows.Forms.ToolStripMenuItem menuItemCreativeRestore;
+        private System.Windows.Forms.ToolStripMenuItem 自动出价ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 排名查询ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 关键词排名ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 添加创意ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 新建推广ToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip contextmenustrip2;
         public System.Windows.Forms.Timer timer1;
         public System.Windows.Forms.Timer timer4;
