@@ -1,3 +1,4 @@
+using System.Data.SQLite;
 using System.IO;
 using System.Windows.Forms;
 using Common.DB;
@@ -23,6 +24,8 @@ namespace MelvaVel.Tests
         {
             Config.DBName = "test";
             string path = Application.StartupPath + "/DB/test.db";
+            // A pooled connection would still reach the deleted file.
+            SQLiteConnection.ClearAllPools();
             File.Delete(path);
             new DataBaseAndTable().CreateDataBase(path);
         }
