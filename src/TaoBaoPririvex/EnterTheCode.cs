@@ -13,5 +13,38 @@ namespace TaoBaoPririvex
         /// 验证码图片的地址
         /// </summary>
         public string url;
+
+        public EnterTheCode()
+        {
+            InitializeComponent();
+        }
+
+        private void EnterTheCode_Load(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(url))
+            {
+                return;
+            }
+            try
+            {
+                picCode.Load(url);
+            }
+            catch (Exception)
+            {
+                lblTip.Text = "验证码图片读取失败";
+            }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (txtCode.Text.Trim() == "")
+            {
+                lblTip.Text = "请输入验证码";
+                txtCode.Focus();
+                return;
+            }
+            DialogResult = DialogResult.OK;
+            Close();
+        }
     }
 }
