@@ -24,11 +24,11 @@ namespace Common
         public string Value { get; private set; }
 
         /// <summary>
-        /// 条目的编号，即构造时的第一个参数：AddAdGroup 以 (计划编号, 标题) 构造条目并读回编号
+        /// 条目的编号，即条目的值
         /// </summary>
         public string ClassId
         {
-            get { return Text; }
+            get { return Value; }
         }
 
         public override string ToString()

@@ -297,6 +297,20 @@ namespace TaoBaoPririvex
             }
         }
         /// <summary>
+        /// 读取根节点下XML节点的值，文件或节点不存在时返回空字符串
+        /// </summary>
+        public string GetNodeValue(string name)
+        {
+            if (!File.Exists(pathtemp))
+            {
+                return string.Empty;
+            }
+            XmlDocument xmldoc = new XmlDocument();
+            xmldoc.Load(pathtemp);
+            XmlNode node = xmldoc.DocumentElement.SelectSingleNode(name);
+            return node == null ? string.Empty : node.InnerText;
+        }
+        /// <summary>
         /// 检查文件是否存在，若存在该文件则不需要自创建文件和节点
         /// </summary>
         public void CheckXmlState()

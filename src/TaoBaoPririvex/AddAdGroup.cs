@@ -23,6 +23,12 @@ namespace TaoBaoPririvex
         private Label label1;
         private string markmagnesium = "";
 
+        public AddAdGroup()
+        {
+            ilog = LogManager.GetLogger(typeof(AddAdGroup));
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -54,7 +60,7 @@ namespace TaoBaoPririvex
                     Common.ClsItemObject[] items = new Common.ClsItemObject[set.Tables[0].Rows.Count];
                     for (int i = 0; i < set.Tables[0].Rows.Count; i++)
                     {
-                        items[i] = new Common.ClsItemObject(set.Tables[0].Rows[i]["campaignid"].ToString(), set.Tables[0].Rows[i]["title"].ToString());
+                        items[i] = new Common.ClsItemObject(set.Tables[0].Rows[i]["title"].ToString(), set.Tables[0].Rows[i]["campaignid"].ToString());
                     }
                     combobox_plan.Items.AddRange(items);
                 }

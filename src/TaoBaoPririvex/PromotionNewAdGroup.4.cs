@@ -1,10 +1,17 @@
 /*
  * The delegates that the new-ad-group window hands to Invoke, and the members that its other parts
- * call. Loading campaigns and items is written in the issue of this window.
+ * call: the loading overlay, the campaign drop-down, the item list and its loader, and the
+ * column menu.
  */
 using System;
+using System.Collections;
+using System.Data;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
+using Common;
 using Common.Controls;
+using Common.DB;
 
 namespace TaoBaoPririvex
 {
@@ -30,22 +37,85 @@ namespace TaoBaoPririvex
 
         protected void ShowOpaqueLayer(Control control, int alpha, bool showLoadingImage)
         {
-            throw new NotImplementedException();
+            if (loadingOverlay == null)
+            {
+                loadingOverlay = new OpaquePanel(alpha, showLoadingImage);
+                loadingOverlay.Dock = DockStyle.Fill;
+                control.Controls.Add(loadingOverlay);
+            }
+            loadingOverlay.BringToFront();
+            loadingOverlay.Visible = true;
         }
 
         protected void HideOpaqueLayer()
         {
-            throw new NotImplementedException();
+            if (loadingOverlay != null)
+            {
+                loadingOverlay.Visible = false;
+            }
         }
 
+        /// <summary>
+        /// 用本地的推广计划填充下拉框，并选中编号为 selectedId 的计划（没有时选第一个）。
+        /// </summary>
         private void FillCampaignDropDown(string selectedId)
         {
-            throw new NotImplementedException();
+            drpCampaigns.Items.Clear();
+            DataSet set = DataBase.ExecuteDataSet("select * from tb_campaign", "tb_campaign");
+            if (set == null)
+            {
+                return;
+            }
+            foreach (DataRow row in set.Tables[0].Rows)
+            {
+                ClsItemObject item = new ClsItemObject(row["title"].ToString(), row["campaignid"].ToString());
+                drpCampaigns.Items.Add(item);
+                if (item.Value == selectedId)
+                {
+                    drpCampaigns.SelectedItem = item;
+                }
+            }
+            if (drpCampaigns.SelectedIndex < 0 && drpCampaigns.Items.Count > 0)
+            {
+                drpCampaigns.SelectedIndex = 0;
+            }
         }
 
+        /// <summary>
+        /// 后台线程：从推广平台取选中计划可推广的宝贝，每项的值为表格一行的各列，加入宝贝列表。
+        /// </summary>
         private void LoadAdGroupItems()
         {
-            throw new NotImplementedException();
+            try
+            {
+                string selectedId = (string)Invoke(new Func<string>(getDrpSelectedCampaignId));
+                Hashtable items = new Hashtable();
+                new AdGroupWebInfo().GetAdGroup(null, selectedId, 0, cookie, webClient, ref items, new Hashtable());
+                Invoke(new MethodInvoker(delegate
+                {
+                    DataTable table = ((DataView)grdAllItems.DataSource).Table;
+                    foreach (DictionaryEntry entry in items)
+                    {
+                        table.Rows.Add((object[])entry.Value);
+                    }
+                    ShowStatusText(table.Rows.Count, 0, 0);
+                    HideOpaqueLayer();
+                    DropDownForm.GetInstance().Visible = false;
+                }));
+            }
+            catch (ThreadAbortException)
+            {
+            }
+            catch (Exception ex)
+            {
+                logger.Error("加载宝贝出错" + ex);
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    HideOpaqueLayer();
+                    errorLabel.Text = "加载宝贝出错，请稍后再试";
+                    errorLabel.Show();
+                }));
+            }
         }
 
         /// <summary>
@@ -53,22 +123,55 @@ namespace TaoBaoPririvex
         /// </summary>
         private string getDrpSelectedCampaignId()
         {
-            throw new NotImplementedException();
+            ClsItemObject item = drpCampaigns.SelectedItem as ClsItemObject;
+            return item == null ? string.Empty : item.Value;
         }
 
+        /// <summary>
+        /// 右键时列出表格的各列，已显示的列 MergeIndex 为4，隐藏的为-1。
+        /// </summary>
         private void ShowGridContextMenu(PririVexGridView grid, MouseEventArgs e)
         {
-            throw new NotImplementedException();
+            if (e.Button != MouseButtons.Right)
+            {
+                return;
+            }
+            contextmenu1.Items.Clear();
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                if (column.HeaderText == string.Empty)
+                {
+                    continue;
+                }
+                ToolStripItem item = contextmenu1.Items.Add(column.HeaderText);
+                item.Tag = column.Name;
+                item.MergeIndex = column.Visible ? 4 : -1;
+            }
+            contextmenu1.Show(grid, e.Location);
         }
 
+        /// <summary>
+        /// 新建空的宝贝列表：勾选列和图片列，其余列由加载的宝贝带来。
+        /// </summary>
         private void InitList()
         {
-            throw new NotImplementedException();
+            DataTable table = new DataTable();
+            table.Columns.Add("Checktype");
+            table.Columns.Add("ImageData", typeof(byte[]));
+            grdAllItems.DataSource = table;
+        }
+
+        private void OnCancelClick(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void ForwardToWindow(int first, int second, IntPtr handle)
         {
-            throw new NotImplementedException();
+            PostMessage(handle, first, new IntPtr(second), IntPtr.Zero);
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool PostMessage(IntPtr handle, int message, IntPtr wParam, IntPtr lParam);
     }
 }

@@ -72,19 +72,18 @@ namespace TaoBaoPririvex
 
         public PromotionNewAdGroup()
         {
-            // Only this container is cleared here; the separate components field keeps its
-            // default.
             designContainer = null;
 
             campaignId = string.Empty;
             LocalCampaignId = string.Empty;
+            logger = LogManager.GetLogger(typeof(PromotionNewAdGroup));
+            webClient = new WebClient();
+            campaignItems = new ArrayList();
+            // 没有图片的宝贝显示的图片不在文件中，用同样大小的空白图片代替
+            loadingImage = new Bitmap(16, 16);
 
             // Called last, so it sees both identifiers already set to empty strings.
-            x19e358fb373b7af4_placeholder();
-        }
-
-        private void x19e358fb373b7af4_placeholder()
-        {
+            InitializeComponent();
         }
     }
 }

@@ -24,7 +24,7 @@ namespace TaoBaoPririvex
             // hasLoaded is true exactly when the auto-start box is unchecked. It is set before the
             // visibility check, so it is set even when loading stops there.
             hasLoaded = !autoStartCheckBox.Checked;
-            MainForm mainForm = (MainForm)MdiParent;
+            MainForm mainForm = (MainForm)Owner;
             if (!mainForm.Visible)
             {
                 return;
@@ -65,7 +65,8 @@ namespace TaoBaoPririvex
                         HideOpaqueLayer();
                         return;
                     }
-                    drpCampaigns.SelectedItem = cName;
+                    // cName is the dialog's own item, so the same campaign is found by its text.
+                    drpCampaigns.SelectedIndex = drpCampaigns.FindStringExact(cName.ToString());
                 }
             }
             DropDownForm.GetInstance().Visible = true;

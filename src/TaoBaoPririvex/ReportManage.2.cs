@@ -83,8 +83,8 @@ namespace TaoBaoPririvex
             }
 
             // The name starts with the current time to the second, so an existing file is found
-            // only for the same title within the same second; fileName has no extension, and path
-            // adds .xls for the check and for opening.
+            // only for the same title within the same second; path adds .xls, and the same path is
+            // checked, written and opened.
             string fileName = databasePath + "\\" + DateTime.Now.ToString("yyMMddHHmmss") + "_" + reportTitle;
             string path = fileName + ".xls";
             if (File.Exists(path))
@@ -111,11 +111,11 @@ namespace TaoBaoPririvex
             // DataSet goes to ExportDataSetToAccess.
             if (rangeRadio.Checked)
             {
-                WriteTableToDatabase(fileName, babyDataSet.Tables[0], reportTitle);
+                WriteTableToDatabase(path, babyDataSet.Tables[0], reportTitle);
             }
             else
             {
-                ExportDataSetToAccess(fileName, babyDataSet, reportTitle);
+                ExportDataSetToAccess(path, babyDataSet, reportTitle);
             }
 
             // The file opens in its associated program only when isBusy is false and

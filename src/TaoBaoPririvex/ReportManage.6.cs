@@ -7,6 +7,7 @@
 using System;
 using System.Windows.Forms;
 using log4net;
+using Common.Controls;
 
 namespace TaoBaoPririvex
 {
@@ -40,43 +41,85 @@ namespace TaoBaoPririvex
         private string ExportPath;
 
         /// <summary>
-        /// 报表请求地址中的基础地址。
+        /// 报表请求地址末尾的令牌（与 Cookie 一同保存）。
         /// </summary>
         private string BaseUrl;
 
         /// <summary>
         /// timer3 的间隔（毫秒）。
         /// </summary>
-        private int refreshInterval;
+        private int refreshInterval = 100;
+
+        /// <summary>
+        /// 查询时盖在窗口上的遮罩层。
+        /// </summary>
+        private OpaquePanel loadingLayer;
+
+        /// <summary>
+        /// 查询前的窗口标题。
+        /// </summary>
+        private string idleText;
+
+        public ReportManage()
+        {
+            log = LogManager.GetLogger(typeof(ReportManage));
+            InitializeComponent();
+        }
+
 
         private void ReportManage_Load(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            idleText = Text;
+            databasePath = Application.StartupPath + "\\报表";
+            LoadCampaignList();
+            periodCombo.SelectedIndex = 0;
+            UpdateControls();
+            ExportPath = new AchieveXml().GetCookie(Constants.TBUserName, Constants.TBPassword, ref BaseUrl);
         }
 
         private void dailyOption_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            UpdateControls();
         }
 
         private void monthlyOption_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            UpdateControls();
         }
 
         private void rangeRadio_CheckedChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            UpdateControls();
         }
 
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Close();
         }
 
+        /// <summary>
+        /// 查询开始后执行一次：月报按类目逐个计划下载，其余下载汇总和明细。
+        /// </summary>
         private void timer3_Tick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            timer3.Stop();
+            try
+            {
+                if (monthlyOption.Checked)
+                {
+                    ResetCampaigns();
+                }
+                else
+                {
+                    ReloadReports();
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Error("下载报表出错" + ex);
+                HideLoading();
+                MessageBox.Show(this, "下载报表出错，请稍后再试。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
         /// <summary>
@@ -84,7 +127,15 @@ namespace TaoBaoPririvex
         /// </summary>
         private void ShowOpaqueLayer(Control control, int alpha, bool showLoadingImage)
         {
-            throw new NotImplementedException();
+            if (loadingLayer == null)
+            {
+                loadingLayer = new OpaquePanel(alpha, showLoadingImage);
+                loadingLayer.Dock = DockStyle.Fill;
+                control.Controls.Add(loadingLayer);
+            }
+            loadingLayer.BringToFront();
+            loadingLayer.Visible = true;
+            contentPanel.Enabled = false;
         }
 
         /// <summary>
@@ -92,7 +143,15 @@ namespace TaoBaoPririvex
         /// </summary>
         private void HideLoading()
         {
-            throw new NotImplementedException();
+            timer1.Stop();
+            timer3.Stop();
+            if (loadingLayer != null)
+            {
+                loadingLayer.Visible = false;
+            }
+            contentPanel.Enabled = true;
+            okButton.Enabled = true;
+            Text = idleText;
         }
 
         /// <summary>
@@ -100,7 +159,8 @@ namespace TaoBaoPririvex
         /// </summary>
         private void EndReportQuery()
         {
-            throw new NotImplementedException();
+            HideLoading();
+            MessageBox.Show(this, "没有查询到报表，请稍后再试。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
         /// <summary>
@@ -108,7 +168,7 @@ namespace TaoBaoPririvex
         /// </summary>
         private void NotifyNoData()
         {
-            throw new NotImplementedException();
+            MessageBox.Show(this, "所选时间内没有报表数据。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -116,7 +176,11 @@ namespace TaoBaoPririvex
         /// </summary>
         private void FinishExport(bool exported)
         {
-            throw new NotImplementedException();
+            HideLoading();
+            if (exported && !includeCheckBox.Checked)
+            {
+                MessageBox.Show(this, "报表已导出到 " + databasePath, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
     }
 }
