@@ -185,12 +185,10 @@ namespace TaoBaoPririvex
             priceTable.Columns.Add(StringDecryptor.DecryptString2(12808));
             priceTable.Columns.Add(StringDecryptor.DecryptString2(12812));
             priceTable.Columns.Add(StringDecryptor.DecryptString2(12816));
-            // This flag applies to the thread running this method, not to the worker created
-            // below.
-            Thread.CurrentThread.IsBackground = true;
             // UpdatePrices starts on the new thread only after LoadSettings has run and priceTable
             // has been fully built.
             workerThread = new Thread(new ThreadStart(UpdatePrices));
+            workerThread.IsBackground = true;
             workerThread.Start();
         }
     }

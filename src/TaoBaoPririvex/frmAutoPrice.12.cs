@@ -89,8 +89,9 @@ namespace TaoBaoPririvex
                 webClient.Headers.Add("Content-Length", data.Length.ToString());
                 byte[] buffer = webClient.UploadData(apiURL, "POST", data);
                 itemUrl = encoding.GetString(buffer);
-                // strreturn is the client's ToString text; the response body is in itemUrl.
-                string strreturn = webClient.ToString();
+                // strreturn is the address posted to, which the code dialog shows; the response
+                // body is in itemUrl.
+                string strreturn = apiURL;
 
                 if (strreturn != null)
                 {

@@ -108,9 +108,9 @@ namespace TaoBaoPririvex
                         if (!isRunning)
                         {
                             // Fine descent takes off one cent and marks the keyword as holding.
-                            // This is an exact double comparison, so only a price that is exactly
-                            // 0.05 stops the descent.
-                            if (price != 0.05)
+                            // The price is compared to the cent, so the descent stops at the 0.05
+                            // floor.
+                            if (Math.Round(price, 2) > 0.05)
                             {
                                 price -= 0.01;
                                 // A negative direction restarts at 0 before the increment. The

@@ -339,6 +339,8 @@ namespace TaoBaoPririvex
         /// </summary>
         private void OnFormLoad(object sender, EventArgs e)
         {
+            // ShowOpaqueLayer and the closing read mainForm before timer3 first ticks.
+            mainForm = (MainForm)(Owner ?? MdiParent);
             AutoSizeGridColumns(keywordGrid);
             AutoSizeGridColumns(priceGrid);
         }
@@ -349,12 +351,13 @@ namespace TaoBaoPririvex
         {
             // The timer is stopped first so this set-up runs only once.
             timer3.Stop();
-            this.mainForm = (MainForm)this.Owner;
-            // The owner must be the MainForm; its Other string holds keywords separated by 'ÿ'.
-            string[] keys = this.mainForm.Other.Split(new char[1] { 'ÿ' });
+            // MainForm opens this window as an MDI child (or as an owned window); its Other string
+            // holds keywords separated by '|'.
+            this.mainForm = (MainForm)(this.Owner ?? this.MdiParent);
+            string[] keys = this.mainForm.Other.Split(new char[1] { '|' });
             this.keywordLookup = new Hashtable();
             int b = 0;
-            // The last split piece is skipped. Example: "aÿbÿ" splits into "a", "b" and "", and
+            // The last split piece is skipped. Example: "a|b|" splits into "a", "b" and "", and
             // only a and b are added.
             while (b < keys.Length - 1)
             {

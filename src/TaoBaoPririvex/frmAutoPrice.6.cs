@@ -233,7 +233,7 @@ namespace TaoBaoPririvex
                                 LogMessage(string.Concat(StringDecryptor.DecryptString2(11500), itemCode, StringDecryptor.DecryptString2(11504)));
                             }
                         }
-                        else if (currentPrice == 0.05 && rankValue < rankBegin)
+                        else if (Math.Round(currentPrice, 2) <= 0.05 && rankValue < rankBegin)
                         {
                             double priceNow = Convert.ToDouble(dgvr.Cells[StringDecryptor.DecryptString2(11368)].Value);
                             if (priceNow > maxPrice)

@@ -167,9 +167,9 @@ namespace TaoBaoPririvex
 		{
 			if (disposing)
 			{
-				if (componentContainer != null)
+				if (components != null)
 				{
-					componentContainer.Dispose();
+					components.Dispose();
 				}
 			}
 			base.Dispose(disposing);
