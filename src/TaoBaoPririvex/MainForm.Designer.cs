@@ -204,6 +204,8 @@ namespace TaoBaoPririvex
             this.grdKeyword_PKWKWColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdKeyword_PKWKWColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdKeyword_PKWKWColumn3 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdKeyword_BidWord = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_GroupName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_adgroupID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_campaignID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_keywordCreateTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -968,6 +970,8 @@ namespace TaoBaoPririvex
             this.grdKeyword_PKWKWColumn1,
             this.grdKeyword_PKWKWColumn2,
             this.grdKeyword_PKWKWColumn3,
+            this.grdKeyword_BidWord,
+            this.grdKeyword_GroupName,
             this.grdKeyword_adgroupID,
             this.grdKeyword_campaignID,
             this.grdKeyword_keywordCreateTime,
@@ -1941,6 +1945,18 @@ namespace TaoBaoPririvex
             this.grdKeyword_PKWKWColumn3.Name = "PKWKWColumn3";
             this.grdKeyword_PKWKWColumn3.Width = 20;
             // 
+            // grdKeyword_BidWord
+            // 
+            this.grdKeyword_BidWord.DataPropertyName = "BidWord";
+            this.grdKeyword_BidWord.HeaderText = "BidWord";
+            this.grdKeyword_BidWord.Name = "BidWord";
+            // 
+            // grdKeyword_GroupName
+            // 
+            this.grdKeyword_GroupName.DataPropertyName = "GroupName";
+            this.grdKeyword_GroupName.HeaderText = "GroupName";
+            this.grdKeyword_GroupName.Name = "GroupName";
+            // 
             // grdKeyword_adgroupID
             // 
             this.grdKeyword_adgroupID.DataPropertyName = "adgroupID";
@@ -2318,6 +2334,8 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn1;
         private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn2;
         private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_BidWord;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_GroupName;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_adgroupID;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_campaignID;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordCreateTime;

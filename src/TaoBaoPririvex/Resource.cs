@@ -1,8 +1,8 @@
 /*
  * Texts of the main window's messages and the names of the keyword grid's columns that the
  * main window reads. None of them is visible in the files: the texts say what their callers
- * show them for, the keyword column is the one the other keyword jobs read (targetLabelname),
- * and the other column names are the plain names.
+ * show them for, the keyword column is the local id the bidding and estimate windows query by
+ * (keywordID), and the other column names are the plain names.
  */
 namespace TaoBaoPririvex
 {
@@ -28,9 +28,9 @@ namespace TaoBaoPririvex
         public const string AUTOERROR = "请先选择要自动出价的关键词。";
 
         /// <summary>
-        /// 关键词列表的列名：关键词
+        /// 关键词列表的列名：关键词的本地ID，出价和预估窗口按它查询
         /// </summary>
-        public const string Keyword = "targetLabelname";
+        public const string Keyword = "keywordID";
 
         /// <summary>
         /// 关键词列表的列名：分组
