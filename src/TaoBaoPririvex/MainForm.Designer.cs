@@ -145,6 +145,11 @@ namespace TaoBaoPririvex
             this.grdCampaign_PPlanCloumn1 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdCampaign_PPlanCloumn2 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdCampaign_PPlanCloumn3 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.grdCampaign_Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_Limit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_OP_Pause = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_Plan = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_PlanPause = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdCampaign_adgroupCount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdCampaign_campaignAPVMIndex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdCampaign_campaignBeginDatetime = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -165,6 +170,12 @@ namespace TaoBaoPririvex
             this.grdCampaign_campaignTarget = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdCampaign_campaignTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdCampaign_commissionRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_creationtime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_groupname = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_marketingplansid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_marketingpurpose = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_platform = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCampaign_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdMyGoods_PAdGColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdMyGoods_PAdGColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdMyGoods_PAdGColumn3 = new System.Windows.Forms.DataGridViewImageColumn();
@@ -200,6 +211,7 @@ namespace TaoBaoPririvex
             this.grdMyGoods_adgroupStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdMyGoods_bidStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdMyGoods_campaignID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_goods_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdMyGoods_loseRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_PKWKWColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdKeyword_PKWKWColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
@@ -214,11 +226,13 @@ namespace TaoBaoPririvex
             this.grdKeyword_keywordPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_keywordStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_keywordTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_myGoodsID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_qscore = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_qscore_category = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_qscore_semantic = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_qscore_words = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_searchType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_targetLabelname = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdCreative_dataGridViewImageColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdCreative_dataGridViewImageColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdCreative_dataGridViewImageColumn3 = new System.Windows.Forms.DataGridViewImageColumn();
@@ -872,6 +886,11 @@ namespace TaoBaoPririvex
             this.grdCampaign_PPlanCloumn1,
             this.grdCampaign_PPlanCloumn2,
             this.grdCampaign_PPlanCloumn3,
+            this.grdCampaign_Id,
+            this.grdCampaign_Limit,
+            this.grdCampaign_OP_Pause,
+            this.grdCampaign_Plan,
+            this.grdCampaign_PlanPause,
             this.grdCampaign_adgroupCount,
             this.grdCampaign_campaignAPVMIndex,
             this.grdCampaign_campaignBeginDatetime,
@@ -891,7 +910,13 @@ namespace TaoBaoPririvex
             this.grdCampaign_campaignStatus,
             this.grdCampaign_campaignTarget,
             this.grdCampaign_campaignTitle,
-            this.grdCampaign_commissionRate});
+            this.grdCampaign_commissionRate,
+            this.grdCampaign_creationtime,
+            this.grdCampaign_groupname,
+            this.grdCampaign_marketingplansid,
+            this.grdCampaign_marketingpurpose,
+            this.grdCampaign_platform,
+            this.grdCampaign_status});
             this.grdCampaign.AllowUserToAddRows = false;
             this.grdCampaign.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grdCampaign.Location = new System.Drawing.Point(3, 3);
@@ -944,6 +969,7 @@ namespace TaoBaoPririvex
             this.grdMyGoods_adgroupStatus,
             this.grdMyGoods_bidStatus,
             this.grdMyGoods_campaignID,
+            this.grdMyGoods_goods_id,
             this.grdMyGoods_loseRate});
             this.grdMyGoods.AllowUserToAddRows = false;
             this.grdMyGoods.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
@@ -980,11 +1006,13 @@ namespace TaoBaoPririvex
             this.grdKeyword_keywordPrice,
             this.grdKeyword_keywordStatus,
             this.grdKeyword_keywordTitle,
+            this.grdKeyword_myGoodsID,
             this.grdKeyword_qscore,
             this.grdKeyword_qscore_category,
             this.grdKeyword_qscore_semantic,
             this.grdKeyword_qscore_words,
-            this.grdKeyword_searchType});
+            this.grdKeyword_searchType,
+            this.grdKeyword_targetLabelname});
             this.grdKeyword.AllowUserToAddRows = false;
             this.grdKeyword.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grdKeyword.Location = new System.Drawing.Point(3, 3);
@@ -1591,6 +1619,36 @@ namespace TaoBaoPririvex
             this.grdCampaign_PPlanCloumn3.Name = "PPlanCloumn3";
             this.grdCampaign_PPlanCloumn3.Width = 20;
             // 
+            // grdCampaign_Id
+            // 
+            this.grdCampaign_Id.DataPropertyName = "Id";
+            this.grdCampaign_Id.HeaderText = "Id";
+            this.grdCampaign_Id.Name = "Id";
+            // 
+            // grdCampaign_Limit
+            // 
+            this.grdCampaign_Limit.DataPropertyName = "Limit";
+            this.grdCampaign_Limit.HeaderText = "Limit";
+            this.grdCampaign_Limit.Name = "Limit";
+            // 
+            // grdCampaign_OP_Pause
+            // 
+            this.grdCampaign_OP_Pause.DataPropertyName = "OP_Pause";
+            this.grdCampaign_OP_Pause.HeaderText = "OP_Pause";
+            this.grdCampaign_OP_Pause.Name = "OP_Pause";
+            // 
+            // grdCampaign_Plan
+            // 
+            this.grdCampaign_Plan.DataPropertyName = "Plan";
+            this.grdCampaign_Plan.HeaderText = "Plan";
+            this.grdCampaign_Plan.Name = "Plan";
+            // 
+            // grdCampaign_PlanPause
+            // 
+            this.grdCampaign_PlanPause.DataPropertyName = "PlanPause";
+            this.grdCampaign_PlanPause.HeaderText = "PlanPause";
+            this.grdCampaign_PlanPause.Name = "PlanPause";
+            // 
             // grdCampaign_adgroupCount
             // 
             this.grdCampaign_adgroupCount.DataPropertyName = "adgroupCount";
@@ -1710,6 +1768,42 @@ namespace TaoBaoPririvex
             this.grdCampaign_commissionRate.DataPropertyName = "commissionRate";
             this.grdCampaign_commissionRate.HeaderText = "commissionRate";
             this.grdCampaign_commissionRate.Name = "commissionRate";
+            // 
+            // grdCampaign_creationtime
+            // 
+            this.grdCampaign_creationtime.DataPropertyName = "creationtime";
+            this.grdCampaign_creationtime.HeaderText = "creationtime";
+            this.grdCampaign_creationtime.Name = "creationtime";
+            // 
+            // grdCampaign_groupname
+            // 
+            this.grdCampaign_groupname.DataPropertyName = "groupname";
+            this.grdCampaign_groupname.HeaderText = "groupname";
+            this.grdCampaign_groupname.Name = "groupname";
+            // 
+            // grdCampaign_marketingplansid
+            // 
+            this.grdCampaign_marketingplansid.DataPropertyName = "marketingplansid";
+            this.grdCampaign_marketingplansid.HeaderText = "marketingplansid";
+            this.grdCampaign_marketingplansid.Name = "marketingplansid";
+            // 
+            // grdCampaign_marketingpurpose
+            // 
+            this.grdCampaign_marketingpurpose.DataPropertyName = "marketingpurpose";
+            this.grdCampaign_marketingpurpose.HeaderText = "marketingpurpose";
+            this.grdCampaign_marketingpurpose.Name = "marketingpurpose";
+            // 
+            // grdCampaign_platform
+            // 
+            this.grdCampaign_platform.DataPropertyName = "platform";
+            this.grdCampaign_platform.HeaderText = "platform";
+            this.grdCampaign_platform.Name = "platform";
+            // 
+            // grdCampaign_status
+            // 
+            this.grdCampaign_status.DataPropertyName = "status";
+            this.grdCampaign_status.HeaderText = "status";
+            this.grdCampaign_status.Name = "status";
             // 
             // grdMyGoods_PAdGColumn1
             // 
@@ -1921,6 +2015,12 @@ namespace TaoBaoPririvex
             this.grdMyGoods_campaignID.HeaderText = "campaignID";
             this.grdMyGoods_campaignID.Name = "campaignID";
             // 
+            // grdMyGoods_goods_id
+            // 
+            this.grdMyGoods_goods_id.DataPropertyName = "goods_id";
+            this.grdMyGoods_goods_id.HeaderText = "goods_id";
+            this.grdMyGoods_goods_id.Name = "goods_id";
+            // 
             // grdMyGoods_loseRate
             // 
             this.grdMyGoods_loseRate.DataPropertyName = "loseRate";
@@ -2005,6 +2105,12 @@ namespace TaoBaoPririvex
             this.grdKeyword_keywordTitle.HeaderText = "keywordTitle";
             this.grdKeyword_keywordTitle.Name = "keywordTitle";
             // 
+            // grdKeyword_myGoodsID
+            // 
+            this.grdKeyword_myGoodsID.DataPropertyName = "myGoodsID";
+            this.grdKeyword_myGoodsID.HeaderText = "myGoodsID";
+            this.grdKeyword_myGoodsID.Name = "myGoodsID";
+            // 
             // grdKeyword_qscore
             // 
             this.grdKeyword_qscore.DataPropertyName = "qscore";
@@ -2034,6 +2140,12 @@ namespace TaoBaoPririvex
             this.grdKeyword_searchType.DataPropertyName = "searchType";
             this.grdKeyword_searchType.HeaderText = "searchType";
             this.grdKeyword_searchType.Name = "searchType";
+            // 
+            // grdKeyword_targetLabelname
+            // 
+            this.grdKeyword_targetLabelname.DataPropertyName = "targetLabelname";
+            this.grdKeyword_targetLabelname.HeaderText = "targetLabelname";
+            this.grdKeyword_targetLabelname.Name = "targetLabelname";
             // 
             // grdCreative_dataGridViewImageColumn1
             // 
@@ -2275,6 +2387,11 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.DataGridViewImageColumn grdCampaign_PPlanCloumn1;
         private System.Windows.Forms.DataGridViewImageColumn grdCampaign_PPlanCloumn2;
         private System.Windows.Forms.DataGridViewImageColumn grdCampaign_PPlanCloumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_Id;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_Limit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_OP_Pause;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_Plan;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_PlanPause;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_adgroupCount;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignAPVMIndex;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignBeginDatetime;
@@ -2295,6 +2412,12 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignTarget;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_campaignTitle;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_commissionRate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_creationtime;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_groupname;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_marketingplansid;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_marketingpurpose;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_platform;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCampaign_status;
         private System.Windows.Forms.DataGridViewImageColumn grdMyGoods_PAdGColumn1;
         private System.Windows.Forms.DataGridViewImageColumn grdMyGoods_PAdGColumn2;
         private System.Windows.Forms.DataGridViewImageColumn grdMyGoods_PAdGColumn3;
@@ -2330,6 +2453,7 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_adgroupStatus;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_bidStatus;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_campaignID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_goods_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_loseRate;
         private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn1;
         private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn2;
@@ -2344,11 +2468,13 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordPrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordStatus;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_keywordTitle;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_myGoodsID;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_qscore;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_qscore_category;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_qscore_semantic;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_qscore_words;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_searchType;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_targetLabelname;
         private System.Windows.Forms.DataGridViewImageColumn grdCreative_dataGridViewImageColumn1;
         private System.Windows.Forms.DataGridViewImageColumn grdCreative_dataGridViewImageColumn2;
         private System.Windows.Forms.DataGridViewImageColumn grdCreative_dataGridViewImageColumn3;
