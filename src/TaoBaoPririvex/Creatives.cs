@@ -318,9 +318,9 @@ namespace TaoBaoPririvex
         #endregion
 
         /// <summary>
-        /// 获取这个创意组下对应的广告组ID和计划ID
+        /// 有待发布新创意、且已在平台上的推广组，每项为"推广组本地IDÿ平台计划IDÿ平台推广组ID"
         /// </summary>
-        /// <param name="camId"></param>
+        /// <param name="camId">计划的本地ID；root或空为全部</param>
         /// <returns></returns>
         public ArrayList getAdGroupIdsAndCampaignIdForPub(string camId)
         {
@@ -328,18 +328,12 @@ namespace TaoBaoPririvex
             string sql;
             int i;
             ArrayList ground = new ArrayList();
-            if (""!= camId)
-            {
-                sql = string.Format("select C_LocalId,AG_ID,A_LocalId from Creatives Where C_LocalId = '{0}'", camId);
-            }
-            else
-            {
-                sql = "";
-            }
-            DataTable ad = DataBase.ExecuteTable(sql, "MelvaVelInfo");
+            sql = "select distinct c.A_LocalId, p.campaignid, g.AG_ID from Creatives c join tb_adgroup g on g.A_LocalId = c.A_LocalId join tb_campaign p on p.campaign_id = g.campaign_id where c.Status = 0 and g.AG_ID <> ''"
+                + (Keywords.IsRootNode(camId) ? "" : " and p.campaign_id = @camId");
+            DataTable ad = DataBase.ExecuteDataSetForSqlite(sql, new SQLiteParameter[] { new SQLiteParameter("@camId", camId) }, "MelvaVelInfo").Tables[0];
             for (i = 0; i < ad.Rows.Count; i++)
             {
-                ground.Add(ad.Rows[i][0]);
+                ground.Add(ad.Rows[i][0] + "ÿ" + ad.Rows[i][1] + "ÿ" + ad.Rows[i][2]);
             }
 
             return ground;
@@ -452,7 +446,7 @@ namespace TaoBaoPririvex
         {
 
             string str;
-            DataTable dt = DataBase.ExecuteTable(string.Format("select * from creatives where AG_ID = {0}", groupId), "MelvaVelInfo");
+            DataTable dt = DataBase.ExecuteTable(string.Format("select * from creatives where A_LocalId = {0}", groupId), "MelvaVelInfo");
             if (dt == null || dt.Rows.Count <= 0)
             {
                 str = "";
@@ -460,10 +454,10 @@ namespace TaoBaoPririvex
             else
             {
                 object[] parts = new object[5];
-                parts[0] = dt.Rows[0]["ImageID"];
-                parts[1] = ";imageName=";
+                parts[0] = dt.Rows[0]["C_LocalId"];
+                parts[1] = "ÿ";
                 parts[2] = dt.Rows[0]["Title"];
-                parts[3] = ";imagePath=";
+                parts[3] = "ÿ";
                 parts[4] = dt.Rows[0]["LinkUrl"];
                 str = string.Concat(parts);
             }

@@ -77,9 +77,8 @@ namespace TaoBaoPririvex
     private void OnStartClick(object sender, EventArgs e)
     {
       this.timer2.Stop();
-      // This affects the thread running the click handler, not the worker created next.
-      Thread.CurrentThread.IsBackground = true;
       this.workerThread = new Thread(new ThreadStart(this.RunDownloadWorker));
+      this.workerThread.IsBackground = true;
       this.workerThread.Start();
     }
 

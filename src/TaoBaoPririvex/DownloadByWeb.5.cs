@@ -11,6 +11,16 @@ namespace TaoBaoPririvex
         private class BrowserSession : WebClient
         {
             public Uri RedirectUri { get; private set; }
+
+            /// <summary>
+            /// 应答的地址与请求的不同（被转向）时记下它，否则为null
+            /// </summary>
+            protected override WebResponse GetWebResponse(WebRequest request)
+            {
+                WebResponse response = base.GetWebResponse(request);
+                RedirectUri = response.ResponseUri == request.RequestUri ? null : response.ResponseUri;
+                return response;
+            }
         }
     }
 }

@@ -1,7 +1,7 @@
 /*
  * The delegates that the download's worker thread hands to Invoke, and the members of the
- * download window that its other parts call. The steps of the download itself are written in the
- * issue of this window.
+ * download window that its other parts call: progress and counters, the order of the download's
+ * steps, pause and resume, and the session values the Load handler reads.
  */
 using System;
 using System.Data;
@@ -41,7 +41,7 @@ namespace TaoBaoPririvex
         /// </summary>
         private void lblProcessValue(string text)
         {
-            throw new NotImplementedException();
+            this.LabelStatus.Text = text;
         }
 
         /// <summary>
@@ -49,22 +49,23 @@ namespace TaoBaoPririvex
         /// </summary>
         private void SetTitleText(string text)
         {
-            throw new NotImplementedException();
+            this.LabelTitle.Text = text;
         }
 
         private void SetProgress(int value)
         {
-            throw new NotImplementedException();
+            this.downloadProgressBar.Value = Math.Min(value, this.downloadProgressBar.Maximum);
         }
 
         private void SetProgressValue(int value)
         {
-            throw new NotImplementedException();
+            this.downloadProgressBar.Value = Math.Min(value, this.downloadProgressBar.Maximum);
         }
 
         private void SetProgressStep(int value)
         {
-            throw new NotImplementedException();
+            this.downloadProgressBar.Step = value;
+            this.downloadProgressBar.PerformStep();
         }
 
         /// <summary>
@@ -72,70 +73,132 @@ namespace TaoBaoPririvex
         /// </summary>
         private void InitToolTip()
         {
-            throw new NotImplementedException();
+            this.tooltip1.SetToolTip(this.downloadProgressBar, this.TipText);
         }
 
         private void BuildLogParameters(int mode)
         {
-            throw new NotImplementedException();
+            this.ElapsedTimer.Stop();
+            this.Logger.Info("下载结束，下载项" + mode + "，用时" + this.ElapsedTimer.Elapsed);
         }
 
         private void UpdateStepLabels()
         {
-            throw new NotImplementedException();
+            this.button1.Text = "暂停";
+            this.Text = "数据下载中";
         }
 
+        /// <summary>
+        /// 按主窗口选的下载项（Add为计划、推广组、关键词、创意四位0/1）和数据周期（Other）下载
+        /// </summary>
         private void StartSelectedDownload()
         {
-            throw new NotImplementedException();
+            MainForm mainForm = (MainForm)this.Owner;
+            if (mainForm.Visible)
+            {
+                this.Mode = Convert.ToInt32(mainForm.Add, 2);
+                this.CampaignId = Convert.ToInt32(mainForm.Other);
+            }
+            if ((this.Mode & 8) != 0)
+            {
+                this.currentUrl = this.BaseUrl;
+                this.PrepareCampaignDownload(this.ProjectName, this.accountName, null, true);
+            }
+            this.CampaignTable = new Campaigns().LocalCampaignData();
+            if ((this.Mode & 7) != 0)
+            {
+                this.DownloadAllRows();
+            }
+            this.InitDownLoadInfo();
         }
 
+        /// <summary>
+        /// 主窗口隐藏时下载全部，数据周期为账户上次下载的
+        /// </summary>
         private void LoadCampaigns()
         {
-            throw new NotImplementedException();
+            this.Mode = 15;
+            this.CampaignId = new Accounts().GetDataTypeByUserName(this.accountName);
+            this.StartSelectedDownload();
         }
 
         private void runFunction()
         {
-            throw new NotImplementedException();
+            FlushMemory();
         }
 
         /// <summary>
-        /// 下载一个推广组的关键词，并通过两个标志告诉后面的步骤是否还要下载创意和关键词页面
+        /// 定下一个推广组后面的步骤：rowFlag为是否下载创意页面，keywordFlag为是否下载关键词页面
+        /// （否则只删去无展现的关键词）；平台上还没有的推广组不下载
         /// </summary>
         private void ProcessKeywordRow(DataRow row, ref bool rowFlag, ref bool keywordFlag)
         {
-            throw new NotImplementedException();
+            this.DownloadState = 2;
+            bool onPlatform = row["AG_ID"].ToString() != "";
+            rowFlag = onPlatform && (this.Mode & 1) != 0;
+            keywordFlag = onPlatform && (this.Mode & 2) != 0;
         }
 
+        /// <summary>
+        /// 下载中暂停或继续；下载结束后关闭窗口
+        /// </summary>
         private void OnPauseResumeClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (!this.isDownloading || this.workerThread == null || !this.workerThread.IsAlive)
+            {
+                this.Close();
+                return;
+            }
+            if (this.isPaused)
+            {
+                this.workerThread.Resume();
+                this.ElapsedTimer.Start();
+                this.button1.Text = "暂停";
+            }
+            else
+            {
+                this.workerThread.Suspend();
+                this.ElapsedTimer.Stop();
+                this.button1.Text = "继续";
+            }
+            this.isPaused = !this.isPaused;
         }
 
+        /// <summary>
+        /// 下载没结束就关窗口时停下下载线程
+        /// </summary>
         private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
-            throw new NotImplementedException();
+            this.timer2.Stop();
+            if (this.isDownloading && this.workerThread != null && this.workerThread.IsAlive)
+            {
+                if (this.isPaused)
+                {
+                    this.workerThread.Resume();
+                }
+                this.workerThread.Abort();
+                this.isDownloading = false;
+            }
         }
 
         private static void foh(DownloadByWeb form)
         {
-            throw new NotImplementedException();
+            form.Close();
         }
 
         private static object fng()
         {
-            throw new NotImplementedException();
+            return Config.UName;
         }
 
         private static object fnh()
         {
-            throw new NotImplementedException();
+            return Config.LoadName;
         }
 
         private static object fni()
         {
-            throw new NotImplementedException();
+            return Config.UPwd;
         }
     }
 }

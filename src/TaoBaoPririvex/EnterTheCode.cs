@@ -14,6 +14,14 @@ namespace TaoBaoPririvex
         /// </summary>
         public string url;
 
+        /// <summary>
+        /// 输入的验证码
+        /// </summary>
+        public string Code
+        {
+            get { return txtCode.Text.Trim(); }
+        }
+
         public EnterTheCode()
         {
             InitializeComponent();

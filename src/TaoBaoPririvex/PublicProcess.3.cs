@@ -50,12 +50,12 @@ namespace TaoBaoPririvex
 
                     foreach (DataRow row in keywords.Rows)
                     {
-                        // Rows that match neither test on the next line keep skipRow true and are
-                        // always counted as completed and logged.
+                        // Rows that match neither test on the next line keep skipRow true, as do rows
+                        // of a group with no platform id; they are counted as completed and logged.
                         bool skipRow = true;
                         if (row[StringDecryptor.DecryptString2(6020)].Equals(StringDecryptor.DecryptString2(6024)) || row[StringDecryptor.DecryptString2(6028)].Equals(StringDecryptor.DecryptString2(6032)))
                         {
-                            skipRow = !adGroupId.Equals(StringDecryptor.DecryptString2(6036)) || !adGroupId.Equals("");
+                            skipRow = adGroupId.Equals(StringDecryptor.DecryptString2(6036)) || adGroupId.Equals("");
                         }
 
                         if (skipRow)

@@ -199,16 +199,17 @@ namespace TaoBaoPririvex
             // The body is read with the system default code page, the same one used to encode the
             // post data.
             lastMessage = Encoding.Default.GetString(webClient.UploadData(new Uri(url), "POST", postBytes));
-            object response = webClient.ResponseHeaders;
+            object response = webClient.ResponseUri;
             if (response != null)
             {
                 string responseText = response.ToString();
-                // An empty body is taken as a challenge: the header text goes to EnterCode, and
-                // then the same post is sent again by recursion until a body comes back.
+                // An empty body is taken as a challenge: the answer's address goes to EnterCode,
+                // and then the same post is sent again, with the typed code, by recursion until a
+                // body comes back.
                 if (string.IsNullOrEmpty(lastMessage))
                 {
                     this.Invoke(new enterCode(EnterCode), new object[] { responseText });
-                    LoadVerifyImage(url, cookie, postData);
+                    LoadVerifyImage(url, cookie, postData + "&checkCode=" + Common.TechNet.UrlEncode(this.responseText));
                 }
             }
             webClient.Dispose();

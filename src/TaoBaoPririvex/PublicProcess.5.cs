@@ -19,8 +19,8 @@ namespace TaoBaoPririvex
 	public partial class PublicProcess : Form
 	{
 		/// <summary>
-		/// Builds the page address from a fixed prefix followed by sid, url, paramUrl and xt, then
-		/// walks the rows of one named table. On any exception it logs and returns the entries
+		/// Fetches the page at a fixed prefix followed by sid, url and paramUrl with the cookie xt,
+		/// then walks the rows of one named table. On any exception it logs and returns the entries
 		/// gathered so far.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -29,10 +29,12 @@ namespace TaoBaoPririvex
 			Hashtable hashtable = new Hashtable();
 			try
 			{
-				string pageUrl = string.Concat(StringDecryptor.DecryptString2(6396), sid, url, paramUrl) + xt;
+				string pageUrl = string.Concat(StringDecryptor.DecryptString2(6396), sid, url, paramUrl);
+				bool redirected = false;
+				string page = DownloadPage(pageUrl, xt, ref redirected);
 				// The document comes from OpenPageDocument run through Invoke, because Windows
 				// Forms controls and their documents must be used on the UI thread.
-				pageDocument = (HtmlDocument)Invoke(new getDoc(OpenPageDocument), new object[1] { pageUrl });
+				pageDocument = (HtmlDocument)Invoke(new getDoc(OpenPageDocument), new object[1] { page });
 				HtmlElement table = pageDocument.All[StringDecryptor.DecryptString2(6400)];
 				string lastText = "";
 				for (int i = 0; i < table.Children[0].Children.Count; i++)

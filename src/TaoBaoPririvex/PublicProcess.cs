@@ -137,7 +137,8 @@ namespace TaoBaoPririvex
 
         /// <summary>
         /// ShowDialog blocks until EnterTheCode closes, so workerThread stays suspended for as long
-        /// as the user is typing. The method always returns true, whatever the dialog's outcome.
+        /// as the user is typing; the typed code is kept in responseText for the next post. The
+        /// method always returns true, whatever the dialog's outcome.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool EnterCode(string url)
@@ -148,6 +149,7 @@ namespace TaoBaoPririvex
             enterTheCode.Owner = this;
             enterTheCode.url = url;
             enterTheCode.ShowDialog();
+            this.responseText = enterTheCode.Code;
             this.workerThread.Resume();
             return true;
         }

@@ -151,9 +151,9 @@ namespace TaoBaoPririvex
             DownloadState = 5;
             try
             {
-                // Creative ids arrive as one string joined by U+00FF. Split always yields at least
+                // Creative ids arrive as one string joined by ','. Split always yields at least
                 // one element, so creativeID[0] exists even for an empty string.
-                string[] creativeID = new Creatives().GetCreativeIds(Adr[StringDecryptor.DecryptString2(44096)].ToString()).Split(new char[] { '\u00FF' });
+                string[] creativeID = new Creatives().GetCreativeIds(Adr[StringDecryptor.DecryptString2(44096)].ToString()).Split(new char[] { ',' });
                 webClient.Dispose();
                 webClient = new WebClient();
                 webClient.Encoding = Encoding.UTF8;
@@ -235,9 +235,9 @@ namespace TaoBaoPririvex
         {
             try
             {
-                // Records the finished job against SourceName and CampaignId before the local
+                // Records the finished job against the account and CampaignId before the local
                 // state is cleared.
-                new Accounts().UpdateAccoutDataType(SourceName, CampaignId);
+                new Accounts().UpdateAccoutDataType(accountName, CampaignId);
                 isDownloading = false;
                 if (Progress != ProgressWeight)
                 {
