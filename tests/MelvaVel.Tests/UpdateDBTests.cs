@@ -5,6 +5,7 @@ using Xunit;
 
 namespace MelvaVel.Tests
 {
+    [Collection("database")]
     public class UpdateDBTests
     {
         [Fact]
