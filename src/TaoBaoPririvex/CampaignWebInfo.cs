@@ -5,45 +5,108 @@
 using System;
 using System.Collections;
 using System.Net;
+using System.Text;
 using System.Windows.Forms;
+using Common;
 
 namespace TaoBaoPririvex
 {
     public class CampaignWebInfo
     {
-        public void PreparedToGetCampaign(WebClient client, WebBrowser browser, string cookie, string campaignId, string[] campaignIds, string token, bool all)
+        /// <summary>
+        /// 取推广计划列表页（all为假时只取campaignIds），放进浏览器供调用方读取
+        /// </summary>
+        public void PreparedToGetCampaign(WebClient client, WebBrowser browser, string cookie, string custId, string[] campaignIds, string token, bool all)
         {
-            throw new NotImplementedException();
+            string url = GlobalConfig.BaseUrl + "campaigns?token=" + TechNet.UrlEncode(token) + "&custId=" + TechNet.UrlEncode(custId);
+            if (!all && campaignIds != null)
+            {
+                url += "&ids=" + TechNet.UrlEncode(string.Join(",", campaignIds));
+            }
+            browser.DocumentText = new AdGroupWebInfo().SendGetData(client, url, cookie);
         }
 
-        public string RegionPlatformDetail(string cookie, string campaignId, string platformDetail)
+        /// <summary>
+        /// 推广计划的投放平台
+        /// </summary>
+        public string RegionPlatformDetail(string cookie, string token, string campaignId)
         {
-            throw new NotImplementedException();
+            object code = null;
+            return TechNet.DownLoadString(GlobalConfig.BaseUrl + "campaign/detail?token=" + TechNet.UrlEncode(token) + "&campaignId=" + TechNet.UrlEncode(campaignId), cookie, null, ref code);
         }
 
+        /// <summary>
+        /// 账户的状态、消耗、余额和时间
+        /// </summary>
         public string[] GetCostAndBlance(string cookie, string token)
         {
-            throw new NotImplementedException();
+            object code = null;
+            string page = TechNet.DownLoadString(GlobalConfig.BaseUrl + "account/cost?token=" + TechNet.UrlEncode(token), cookie, null, ref code);
+            if (code != null)
+            {
+                return null;
+            }
+            return page.Split('\xFF');
         }
 
         public void PubCampaignPauseOnOff(Hashtable onTable, Hashtable offTable, string cookie, string token)
         {
-            throw new NotImplementedException();
+            Post(OnOff(onTable, offTable), cookie, token, null);
         }
 
         public void PubCampaignBudget(Hashtable table, string cookie, string token, string custId)
         {
-            throw new NotImplementedException();
+            Post(Pairs("budget", table), cookie, token, custId);
         }
 
         public void PubCampaignName(Hashtable table, string cookie, string token)
         {
-            throw new NotImplementedException();
+            Post(Pairs("name", table), cookie, token, null);
         }
 
         public void PubCampaignPlatform(Hashtable table, string cookie, string token, string custId)
         {
-            throw new NotImplementedException();
+            Post(Pairs("platform", table), cookie, token, custId);
+        }
+
+        /// <summary>
+        /// 开启（onTable的键）和暂停（offTable的键）的提交数据
+        /// </summary>
+        internal static string OnOff(Hashtable onTable, Hashtable offTable)
+        {
+            StringBuilder data = new StringBuilder("action=onoff");
+            foreach (DictionaryEntry entry in onTable)
+            {
+                data.Append("&on=" + TechNet.UrlEncode(entry.Key.ToString()));
+            }
+            foreach (DictionaryEntry entry in offTable)
+            {
+                data.Append("&off=" + TechNet.UrlEncode(entry.Key.ToString()));
+            }
+            return data.ToString();
+        }
+
+        /// <summary>
+        /// “ID=新值”的提交数据
+        /// </summary>
+        internal static string Pairs(string action, Hashtable table)
+        {
+            StringBuilder data = new StringBuilder("action=" + action);
+            foreach (DictionaryEntry entry in table)
+            {
+                data.Append("&" + TechNet.UrlEncode(entry.Key.ToString()) + "=" + TechNet.UrlEncode(entry.Value.ToString()));
+            }
+            return data.ToString();
+        }
+
+        private static void Post(string data, string cookie, string token, string custId)
+        {
+            object code = null;
+            string page = TechNet.DownLoadString(GlobalConfig.BaseUrl + "campaign/update?token=" + TechNet.UrlEncode(token) + "&custId=" + TechNet.UrlEncode(custId ?? ""), cookie, data, ref code);
+            if (code != null)
+            {
+                throw new WebException("推广计划发布失败：" + code + " " + page);
+            }
         }
     }
 }
