@@ -23,6 +23,7 @@ namespace MelvaVel.Tests
         protected DatabaseTest()
         {
             Config.DBName = "test";
+            Config.LoadName = string.Empty;
             string path = Application.StartupPath + "/DB/test.db";
             // A pooled connection would still reach the deleted file.
             SQLiteConnection.ClearAllPools();

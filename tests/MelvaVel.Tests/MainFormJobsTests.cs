@@ -27,6 +27,11 @@ namespace MelvaVel.Tests
             Application.ThreadException += logged;
             try
             {
+                // The window's load pumps messages: a window another test left open must not act.
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    open.Dispose();
+                }
                 using (MainForm form = new MainForm())
                 {
                     form.Show();
@@ -83,6 +88,8 @@ namespace MelvaVel.Tests
                 tree.Nodes[0].Nodes.Add("春季");
                 tree.Nodes[0].Nodes[0].Tag = "1";
                 tree.Nodes[0].Expand();
+                // As a click on the tree does, the focus leaves the limit box first.
+                tree.Focus();
                 tree.ClearSelection();
                 tree.Nodes[0].Nodes[0].Selected = true;
                 Assert.Equal("30", Find<TextBox>(form, "txt_plan_limit").Text);
