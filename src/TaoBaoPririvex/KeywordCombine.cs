@@ -79,7 +79,7 @@ namespace TaoBaoPririvex
         private NumTextBox maxSearchTextBox;
         private string DownloadedContent = string.Empty;
         private string DownloadPath = string.Empty;
-        private string CreativeText;
+        public string CreativeText;
         private Label titleLabel;
         private DataGridViewTextBoxColumn Keyword;
         private DataGridViewTextBoxColumn AvgSearch;
@@ -99,11 +99,11 @@ namespace TaoBaoPririvex
 
         protected override void Dispose(bool disposing)
         {
-            // Only designerContainer is released here, and only on an explicit Dispose rather than
+            // Only components is released here, and only on an explicit Dispose rather than
             // finalization.
-            if (disposing && designerContainer != null)
+            if (disposing && components != null)
             {
-                designerContainer.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -385,9 +385,9 @@ namespace TaoBaoPririvex
             if (EditCheckBox.Checked)
             {
                 MainForm frmMain;
-                // The MainForm is the direct owner when that owner's caption is 文件导入, otherwise
-                // the owner's owner; any other arrangement makes the cast throw.
-                if (this.Owner.Text.Equals("文件导入"))
+                // The MainForm is the direct owner when it opened this window or when that owner's
+                // caption is 文件导入, otherwise the owner's owner.
+                if (this.Owner is MainForm || this.Owner.Text.Equals("文件导入"))
                 {
                     frmMain = (MainForm)this.Owner;
                 }
@@ -413,11 +413,10 @@ namespace TaoBaoPririvex
             ActionButton.Tag = "ACTION_TAG";
             ActionButton.Text = "ACTION_TEXT";
             selectedMatchIndex = SelectionBox.SelectedIndex;
-            // This marks the calling thread, not the new worker, as a background thread.
-            System.Threading.Thread.CurrentThread.IsBackground = true;
             // A second call starts another thread and overwrites this reference without stopping
             // the first one.
             worker = new Thread(ValidateKeywords);
+            worker.IsBackground = true;
             worker.Start();
         }
     }

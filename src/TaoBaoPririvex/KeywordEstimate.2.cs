@@ -246,8 +246,8 @@ namespace TaoBaoPririvex
                 SelectedKeys.Remove(row.Cells[StringDecryptor.DecryptString2(16388)].Value.ToString());
             }
             DeleteSelectedKeywords();
-            // The cast throws unless the dialog's Owner is a MainForm.
-            MainForm mainForm = (MainForm)Owner;
+            // The main window is the Owner or, as MainForm opens this window, the MDI parent.
+            MainForm mainForm = (MainForm)(Owner ?? MdiParent);
             mainForm.SetStatusText(StringDecryptor.DecryptString2(16392));
             mainForm.ReloadKeywords();
             // Browse and search are re-enabled only if a selection is still left and

@@ -171,7 +171,7 @@ namespace TaoBaoPririvex
             // Stopping timer4 first makes this load run once per start of the timer.
             timer4.Stop();
 
-            MainForm mainForm = (MainForm)this.Owner;
+            MainForm mainForm = (MainForm)(this.Owner ?? this.MdiParent);
             string[] keys = mainForm.KeywordIds.Split(new char[] { 'ÿ' });
 
             SelectedKeys = new Hashtable();
@@ -269,7 +269,7 @@ namespace TaoBaoPririvex
 
             foreach (DataGridViewRow row in resultGrid.Rows)
             {
-                if (row.Cells[StringDecryptor.DecryptString2(17096)].ToString() == StringDecryptor.DecryptString2(17100))
+                if (row.Cells[StringDecryptor.DecryptString2(17096)].Value.ToString() == StringDecryptor.DecryptString2(17100))
                 {
                     continue;
                 }

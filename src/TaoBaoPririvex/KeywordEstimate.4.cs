@@ -157,7 +157,7 @@ namespace TaoBaoPririvex
                 // If any step fails, for example because Owner is not a MainForm, the steps after
                 // it are skipped and the error is logged.
                 ClearNewTempPublishInfo();
-                ((MainForm)this.Owner).Focus();
+                ((MainForm)(this.Owner ?? this.MdiParent)).Focus();
                 this.Dispose();
             }
             catch (Exception ex)

@@ -81,7 +81,7 @@ namespace TaoBaoPririvex
         {
             // An existing worker thread is suspended and aborted before the shared lists below are
             // replaced.
-            bool flag = this.workerThread == null;
+            bool flag = this.workerThread == null || !this.workerThread.IsAlive;
             if (!flag)
             {
                 this.workerThread.Suspend();

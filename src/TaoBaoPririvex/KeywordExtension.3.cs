@@ -6,9 +6,11 @@
  */
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
 using System.Net;
 using System.Threading;
+using System.Web;
 using System.Windows.Forms;
 using log4net;
 
@@ -75,77 +77,147 @@ namespace TaoBaoPririvex
         /// </summary>
         public void UpdateGrd(string value)
         {
-            throw new NotImplementedException();
+            if (string.IsNullOrEmpty(value))
+            {
+                return;
+            }
+            inputTextBox.Text = inputTextBox.Text.Trim().Length == 0 ? value : inputTextBox.Text.TrimEnd() + "\r\n" + value;
         }
 
         private void OnFormLoad(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            resultTable = new DataTable();
+            resultTable.Columns.Add("word", typeof(string));
+            resultTable.Columns.Add("flag", typeof(int));
+            resultTable.Columns.Add("searchMode", typeof(int));
+            resultTable.Columns.Add("sortNo", typeof(int));
+            resultTable.Columns.Add("Date", typeof(string));
+            Keyword.DataPropertyName = "word";
+            resultGrid.DataSource = resultTable;
+            startButton.Enabled = inputTextBox.Text.Trim().Length > 0;
         }
 
         private void OnSortClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            ListSortDirection direction = resultGrid.SortOrder == SortOrder.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            resultGrid.Sort(Keyword, direction);
         }
 
+        /// <summary>
+        /// 把选中的词加入种子词
+        /// </summary>
         private void OnExtraMenuClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            foreach (DataGridViewRow row in resultGrid.SelectedRows)
+            {
+                UpdateGrd(Convert.ToString(row.Cells[Keyword.Index].Value));
+            }
         }
 
         private void OnSaveClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            new Keywords().DoTheSqlWithArrayList(pendingSql);
+            pendingSql = new ArrayList();
+            SetStatusText("保存成功，词条数: " + resultGrid.Rows.Count);
         }
 
         private void OnSearchClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            OnLoadKeywordView(sender, e);
         }
 
         private void OnOptionMenuClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            optionMenuItem.Checked = !optionMenuItem.Checked;
+            optionsPanel.Visible = !optionMenuItem.Checked;
         }
 
         private void OnClearClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            resultTable.Clear();
+            keywordTable = new Hashtable();
+            keywordCount = 0;
+            clearButton.Enabled = false;
+            SetStatusText("词条数: 0");
         }
 
         private void OnCancelClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Close();
         }
 
         private void OnInputTextChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            startButton.Enabled = CanBeInputWords && inputTextBox.Text.Trim().Length > 0;
         }
 
+        /// <summary>
+        /// 读入种子词，开始拓展
+        /// </summary>
         private void OnStartClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            keywordList = new ArrayList();
+            foreach (string line in inputTextBox.Lines)
+            {
+                string word = line.Trim().ToLower();
+                if (word.Length == 0 || keywordTable.ContainsKey(word))
+                {
+                    continue;
+                }
+                keywordTable.Add(word, "");
+                keywordList.Add(word);
+            }
+            if (keywordList.Count == 0)
+            {
+                return;
+            }
+            maxPages = (int)countUpDown.Value;
+            pageCounter = 0;
+            itemIndex = 0;
+            searchMode = 0;
+            isSearching = false;
+            isPaused = false;
+            CanBeInputWords = false;
+            startButton.Enabled = false;
+            optionsPanel.Enabled = false;
+            actionButton.Enabled = true;
+            browseButton.Enabled = true;
+            workerThread = new Thread(ProcessKeywords);
+            workerThread.IsBackground = true;
+            workerThread.Start();
         }
 
         private void OnFilterEnter(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (filterTextBox.Text == Convert.ToString(filterTextBox.Tag))
+            {
+                filterTextBox.Text = string.Empty;
+            }
         }
 
         private void OnFilterLeave(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            if (filterTextBox.Text.Trim().Length == 0)
+            {
+                filterTextBox.Text = Convert.ToString(filterTextBox.Tag);
+            }
         }
 
+        /// <summary>
+        /// 停止拓展：这一轮做完后不再开始下一轮
+        /// </summary>
         private void OnActionClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            isPaused = true;
+            actionButton.Enabled = false;
         }
 
         private void OnGridMouseClick(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException();
+            if (e.Button == MouseButtons.Right)
+            {
+                contextmenu1.Show(resultGrid, e.Location);
+            }
         }
 
         /// <summary>
@@ -153,22 +225,27 @@ namespace TaoBaoPririvex
         /// </summary>
         private string x10035bcfb0e06f7e()
         {
-            throw new NotImplementedException();
+            if (!filterCheckBox.Checked || filterTextBox.Text == Convert.ToString(filterTextBox.Tag))
+            {
+                return string.Empty;
+            }
+            return filterTextBox.Text.Trim();
         }
 
         private void xe43c61228e8fc12b(string text)
         {
-            throw new NotImplementedException();
+            startButton.Text = text;
         }
 
         private void x2ea69c3d5eba46e3(string text)
         {
-            throw new NotImplementedException();
+            summaryLabel.Text = text;
         }
 
         private void x149a9cfb984fe329(string text1, string text2)
         {
-            throw new NotImplementedException();
+            actionButton.Text = text1;
+            actionButton.Tag = text2;
         }
 
         /// <summary>
@@ -176,7 +253,14 @@ namespace TaoBaoPririvex
         /// </summary>
         private void x26603da920dbafff()
         {
-            throw new NotImplementedException();
+            try
+            {
+                FillResultRows();
+            }
+            catch (Exception ex)
+            {
+                logger.Error("拓展关键词出错：" + keywordList[itemIndex] + " " + ex.Message);
+            }
         }
 
         /// <summary>
@@ -184,15 +268,16 @@ namespace TaoBaoPririvex
         /// </summary>
         private string x5bcf1ec21da2dba7(string keyword, int mode)
         {
-            throw new NotImplementedException();
+            return GlobalConfig.LoginUrl + "?q=" + HttpUtility.UrlEncode(keyword) + "&mode=" + mode;
         }
 
         /// <summary>
-        /// Runs between two rounds, before the next mode 0 pass.
+        /// Runs between two rounds, before the next mode 0 pass: the words found become the seeds.
         /// </summary>
         private void x6ee9eb39069151ed()
         {
-            throw new NotImplementedException();
+            keywordList = failedKeywords;
+            failedKeywords = new ArrayList();
         }
 
         /// <summary>
@@ -200,7 +285,13 @@ namespace TaoBaoPririvex
         /// </summary>
         private void xcf3dba88f475fdc2()
         {
-            throw new NotImplementedException();
+            this.Invoke(new MethodInvoker(delegate
+            {
+                CanBeInputWords = true;
+                actionButton.Enabled = false;
+                browseButton.Enabled = true;
+                SetStatusText("词条数: " + resultTable.Rows.Count);
+            }));
         }
 
         /// <summary>
@@ -208,7 +299,7 @@ namespace TaoBaoPririvex
         /// </summary>
         private void x025f9776730b7bc3(DataRow row, string word)
         {
-            throw new NotImplementedException();
+            row["Date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
         /// <summary>
@@ -216,7 +307,8 @@ namespace TaoBaoPririvex
         /// </summary>
         private void x259e4e4d7b08d5b5(DataRow row)
         {
-            throw new NotImplementedException();
+            resultTable.Rows.Add(row);
+            clearButton.Enabled = true;
         }
     }
 }

@@ -39,11 +39,11 @@ namespace TaoBaoPririvex
                 }
 
                 string rank = new KeywordWebInfo().GetTheRank(browser.Document, wordsRank[1]);
-                // The pending entry is overwritten with the rank. This relies on PendingKeywordIds
-                // and resultGrid.Rows sharing one index.
+                // The pending entry is overwritten with the rank; KeywordRows holds the grid row of
+                // each pending entry.
                 PendingKeywordIds[RankPosition] = rank;
 
-                DataGridViewRow row = resultGrid.Rows[RankPosition];
+                DataGridViewRow row = resultGrid.Rows[Convert.ToInt32(KeywordRows[RankPosition])];
                 row.Cells[StringDecryptor.DecryptString2(100)].Value = rank;
                 row.Cells[StringDecryptor.DecryptString2(104)].Value = ConvertRankText(rank);
                 // RankPosition must advance before RunKeywordSearch, or the same keyword would be
@@ -164,9 +164,9 @@ namespace TaoBaoPririvex
                     break;
 
                 case 1:
-                    if (new AccountLoad().AccoutLoadSuccess(browser.Document.ToString()) == true)
+                    if (new AccountLoad().AccoutLoadSuccess(browser.DocumentText) == true)
                     {
-                        if (new AccountLoad().CheckMultipleAccount(browser.Document.ToString()))
+                        if (new AccountLoad().CheckMultipleAccount(browser.DocumentText))
                         {
                             // When multiple accounts are found, stage 1 is kept and timer2 is
                             // started. ProcessRankRows then sees loadStage 1 and calls

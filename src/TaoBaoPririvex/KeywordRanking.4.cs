@@ -164,7 +164,7 @@ namespace TaoBaoPririvex
 			KeywordIndex=new Hashtable();
 			foreach (DataGridViewRow dataitem in resultGrid.Rows)
 			{
-				if (dataitem.Cells[StringDecryptor.DecryptString2(520)].ToString()!=StringDecryptor.DecryptString2(524))
+				if (dataitem.Cells[StringDecryptor.DecryptString2(520)].Value.ToString()!=StringDecryptor.DecryptString2(524))
 				{
 					continue;
 				}

@@ -104,8 +104,8 @@ ToolStripManager.Renderer = new PririVexToolStripRenderer();
 }
 
 protected override void Dispose(bool disposing) {
-if (!(this.componentContainer == null) && disposing) {
-this.componentContainer.Dispose();
+if (!(this.components == null) && disposing) {
+this.components.Dispose();
 }
 base.Dispose(disposing);
 }
@@ -221,8 +221,8 @@ private bool ValidateKeyword(string text) {
 private void OnResultGridCellClick(object sender, DataGridViewCellEventArgs e) {
     DataGridViewRow dgvr = ((DataGridView)this.resultGrid).Rows[e.RowIndex];
     object keyword = dgvr.Cells[e.ColumnIndex].Value;
-    // Work happens only when the trimmed cell value equals the value captured on mouse-down.
-    if (keyword.ToString().Trim() != selectedKeyword) {
+    // Work happens only when the trimmed cell value differs from the value captured on mouse-down.
+    if (keyword.ToString().Trim() == selectedKeyword) {
         return;
     }
     if (!ValidateKeyword(keyword.ToString())) {
