@@ -170,9 +170,9 @@ namespace TaoBaoPririvex
                             flaskey = true;
                         }
                     }
-                    // Without bid data (p of 0) there is nothing to restore from, so the row stays
-                    // as it is.
-                    if (!flaskey || p <= 0)
+                    // Without bid data for the row there is nothing to restore from, so the row
+                    // stays as it is.
+                    if (!flaskey || p <= 0 || !htbid.ContainsKey(row.Cells["keywordId"].Value))
                     {
                         continue;
                     }

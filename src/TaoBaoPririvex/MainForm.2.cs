@@ -239,7 +239,7 @@ namespace TaoBaoPririvex
                             this.txtSearch.Enabled = true;
                         }
                         this.UpdateStatusText(this.grdCampaign);
-                        this.currentStatusText = "基础数据";
+                        this.currentStatusText = "Campaign";
                         if (rowIndex > 0)
                         {
                             this.grdCampaign.FirstDisplayedScrollingRowIndex = rowIndex;
@@ -275,7 +275,7 @@ namespace TaoBaoPririvex
                             this.txtSearch.Enabled = true;
                         }
                         this.UpdateStatusText(this.grdMyGoods);
-                        this.currentStatusText = "推广宝贝";
+                        this.currentStatusText = "MyGoods";
                         if (rowIndex > 0)
                         {
                             this.grdMyGoods.FirstDisplayedScrollingRowIndex = rowIndex;
@@ -339,8 +339,7 @@ namespace TaoBaoPririvex
                             this.txtSearch.Enabled = true;
                         }
                         this.UpdateStatusText(this.grdKeyword);
-                        // The keyword tab sets the same status label as the campaign tab.
-                        this.currentStatusText = "基础数据";
+                        this.currentStatusText = "Keyword";
                         if (rowIndex > 0)
                         {
                             this.grdKeyword.FirstDisplayedScrollingRowIndex = rowIndex;

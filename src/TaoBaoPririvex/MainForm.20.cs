@@ -115,7 +115,8 @@ namespace TaoBaoPririvex
                 this.timer2.Stop();
                 this.UseWaitCursor = false;
                 int percent = this.ProgressPercent;
-                // A code not listed below does nothing except reset the cursor.
+                // A code not listed below does nothing except reset the cursor. A cut (104, 109,
+                // 114, 119) copies as the grid's copy does.
                 switch (percent)
                 {
                     case 100:
@@ -123,6 +124,7 @@ namespace TaoBaoPririvex
                         break;
 
                     case 103:
+                    case 104:
                         // Up to MinSelectionCount selected keyword rows are copied directly and
                         // the keyword grid's clipboard is set up; more rows go through
                         // StartExport.
@@ -142,10 +144,12 @@ namespace TaoBaoPririvex
                         break;
 
                     case 108:
+                    case 109:
                         this.ConfigureGridClipboard(this.grdCreative);
                         break;
 
                     case 113:
+                    case 114:
                         this.RefreshGoodsList();
                         this.ConfigureGridClipboard(this.grdMyGoods);
                         break;
@@ -155,6 +159,7 @@ namespace TaoBaoPririvex
                         break;
 
                     case 118:
+                    case 119:
                         this.ConfigureGridClipboard(this.grdCampaign);
                         break;
                 }

@@ -143,13 +143,13 @@ namespace TaoBaoPririvex
                         LoadSelectedGoodsIntoEditor(null, null);
                         // After the first entry is dropped, entries 0 to 10 are the DisplayIndex
                         // values for the eleven columns below, in this fixed order. For example,
-                        // strGot {"3","0",...} puts "Adgroup Name" at position 3 and "Num" at 0.
+                        // strGot {"3","0",...} puts "adgroupName" at position 3 and "Num" at 0.
                         // Fewer than eleven entries, or a value that is not a number or is out of
                         // range, throws into the outer catch and leaves the later columns unmoved.
                         ArrayList ar = new ArrayList(NotDisplay("adgroups_sorts"));
                         ar.RemoveAt(0);
                         string[] strGot = (string[])ar.ToArray(typeof(string));
-                        grdMyGoods.Columns["Adgroup Name"].DisplayIndex = int.Parse(strGot[0]);
+                        grdMyGoods.Columns["adgroupName"].DisplayIndex = int.Parse(strGot[0]);
                         grdMyGoods.Columns["Num"].DisplayIndex = int.Parse(strGot[1]);
                         grdMyGoods.Columns["Fs"].DisplayIndex = int.Parse(strGot[2]);
                         grdMyGoods.Columns["IfPlace"].DisplayIndex = int.Parse(strGot[3]);

@@ -35,7 +35,7 @@ namespace TaoBaoPririvex
         /// Value copied back into timer2.Interval whenever a handler finishes, so the timer
         /// restarts from this interval.
         /// </summary>
-        private int timerInterval;
+        private int timerInterval = 100;
 
         private Button button_bady_restore;
 

@@ -83,7 +83,7 @@ namespace TaoBaoPririvex
 						{
 							object campaignId = dataGridViewRow2.Cells["campaignid"].Value;
 							string[] array3 = hashtable[dataGridViewRow2.Cells["Id"].Value].ToString().Split('\u00ff');
-							if (array3[0].Equals("JH_自动计划暂停_设置时间段"))
+							if (array3[0].Contains('.'))
 							{
 								dataGridViewRow2.Cells["Limit"].Value = array3[0].Substring(0, array3[0].IndexOf('.'));
 							}
@@ -246,8 +246,8 @@ namespace TaoBaoPririvex
 		private void PasteAdGroupsFromClipboard()
 		{
 			string idAdgroup = GetSelectedGroupName();
-			// When the mark equals the literal, this call only resets AddMark and pastes nothing.
-			if (addMark.Equals("粘贴"))
+			// When the dialog was cancelled, this call only resets AddMark and pastes nothing.
+			if (addMark.Equals("cancel"))
 			{
 				AddMark = "";
 				return;

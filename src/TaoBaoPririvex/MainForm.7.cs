@@ -27,7 +27,7 @@ namespace TaoBaoPririvex
         /// LoadCampaignGrid passes this string both to GetSortMethod, for the two sort arguments,
         /// and to ApplyColumnSort.
         /// </summary>
-        public string campaignColumn;        //存储列状态
+        public string campaignColumn = string.Empty;        //存储列状态
         public ComboBox drpLookUp;
         public PririVexGridView grdCreative;
         public PririVexGridView grdKeyword;
@@ -116,14 +116,14 @@ namespace TaoBaoPririvex
                     if (tbl != null)
                     {
                         items = new ArrayList();
+                        items.Add(grdCampaign.Columns["campaignID"].DisplayIndex);
                         items.Add(grdCampaign.Columns["campaignName"].DisplayIndex);
                         items.Add(grdCampaign.Columns["campaignPic"].DisplayIndex);
                         items.Add(grdCampaign.Columns["campaignStatus"].DisplayIndex);
                         items.Add(grdCampaign.Columns["campaignTitle"].DisplayIndex);
                         items.Add(grdCampaign.Columns["campaignTarget"].DisplayIndex);
-                        items.Add(grdCampaign.Columns["campaignCpc"].DisplayIndex);
+                        items.Add(grdCampaign.Columns["campaignCPC"].DisplayIndex);
                         items.Add(grdCampaign.Columns["campaignOnlineDate"].DisplayIndex);
-                        items.Add(grdCampaign.Columns["campaignOfflineDate"].DisplayIndex);
                         foreach (var item in items)
                         {
                             //列顺序.
@@ -133,30 +133,24 @@ namespace TaoBaoPririvex
                         }
                     }
                 }
-                // Product grid block, selected by "MyGoods" and saved under "MyGoodsData".
+                // Product grid block, selected by "MyGoods" and saved under "adgroups_sorts" in
+                // the order LoadAdGroupGrid reads back.
                 if ((treeView1.SelectedRows.Count >= 1) && (((currentStatusText == "MyGoods") || (TableName == "MyGoods")) && (tabPageMyGoods != null)))
                 {
-                    UpdateXmlNodeValue("MyGoodsData");
+                    UpdateXmlNodeValue("adgroups_sorts");
                     if (tbl != null)
                     {
                         items = new ArrayList();
-                        items.Add(grdMyGoods.Columns["adgroupID"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["adgroupID"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["adgroupName"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["adgroupPic"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["adgroupCpc"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["adgroupManualStatus"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["adgroupStatus"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["campaignID"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["bidStatus"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["loseRate"].DisplayIndex);
-                        items.Add(grdMyGoods.Columns["adgroupCreateTime"].DisplayIndex);
+                        foreach (string name in new[] { "adgroupName", "Num", "Fs", "IfPlace", "Pay", "PageNO", "COCost", "CTR", "CPC", "CPM", "Cost" })
+                        {
+                            items.Add(grdMyGoods.Columns[name].DisplayIndex);
+                        }
                         foreach (var item in items)
                         {
                             //列顺序.
 
                             int sort = int.Parse(item.ToString());
-                            SaveRow("MyGoodsData", sort.ToString());
+                            SaveRow("adgroups_sorts", sort.ToString());
                         }
                     }
                 }

@@ -66,7 +66,7 @@ namespace TaoBaoPririvex
                         }
                         else
                         {
-                            grdKeyword.Columns[e.ClickedItem.Text].Visible = false;
+                            grdKeyword.Columns[e.ClickedItem.Tag.ToString()].Visible = false;
                         }
                         // Columns are refitted through AutoSizeGridColumns only after a hide; the
                         // show branch below calls no refit.
@@ -86,7 +86,7 @@ namespace TaoBaoPririvex
                             grdCreative.Columns[e.ClickedItem.Tag.ToString()].Visible = false;
                         }
                         AutoSizeGridColumns(grdCreative);
-                        SaveRow(StringDecryptor.DecryptString2(31604), e.ClickedItem.Text);
+                        SaveRow(StringDecryptor.DecryptString2(31604), e.ClickedItem.Tag.ToString());
                     }
                     if (tabControlMain.SelectedTab == tabPageMyGoods)
                     {
@@ -96,10 +96,10 @@ namespace TaoBaoPririvex
                         }
                         else
                         {
-                            grdMyGoods.Columns[e.ClickedItem.Text].Visible = false;
+                            grdMyGoods.Columns[e.ClickedItem.Tag.ToString()].Visible = false;
                         }
                         AutoSizeGridColumns(grdMyGoods);
-                        SaveRow(StringDecryptor.DecryptString2(31612), e.ClickedItem.Text);
+                        SaveRow(StringDecryptor.DecryptString2(31612), e.ClickedItem.Tag.ToString());
                     }
                     if (tabControlMain.SelectedTab == tabPageCampaign)
                     {
@@ -109,10 +109,10 @@ namespace TaoBaoPririvex
                         }
                         else
                         {
-                            grdCampaign.Columns[e.ClickedItem.Text].Visible = false;
+                            grdCampaign.Columns[e.ClickedItem.Tag.ToString()].Visible = false;
                         }
                         AutoSizeGridColumns(grdCampaign);
-                        SaveRow(StringDecryptor.DecryptString2(31620), e.ClickedItem.Text);
+                        SaveRow(StringDecryptor.DecryptString2(31620), e.ClickedItem.Tag.ToString());
                     }
                     // Marks the item as hidden, so the next click on it takes the show branch.
                     e.ClickedItem.ImageIndex = -1;
@@ -127,9 +127,9 @@ namespace TaoBaoPririvex
                         }
                         else
                         {
-                            grdKeyword.Columns[e.ClickedItem.Text].Visible = true;
+                            grdKeyword.Columns[e.ClickedItem.Tag.ToString()].Visible = true;
                         }
-                        delrow(StringDecryptor.DecryptString2(31628), e.ClickedItem.Text);
+                        delrow(StringDecryptor.DecryptString2(31628), e.ClickedItem.Tag.ToString());
                     }
                     if (tabControlMain.SelectedTab == tabPageCreative)
                     {
@@ -139,9 +139,9 @@ namespace TaoBaoPririvex
                         }
                         else
                         {
-                            grdCreative.Columns[e.ClickedItem.Text].Visible = true;
+                            grdCreative.Columns[e.ClickedItem.Tag.ToString()].Visible = true;
                         }
-                        delrow(StringDecryptor.DecryptString2(31636), e.ClickedItem.Text);
+                        delrow(StringDecryptor.DecryptString2(31636), e.ClickedItem.Tag.ToString());
                     }
                     if (tabControlMain.SelectedTab == tabPageMyGoods)
                     {
@@ -151,7 +151,7 @@ namespace TaoBaoPririvex
                         }
                         else
                         {
-                            grdMyGoods.Columns[e.ClickedItem.Text].Visible = true;
+                            grdMyGoods.Columns[e.ClickedItem.Tag.ToString()].Visible = true;
                         }
                         delrow(StringDecryptor.DecryptString2(31644), e.ClickedItem.Tag.ToString());
                     }
@@ -163,9 +163,9 @@ namespace TaoBaoPririvex
                         }
                         else
                         {
-                            grdCampaign.Columns[e.ClickedItem.Text].Visible = true;
+                            grdCampaign.Columns[e.ClickedItem.Tag.ToString()].Visible = true;
                         }
-                        delrow(StringDecryptor.DecryptString2(31652), e.ClickedItem.Text);
+                        delrow(StringDecryptor.DecryptString2(31652), e.ClickedItem.Tag.ToString());
                     }
                     // Restores the shown mark, so the next click on this item hides the column
                     // again.

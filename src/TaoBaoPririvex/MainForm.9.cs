@@ -173,9 +173,7 @@ namespace TaoBaoPririvex
                     }
                     else
                     {
-                        // This branch takes its leading character from campaignColumn instead of
-                        // sortText.
-                        sortText = this.campaignColumn.Substring(0, 1) + StringDecryptor.DecryptString2(31876);
+                        sortText = sortText.Substring(0, 1) + StringDecryptor.DecryptString2(31876);
                     }
                 }
                 else if (ascending)

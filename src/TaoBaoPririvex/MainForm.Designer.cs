@@ -1163,7 +1163,7 @@ namespace TaoBaoPririvex
             this.combo_推广宝贝_筛选.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.combo_推广宝贝_筛选.Items.AddRange(new object[] { "今天", "昨天", "过去7天", "过去30天" });
             this.combo_推广宝贝_筛选.Name = "combo_推广宝贝_筛选";
-            this.combo_推广宝贝_筛选.VisibleChanged += new System.EventHandler(this.OnComboLoad);
+            this.combo_推广宝贝_筛选.SelectedIndexChanged += new System.EventHandler(this.OnComboLoad);
             // 
             // txt_bady_price
             // 
@@ -1255,7 +1255,7 @@ namespace TaoBaoPririvex
             this.combo_关键词_筛选.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.combo_关键词_筛选.Items.AddRange(new object[] { "今天", "昨天", "过去7天", "过去30天" });
             this.combo_关键词_筛选.Name = "combo_关键词_筛选";
-            this.combo_关键词_筛选.VisibleChanged += new System.EventHandler(this.InitializeFilterCombos);
+            this.combo_关键词_筛选.SelectedIndexChanged += new System.EventHandler(this.InitializeFilterCombos);
             // 
             // text_出价
             // 
@@ -1325,7 +1325,7 @@ namespace TaoBaoPririvex
             this.combobox_ad.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.combobox_ad.Items.AddRange(new object[] { "今天", "昨天", "过去7天", "过去30天" });
             this.combobox_ad.Name = "combobox_ad";
-            this.combobox_ad.VisibleChanged += new System.EventHandler(this.InitFilterCombos);
+            this.combobox_ad.SelectedIndexChanged += new System.EventHandler(this.InitFilterCombos);
             // 
             // txtTitle
             // 

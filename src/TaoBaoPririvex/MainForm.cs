@@ -91,7 +91,7 @@ namespace TaoBaoPririvex
             }
         }
         /// <summary>
-        /// Removes an entry from the plan file named after the form. Any error is swallowed and
+        /// Removes an entry from the column file SaveRow writes. Any error is swallowed and
         /// leaves the file unsaved, for example a missing file, or a tabpage that matches no node,
         /// which makes node null.
         /// </summary>
@@ -102,7 +102,7 @@ namespace TaoBaoPririvex
             XmlNode Root = null;
             try
             {
-                string fileName = Name + ".xml";//获取方案文件路径
+                string fileName = AppDomain.CurrentDomain.BaseDirectory + @"EListColumnWidths.xml";//获取方案文件路径
                 // CheckXmlState runs before the load, so the file is checked first.
                 new AchieveXml().CheckXmlState();
                 doc.Load(fileName);

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Common.Controls;
@@ -19,6 +22,73 @@ namespace MelvaVel.Tests
         private static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs a click that opens modal windows: each one is noted (a message box by its text,
+        /// another window by its type and whether the main window owns it) and answered.
+        /// </summary>
+        private static List<string> Modal(MainForm owner, Action click, Action<Form> answer = null)
+        {
+            List<string> shown = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != owner).ToArray())
+                {
+                    FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    shown.Add(text != null ? (string)text.GetValue(open) : open.GetType().Name + (open.Owner == owner ? " owned" : ""));
+                    (answer ?? (f => f.Close()))(open);
+                }
+            };
+            timer.Start();
+            try
+            {
+                click();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        /// <summary>
+        /// Lets the window's timers run, as they would while the user waits.
+        /// </summary>
+        private static void Wait()
+        {
+            for (int i = 0; i < 30; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private static int AddRow(DataGridView grid, params object[] cells)
+        {
+            int row = grid.Rows.Add();
+            for (int i = 0; i < cells.Length; i += 2)
+            {
+                grid.Rows[row].Cells[(string)cells[i]].Value = cells[i + 1];
+            }
+            grid.Rows[row].Selected = true;
+            return row;
+        }
+
+        /// <summary>
+        /// The tree with the account's root row, as the start builds it.
+        /// </summary>
+        private static TreeGridView Tree(MainForm form)
+        {
+            TreeGridView tree = Find<TreeGridView>(form, "treeView1");
+            tree.Nodes.Add("账户");
+            return tree;
+        }
+
+        private static T Field<T>(MainForm form, string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         private static void WithMainForm(Action<MainForm> job)
@@ -78,8 +148,7 @@ namespace MelvaVel.Tests
             DataBase.ExecuteNone("insert into tb_campaign (campaignid, title, campaignBudget) values ('101', '春季', 30)", "test");
             WithMainForm(form =>
             {
-                TreeGridView tree = Find<TreeGridView>(form, "treeView1");
-                tree.Nodes.Add("账户");
+                TreeGridView tree = Tree(form);
                 tree.Nodes[0].Nodes.Add("春季");
                 tree.Nodes[0].Nodes[0].Tag = "1";
                 tree.Nodes[0].Expand();
@@ -90,6 +159,246 @@ namespace MelvaVel.Tests
                 tree.ClearSelection();
                 tree.Nodes[0].Selected = true;
                 Assert.Equal("", Find<TextBox>(form, "txt_plan_limit").Text);
+            });
+        }
+
+        [Fact]
+        public void TheMenusOpenTheirDialogsAndThePasswordChangeAsksForTheLoginFirst()
+        {
+            WithMainForm(form =>
+            {
+                Func<string, ToolStripItem> item = name => Field<ToolStripItem>(form, name);
+                Assert.Equal(new[] { "About owned" }, Modal(form, () => item("关于ToolStripMenuItem").PerformClick()));
+                Assert.Equal(new[] { "Settingfrm owned" }, Modal(form, () => item("设置ToolStripMenuItem").PerformClick()));
+                Assert.Equal(new[] { "frmLogin" }, Modal(form, () => item("会员登录ToolStripMenuItem").PerformClick()));
+                Assert.Equal(new[] { "AccountManage owned" }, Modal(form, () => item("直通车账户管理").PerformClick()));
+
+                // Not logged in: a hint, then the login instead of the password window.
+                Hardware.username = "";
+                Assert.Equal(new[] { "请先登录会员后再修改密码！", "frmLogin" }, Modal(form, () => item("修改会员密码ToolStripMenuItem").PerformClick()));
+            });
+        }
+
+        [Fact]
+        public void TheNewGoodsWindowOpensOwnedByTheMainWindow()
+        {
+            WithMainForm(form =>
+            {
+                TreeGridView tree = Tree(form);
+                tree.Nodes[0].Selected = true;
+                form.tabControlMain.SelectedTab = form.tabPageMyGoods;
+                Find<Button>(form, "button_baby_add").PerformClick();
+                Assert.Single(form.OwnedForms, f => f is PromotionNewAdGroup);
+            });
+        }
+
+        [Fact]
+        public void ATimeRangeChosenOnOneTabIsTakenByTheOtherTabs()
+        {
+            WithMainForm(form =>
+            {
+                form.WindowState = FormWindowState.Normal;
+                form.tabControlMain.SelectedTab = form.tabPageKeyword;
+                ComboBox keywordRange = Find<ComboBox>(form, "combo_关键词_筛选");
+                keywordRange.Focus();
+                keywordRange.SelectedIndex = 2;
+                Assert.Equal(2, Find<ComboBox>(form, "combobox_ad").SelectedIndex);
+                Assert.Equal(2, Find<ComboBox>(form, "combo_推广宝贝_筛选").SelectedIndex);
+            });
+        }
+
+        [Fact]
+        public void RestoringACampaignBringsBackItsSavedPlan()
+        {
+            DataBase.ExecuteNone("insert into tb_campaign (campaignid, title, PlanPause, mistake) values ('102', '夏', 'JH_自动计划暂停_设置时间段ÿ暂停ÿ夏季ÿ2020-01-02', 1)", "test");
+            WithMainForm(form =>
+            {
+                DataGridViewRow row = form.grdCampaign.Rows[AddRow(form.grdCampaign, "Id", 1L, "campaignid", "102", "marketingpurpose", "轻松推广", "status", "编辑")];
+                Button restore = Find<Button>(form, "button_plan_restore");
+                restore.Enabled = true;
+                restore.PerformClick();
+
+                Assert.Equal("JH_自动计划暂停_设置时间段", row.Cells["Limit"].Value);
+                Assert.Equal("夏季", row.Cells["Plan"].Value);
+                Assert.Equal("启动", row.Cells["status"].Value);
+                Assert.Equal("夏季", Find<TextBox>(form, "txt_plan").Text);
+                Assert.Equal("暂停", Find<ComboBox>(form, "combobox_plan_struts").SelectedItem);
+                Assert.False(restore.Enabled);
+            });
+            Assert.Equal(0L, Scalar("select mistake from tb_campaign"));
+        }
+
+        [Fact]
+        public void RestoringGoodsPutsBackTheBidLastDownloaded()
+        {
+            DataBase.ExecuteNone("insert into tb_adgroup (AG_ID, campaign_id, title, Price, oldPrice, LocalStatus) values ('201', 1, '连衣裙', 0.9, 0.5, 2), ('202', 1, '裙子', 0.9, 0.5, 2)", "test");
+            WithMainForm(form =>
+            {
+                form.tabControlMain.SelectedTab = form.tabPageMyGoods;
+                AddRow(form.grdMyGoods, "adgroupID", "201");
+                Button restore = Find<Button>(form, "button_bady_restore");
+                restore.Enabled = true;
+                restore.PerformClick();
+            });
+            Assert.Equal(0.5, Scalar("select Price from tb_adgroup where AG_ID = '201'"));
+            Assert.Equal(0.9, Scalar("select Price from tb_adgroup where AG_ID = '202'"));
+        }
+
+        [Fact]
+        public void TheContextMenusDeleteClicksTheDeleteButtonOfTheTabShown()
+        {
+            DataBase.ExecuteNone("insert into tb_keyword (wordId, A_LocalId, word) values ('9', 1, '连衣裙')", "test");
+            WithMainForm(form =>
+            {
+                form.tabControlMain.SelectedTab = form.tabPageKeyword;
+                AddRow(form.grdKeyword, "keywordID", 1, "adgroupID", 1);
+                Find<Button>(form, "button_keyword_del").Enabled = true;
+                Field<ToolStripItem>(form, "删除").PerformClick();
+                Assert.True(Field<ToolStripItem>(form, "还原").Enabled);
+            });
+            Assert.Equal(4L, Scalar("select LocalStatus from tb_keyword where keywordId = 1"));
+        }
+
+        [Fact]
+        public void AColumnHiddenFromTheHeaderMenuIsHiddenAndShownAgain()
+        {
+            WithMainForm(form =>
+            {
+                form.WindowState = FormWindowState.Normal;
+                PririVexGridView grid = form.grdCampaign;
+                // The header as the campaign load names it: the menu shows it, the column keeps its name.
+                grid.Columns["campaignName"].HeaderText = "计划名称";
+                Rectangle header = grid.GetCellDisplayRectangle(grid.Columns["campaignName"].Index, -1, false);
+                MouseEventArgs right = new MouseEventArgs(MouseButtons.Right, 1, header.X + 2, header.Y + 2, 0);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { right });
+                ContextMenuStrip menu = Field<ContextMenuStrip>(form, "contextmenustrip2");
+                ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => "campaignName".Equals(i.Tag));
+                MethodInfo click = typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+                click.Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(item) });
+                Assert.False(grid.Columns["campaignName"].Visible);
+                click.Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(item) });
+                Assert.True(grid.Columns["campaignName"].Visible);
+            });
+        }
+
+        [Fact]
+        public void PastingGoodsStopsWhenTheCampaignChoiceIsCancelled()
+        {
+            WithMainForm(form =>
+            {
+                TreeGridView tree = Tree(form);
+                tree.Nodes[0].Selected = true;
+                form.tabControlMain.SelectedTab = form.tabPageMyGoods;
+                List<string> shown = Modal(form, () =>
+                {
+                    Field<ToolStripItem>(form, "粘贴").PerformClick();
+                    Wait();
+                }, f => ((Button)f.Controls.Find("button_cancel", true).Single()).PerformClick());
+                // Nothing after the cancel: no paste and no message.
+                Assert.Equal(new[] { "AddAdGroup owned" }, shown);
+                Assert.Equal("", form.AddMark);
+            });
+        }
+
+        private static void Click(Control label)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void TheTitleShowsTheMemberLoggedIn()
+        {
+            WithMainForm(form =>
+            {
+                Hardware.username = "张三";
+                try
+                {
+                    Thread.Sleep(1100);
+                    Wait();
+                    Assert.Equal("云帆推广工具 - 已登录", form.Text);
+                    Assert.True(Field<ToolStripItem>(form, "修改会员密码ToolStripMenuItem").Enabled);
+                }
+                finally
+                {
+                    Hardware.username = string.Empty;
+                }
+            });
+        }
+
+        [Fact]
+        public void ReportsOpenInsideTheWindowOnceAnAccountIsChosen()
+        {
+            WithMainForm(form =>
+            {
+                Control reports = Find<Control>(form, "piclabel_report");
+                Assert.Equal(new[] { "请先在直通车账户管理中登录账户。" }, Modal(form, () => Click(reports)));
+                Assert.Empty(form.MdiChildren);
+
+                Config.LoadName = "test";
+                try
+                {
+                    Click(reports);
+                    Assert.IsType<ReportManage>(Assert.Single(form.MdiChildren));
+                }
+                finally
+                {
+                    Config.LoadName = string.Empty;
+                }
+            });
+        }
+
+        [Fact]
+        public void TheEstimateAsksForTheMemberLoginFirst()
+        {
+            WithMainForm(form =>
+            {
+                Hardware.username = "";
+                Assert.Equal(new[] { "请先登录" }, Modal(form, () => Click(Find<Control>(form, "piclabel_sort"))));
+                Assert.Empty(form.MdiChildren);
+            });
+        }
+
+        [Fact]
+        public void TheKeywordTemplateEditStopsWhenNoFileIsChosen()
+        {
+            WithMainForm(form =>
+            {
+                Assert.Equal(new[] { "frmOpenFile", "只有按照模板下载的关键词信息才能批量修改。" }, Modal(form, () => Click(Find<Control>(form, "piclabel_keyword"))));
+                Assert.DoesNotContain(form.OwnedForms, f => f is KeywordExtension);
+            });
+        }
+
+        [Fact]
+        public void DoubleClickingACreativeSelectsItsGroupInTheTree()
+        {
+            WithMainForm(form =>
+            {
+                TreeGridView tree = Tree(form);
+                tree.Nodes[0].Nodes.Add("春季");
+                tree.Nodes[0].Nodes[0].Tag = "1";
+                tree.Nodes[0].Nodes[0].Nodes.Add("连衣裙");
+                tree.Nodes[0].Nodes[0].Nodes[0].Tag = "7";
+                tree.Nodes[0].Selected = true;
+                form.tabControlMain.SelectedTab = form.tabPageCreative;
+                int row = AddRow(form.grdCreative, "title", "新款连衣裙");
+                form.grdCreative.Rows[row].Cells[1].Value = "7";
+
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.grdCreative, new object[] { new DataGridViewCellEventArgs(3, row) });
+                Assert.True(tree.Nodes[0].Nodes[0].Nodes[0].Selected);
+                Assert.False(tree.Nodes[0].Selected);
+                Assert.Null(form.tabPageCampaign.Parent);
+            });
+        }
+
+        [Fact]
+        public void CuttingCampaignRowsPutsThemOnTheClipboard()
+        {
+            WithMainForm(form =>
+            {
+                AddRow(form.grdCampaign, "campaignName", "Spring 2024");
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.grdCampaign, new object[] { new KeyPressEventArgs((char)24) });
+                Wait();
+                Assert.Contains("Spring 2024", Clipboard.GetText());
             });
         }
     }
