@@ -1,6 +1,6 @@
 /*
  * The main window's state and the small members its pieces call: the constructor, the form state
- * the handlers share, the one-call helpers (among them the obfuscated names such as eak or eby,
+ * the handlers share, the one-call helpers (among them the obfuscated names such as eak or eea,
  * each the single call its call sites imply), the start-up steps (the databases, the column
  * settings, the current account), the members other windows call on the main window, and the
  * missing steps of the main window's jobs.
@@ -498,31 +498,6 @@ namespace TaoBaoPririvex
             return Convert.ToDateTime(text);
         }
 
-        private static TreeGridNode eby(TreeGridNode node)
-        {
-            return node.Parent;
-        }
-
-        private static DataGridViewCellCollection ebz(TreeGridNode node)
-        {
-            return node.Cells;
-        }
-
-        private static DataGridViewCell epg(DataGridViewCellCollection cells, int index)
-        {
-            return cells[index];
-        }
-
-        private static object eca(DataGridViewCell cell)
-        {
-            return cell.Value;
-        }
-
-        private static bool eii(string text, string value)
-        {
-            return text == value;
-        }
-
         private static object ecc(string text)
         {
             return text.Trim();
@@ -544,16 +519,6 @@ namespace TaoBaoPririvex
         private static bool edq(TextBox box)
         {
             return box.Modified;
-        }
-
-        private static void eeb(ContextMenuStrip menu)
-        {
-            menu.Close();
-        }
-
-        private static void enm(ToolStripItem item, bool enabled)
-        {
-            item.Enabled = enabled;
         }
 
         private static object eef(PririVexSearchTextBox box)

@@ -137,23 +137,23 @@ namespace TaoBaoPririvex
                 try
                 {
                     TreeGridNode rootNode = (TreeGridNode)treeView1.Rows[0];
-                    // The first branch is taken when eca returns null at the shallower node depth.
-                    // The second branch applies eby once more and tests one level deeper.
+                    // The first branch is taken when GetCellValue returns null at the shallower node depth.
+                    // The second branch applies GetParentNode once more and tests one level deeper.
                     // Otherwise the node font is set directly.
-                    if (eca(epg(ebz(eby(rootNode)), 0)) == null)
+                    if (GetCellValue(GetCellAt(GetCells(GetParentNode(rootNode)), 0)) == null)
                     {
                         LocateNodeAndShowTab(StringDecryptor.DecryptString2(30728), tabPageKeyword);
                         // If the separator is missing, IndexOf returns -1 and +1 makes it 0, so
                         // the whole of CurrentPath is compared.
-                        if (eii(CurrentPath.Substring(CurrentPath.IndexOf(StringDecryptor.DecryptString2(30732)) + 1), StringDecryptor.DecryptString2(30736)))
+                        if (TextMatches(CurrentPath.Substring(CurrentPath.IndexOf(StringDecryptor.DecryptString2(30732)) + 1), StringDecryptor.DecryptString2(30736)))
                         {
                             ShowAddKeywordDialog(treeView1.Rows[0].Tag.ToString());
                         }
                     }
-                    else if (eca(epg(ebz(eby(eby(rootNode))), 0)) == null)
+                    else if (GetCellValue(GetCellAt(GetCells(GetParentNode(GetParentNode(rootNode))), 0)) == null)
                     {
                         LocateNodeAndShowTab(StringDecryptor.DecryptString2(30716), tabPageKeyword);
-                        if (eii(CurrentPath.Substring(CurrentPath.IndexOf(StringDecryptor.DecryptString2(30720)) + 1), StringDecryptor.DecryptString2(30724)))
+                        if (TextMatches(CurrentPath.Substring(CurrentPath.IndexOf(StringDecryptor.DecryptString2(30720)) + 1), StringDecryptor.DecryptString2(30724)))
                         {
                             ShowAddKeywordDialog(treeView1.Rows[0].Tag.ToString());
                         }
@@ -210,8 +210,8 @@ namespace TaoBaoPririvex
             // every opening.
             try
             {
-                eeb(contextmenustrip1);
-                enm(粘贴, true);
+                ResetMenu(contextmenustrip1);
+                SetItemEnabled(粘贴, true);
             }
             catch
             {
