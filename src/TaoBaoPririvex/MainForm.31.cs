@@ -498,11 +498,6 @@ namespace TaoBaoPririvex
             return Convert.ToDateTime(text);
         }
 
-        private static object ecc(string text)
-        {
-            return text.Trim();
-        }
-
         /// <summary>
         /// 按字节计的长度，与Strings.bSubstring一样汉字等算2
         /// </summary>
@@ -529,11 +524,6 @@ namespace TaoBaoPririvex
         private static object eeg(PririVexSearchTextBox box)
         {
             return box.Text;
-        }
-
-        private static object eeh(string text)
-        {
-            return text.Trim();
         }
 
         private static void ejl(string fileName, string arguments)

@@ -183,13 +183,13 @@ namespace TaoBaoPririvex
             {
                 return;
             }
-            string title = (string)ecc(txtTitle.Text);
+            string title = (string)NormalizeText(txtTitle.Text);
             // When eea reports more than 40, both the local title and the text box are cut to 40
             // by their own helpers, so the box never keeps longer input.
-            if (!(eea(ecc(txtTitle.Text)) <= 40))
+            if (!(eea(NormalizeText(txtTitle.Text)) <= 40))
             {
-                title = (string)epu(ecc(txtTitle.Text), 40);
-                txtTitle.Text = Strings.bSubstring((string)ecc(txtTitle.Text), 40);
+                title = (string)epu(NormalizeText(txtTitle.Text), 40);
+                txtTitle.Text = Strings.bSubstring((string)NormalizeText(txtTitle.Text), 40);
             }
             // The ad button is enabled only when edq accepts the box, the title is non-empty and
             // the title differs from SelectedPlan.
@@ -402,8 +402,8 @@ namespace TaoBaoPririvex
             {
                 text = StringDecryptor.DecryptString2(30820) + text;
             }
-            // eeh receives either an empty string or the prefix followed by the search text.
-            return (string)eeh(text);
+            // NormalizeText receives either an empty string or the prefix followed by the search text.
+            return (string)NormalizeText(text);
         }
     }
 }
