@@ -172,7 +172,8 @@ namespace TaoBaoPririvex
             timer4.Stop();
 
             MainForm mainForm = (MainForm)(this.Owner ?? this.MdiParent);
-            string[] keys = mainForm.KeywordIds.Split(new char[] { 'ÿ' });
+            // MainForm hands the selected keywords' ids over in Other, each followed by '|'.
+            string[] keys = mainForm.Other.Split(new char[] { '|' });
 
             SelectedKeys = new Hashtable();
             for (int i = 0; i < keys.Length - 1; i++)
@@ -183,7 +184,7 @@ namespace TaoBaoPririvex
             LoadEstimateGrid();
             // The ids are cleared only after the grid has loaded, so a later load does not reuse
             // them.
-            mainForm.KeywordIds = "";
+            mainForm.Other = "";
         }
 
         private string ExtractLinkInfo(HtmlDocument document, ref string link, ref string title)

@@ -16,10 +16,34 @@ namespace TaoBaoPririvex
 {
     public partial class KeywordEstimate : Form
     {
+        private string keywordString;
+
         /// <summary>
-        /// 主窗口传入的关键词
+        /// 主窗口向已打开的窗口传入的关键词（本地ID，以"|"隔开）；列表里没有的加入表格
         /// </summary>
-        public string KeywordString;
+        public string KeywordString
+        {
+            get
+            {
+                return keywordString;
+            }
+            set
+            {
+                keywordString = value;
+                foreach (string id in value.Split('|'))
+                {
+                    if (id != string.Empty && !SelectedKeys.ContainsKey(id))
+                    {
+                        SelectedKeys.Add(id, "");
+                        selectedIds.Add(id);
+                    }
+                }
+                if (selectedIds.Count > 0)
+                {
+                    LoadEstimateGrid();
+                }
+            }
+        }
         /// <summary>
         /// 主窗口可否向本窗口传入关键词
         /// </summary>
@@ -200,7 +224,7 @@ namespace TaoBaoPririvex
                     continue;
                 }
                 string word = Convert.ToString(row.Cells["word"].Value);
-                KeywordList.Add(GlobalConfig.LoginUrl + "?q=" + HttpUtility.UrlEncode(word) + "\u00ff" + word);
+                KeywordList.Add(GlobalConfig.BaseUrl + "rank?q=" + HttpUtility.UrlEncode(word) + "\u00ff" + word);
                 RowKeywords.Add(row.Index);
             }
         }
@@ -220,7 +244,7 @@ namespace TaoBaoPririvex
                     continue;
                 }
                 string word = Convert.ToString(row.Cells["word"].Value);
-                KeywordList.Add(word + "\u00ff" + GlobalConfig.LoginUrl + "?word=" + HttpUtility.UrlEncode(word) + "&price=" + Convert.ToString(row.Cells["price"].Value));
+                KeywordList.Add(word + "\u00ff" + GlobalConfig.BaseUrl + "estimate?word=" + HttpUtility.UrlEncode(word) + "&price=" + Convert.ToString(row.Cells["price"].Value));
                 RowKeywords.Add(row.Index);
             }
         }

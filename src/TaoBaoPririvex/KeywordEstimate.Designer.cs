@@ -43,6 +43,7 @@ namespace TaoBaoPririvex
         private ToolStripMenuItem clearMenuItem;
         private ToolStripMenuItem pasteMenuItem;
         private ToolStripMenuItem deleteMenuItem;
+        private ToolStripMenuItem statusMenuItem;
         private ProgressBar ScanProgress;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Timer timer2;
@@ -100,6 +101,7 @@ namespace TaoBaoPririvex
             this.clearMenuItem = new ToolStripMenuItem();
             this.pasteMenuItem = new ToolStripMenuItem();
             this.deleteMenuItem = new ToolStripMenuItem();
+            this.statusMenuItem = new ToolStripMenuItem();
             this.ScanProgress = new ProgressBar();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.timer2 = new System.Windows.Forms.Timer(this.components);
@@ -195,9 +197,9 @@ namespace TaoBaoPririvex
             this.resultGrid.MouseDown += new MouseEventHandler(this.OnGridMouseDown);
             this.resultGrid.SelectionChanged += new EventHandler(this.OnRefreshRequested);
             // gridMenu
-            this.gridMenu.Items.AddRange(new ToolStripItem[] { this.ExportMenuItem, this.deleteMenuItem, this.pasteMenuItem, this.clearMenuItem });
+            this.gridMenu.Items.AddRange(new ToolStripItem[] { this.ExportMenuItem, this.deleteMenuItem, this.statusMenuItem, this.pasteMenuItem, this.clearMenuItem });
             this.gridMenu.Name = "gridMenu";
-            this.gridMenu.Size = new Size(161, 92);
+            this.gridMenu.Size = new Size(161, 114);
             // ExportMenuItem
             this.ExportMenuItem.Name = "ExportMenuItem";
             this.ExportMenuItem.Size = new Size(160, 22);
@@ -208,6 +210,11 @@ namespace TaoBaoPririvex
             this.deleteMenuItem.Size = new Size(160, 22);
             this.deleteMenuItem.Text = "预估选中关键词";
             this.deleteMenuItem.Click += new EventHandler(this.OnTimer2Tick);
+            // statusMenuItem
+            this.statusMenuItem.Name = "statusMenuItem";
+            this.statusMenuItem.Size = new Size(160, 22);
+            this.statusMenuItem.Text = "预估指定状态关键词";
+            this.statusMenuItem.Click += new EventHandler(this.OnStatusTimerTick);
             // pasteMenuItem
             this.pasteMenuItem.Name = "pasteMenuItem";
             this.pasteMenuItem.Size = new Size(160, 22);
@@ -260,6 +267,9 @@ namespace TaoBaoPririvex
             this.Controls.Add(this.statusLabel);
             this.Controls.Add(this.StatusLabel);
             this.Controls.Add(this.ScanProgress);
+            // The first focus goes to the grid: an empty search box that has the focus would count as
+            // a filter.
+            this.ActiveControl = this.resultGrid;
             this.Name = "KeywordEstimate";
             this.Text = "关键词排名预估";
             this.FormClosed += new FormClosedEventHandler(this.OnFormClosed);

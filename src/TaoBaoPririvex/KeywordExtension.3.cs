@@ -268,7 +268,7 @@ namespace TaoBaoPririvex
         /// </summary>
         private string x5bcf1ec21da2dba7(string keyword, int mode)
         {
-            return GlobalConfig.LoginUrl + "?q=" + HttpUtility.UrlEncode(keyword) + "&mode=" + mode;
+            return GlobalConfig.BaseUrl + "suggest?q=" + HttpUtility.UrlEncode(keyword) + "&mode=" + mode;
         }
 
         /// <summary>

@@ -242,8 +242,9 @@ namespace TaoBaoPririvex
 
         private void CleanUpOnDisposed(object sender, EventArgs e)
         {
+            // The window is already being disposed when Disposed is raised; disposing it again here
+            // would raise Disposed again without end.
             browser.Dispose();
-            base.Dispose();
             GC.SuppressFinalize(this);
         }
 

@@ -218,6 +218,7 @@ namespace TaoBaoPririvex
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "关键词排名查询";
             this.Activated += new EventHandler(this.ValidateInputWords);
+            this.Disposed += new EventHandler(this.CleanUpOnDisposed);
             this.FormClosing += new FormClosingEventHandler(this.OnFormClosingConfirm);
             ((ISupportInitialize)this.resultGrid).EndInit();
             this.contextmenu1.ResumeLayout(false);

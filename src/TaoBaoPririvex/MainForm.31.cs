@@ -70,7 +70,6 @@ namespace TaoBaoPririvex
         private string lastSelectedTag = string.Empty;
         private string addMark = string.Empty;
         public string userid = string.Empty;
-        public string KeywordIds = string.Empty;
         public string keywordColumn = string.Empty;
         public string creativeColumn = string.Empty;
         public string adgroupColumn = string.Empty;
@@ -461,6 +460,12 @@ namespace TaoBaoPririvex
         /// </summary>
         private void SearchKeywordsRankToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // 排名窗口从userid读入选中关键词的本地ID，每个后跟'ÿ'
+            userid = string.Empty;
+            foreach (DataGridViewRow row in grdKeyword.SelectedRows)
+            {
+                userid += row.Cells[Resource.Keyword].Value + "\u00ff";
+            }
             KeywordRanking ranking = new KeywordRanking();
             ranking.Owner = this;
             ranking.Show();

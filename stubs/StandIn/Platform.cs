@@ -1,7 +1,7 @@
 // Stand-in for the ad platform's pages and data calls: answers the requests of the client's
-// *WebInfo classes, AccountLoad and TechNet.DownLoadString from the seed account in
-// platform-seed.txt and from what earlier requests changed (kept in memory while it runs).
-// Lists come as an HTML table (pages read through HtmlDocument) or, with format=text, as records
+// *WebInfo classes, AccountLoad, TechNet.DownLoadString and the keyword expansion window from the
+// seed account in platform-seed.txt and from what earlier requests changed (kept in memory while
+// it runs). Lists come as an HTML table (pages read through HtmlDocument) or, with format=text, as records
 // split on '\xFE' with fields split on '\xFF'.
 using System;
 using System.Collections.Generic;
@@ -72,6 +72,11 @@ namespace MelvaVel.StandIn
             if (path == "/login")
             {
                 Login(context, form);
+                return;
+            }
+            if (path == "/suggest")
+            {
+                Suggest(context, query["q"] ?? "");
                 return;
             }
             string session = SessionOf(request);
@@ -256,6 +261,14 @@ namespace MelvaVel.StandIn
                 html.Append("</tr>");
             }
             Program.Reply(context, 200, "text/html", html.Append("</table></body></html>").ToString());
+        }
+
+        // The keyword expansion's word list (asked without signing in): the query, then each other
+        // keyword that holds it with its views ("word,pv"), highest bid first, split on '\xFF'.
+        private static void Suggest(HttpListenerContext context, string word)
+        {
+            IEnumerable<string[]> found = keywords.Where(k => word != "" && k[2].Contains(word) && k[2] != word).OrderByDescending(k => double.Parse(k[3]));
+            Program.Reply(context, 200, "text/plain", string.Join("\xFF", new[] { word }.Concat(found.Select(k => k[2] + "," + k[5]))));
         }
 
         // The search page of the ranking window: the keywords that hold the word, highest bid first.

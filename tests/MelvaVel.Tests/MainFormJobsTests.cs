@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Common.Controls;
 using Common.DB;
+using MelvaVel.webztc;
 using TaoBaoPririvex;
 using Xunit;
 
@@ -362,6 +364,35 @@ namespace MelvaVel.Tests
                 Hardware.username = "";
                 Assert.Equal(new[] { "请先登录" }, Modal(form, () => Click(Find<Control>(form, "piclabel_sort"))));
                 Assert.Empty(form.MdiChildren);
+            });
+        }
+
+        [Fact]
+        public void TheEstimateWindowTakesTheIdsOfTheSelectedKeywords()
+        {
+            // The member service's address, as MemberTests sets it; the member signs in.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MemberTests).TypeHandle);
+            new WebServiceabc().Login("demo", "123456");
+            WithMainForm(form =>
+            {
+                Hardware.username = "demo";
+                Hardware.password = "123456";
+                try
+                {
+                    AddRow(form.grdKeyword, "keywordID", 1, "GroupName", "");
+                    AddRow(form.grdKeyword, "keywordID", 3, "GroupName", "");
+                    Click(Find<Control>(form, "piclabel_sort"));
+                    KeywordEstimate estimate = Assert.IsType<KeywordEstimate>(Assert.Single(form.MdiChildren));
+                    // The load goes on to grid columns under hidden names.
+                    Assert.Throws<NullReferenceException>(() => Wait());
+                    Hashtable keys = (Hashtable)typeof(KeywordEstimate).GetField("SelectedKeys", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(estimate);
+                    Assert.Equal(new[] { "1", "3" }, keys.Keys.Cast<string>().OrderBy(k => k));
+                }
+                finally
+                {
+                    Hardware.username = string.Empty;
+                    Hardware.password = string.Empty;
+                }
             });
         }
 
