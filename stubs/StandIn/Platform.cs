@@ -1,8 +1,8 @@
 // Stand-in for the ad platform's pages and data calls: answers the requests of the client's
 // *WebInfo classes, AccountLoad, TechNet.DownLoadString and the keyword expansion window from the
 // seed account in platform-seed.txt and from what earlier requests changed (kept in memory while
-// it runs). Lists come as an HTML table (pages read through HtmlDocument) or, with format=text, as records
-// split on '\xFE' with fields split on '\xFF'.
+// it runs). Lists come as an HTML table (pages read through HtmlDocument) or, with format=text,
+// as records split on '\xFE' with fields split on '\xFF'.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
