@@ -1,8 +1,8 @@
 /*
  * Handles small tasks on the auto-pricing form: copying the keyword grid to the clipboard,
- * widening a column when it is clicked, repeating an input warning until the inputs validate, and
- * POSTing a code to a remote endpoint. The fetch routine reuses the form's webClient and itemUrl
- * fields.
+ * widening a column when it is clicked, starting a run from the start button or warning about its
+ * inputs, and POSTing a code to a remote endpoint. The fetch routine reuses the form's webClient
+ * and itemUrl fields.
  */
 using System;
 using System.Data;
@@ -33,8 +33,9 @@ namespace TaoBaoPririvex
 
         private void OnCheckTimerTick(object sender, EventArgs e)
         {
-            // An empty string means the inputs are valid. Any other text is shown as a warning,
-            // and the timer keeps running so the warning repeats each tick.
+            // The start button's handler. An empty string means the inputs were valid and the run
+            // has started, so a repeat still pending on timer2 is stopped; any other text is shown
+            // as a warning.
             string message = ValidateInputs(1);
             if (message != "")
             {
@@ -86,7 +87,6 @@ namespace TaoBaoPririvex
                 Encoding encoding = Encoding.UTF8;
                 byte[] data = encoding.GetBytes("jgcode=" + url);
 
-                webClient.Headers.Add("Content-Length", data.Length.ToString());
                 byte[] buffer = webClient.UploadData(apiURL, "POST", data);
                 itemUrl = encoding.GetString(buffer);
                 // strreturn is the address posted to, which the code dialog shows; the response

@@ -393,7 +393,7 @@ namespace TaoBaoPririvex
             this.button_price.TabIndex = 3;
             this.button_price.Text = "抢排名";
             this.button_price.UseVisualStyleBackColor = true;
-            this.button_price.Click += new System.EventHandler(this.OnPriceClick);
+            this.button_price.Click += new System.EventHandler(this.OnCheckTimerTick);
             // 
             // button_sortprice
             // 
@@ -576,14 +576,6 @@ namespace TaoBaoPririvex
         public void StartForAuto(string value)
         {
             UpdateGrd(value.Replace('|', 'ÿ'));
-        }
-
-        /// <summary>
-        /// 抢排名：校验输入后按目标排名逐行出价
-        /// </summary>
-        private void OnPriceClick(object sender, EventArgs e)
-        {
-            ValidateInputs(0);
         }
 
         /// <summary>

@@ -110,10 +110,9 @@ namespace TaoBaoPririvex
                 webClient.Headers.Add("Accept-Language", "zh-cn,zh;q=0.5");
                 webClient.Headers.Add("Cookie", cookie);
                 bytes = Encoding.UTF8.GetBytes(postData);
+                // WebClient sets Content-Length itself (the UTF-8 byte count) and refuses it as a
+                // header.
                 bufLength = bytes.Length;
-                // Content-Length is the UTF-8 byte count of the body, not its character count, so
-                // non-ASCII keywords give a larger value.
-                webClient.Headers.Add("Content-Length", bufLength.ToString());
                 string code;
                 string errorMesg;
                 code = Encoding.UTF8.GetString(webClient.UploadData(new Uri(url), "POST", bytes));
