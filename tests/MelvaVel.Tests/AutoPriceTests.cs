@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -10,6 +12,7 @@ using log4net;
 using log4net.Appender;
 using log4net.Config;
 using log4net.Repository.Hierarchy;
+using Common;
 using TaoBaoPririvex;
 using Xunit;
 
@@ -40,10 +43,16 @@ namespace MelvaVel.Tests
             return (T)typeof(frmAutoPrice).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
+        /// <summary>
+        /// Opens the window as the main window does, as its MDI child, and hands keywords 1 and 3
+        /// over as the main window does to the open window.
+        /// </summary>
         private static frmAutoPrice OpenWithKeywords()
         {
             DataBase("insert into tb_keyword (word, price) values ('鲜花', 0.8), ('玫瑰', 1.2), ('百合', 0.5)");
-            frmAutoPrice form = new frmAutoPrice();
+            MainForm main = new MainForm();
+            frmAutoPrice form = new frmAutoPrice { MdiParent = main };
+            form.Disposed += (sender, e) => main.Dispose();
             try
             {
                 form.Show();
@@ -54,6 +63,36 @@ namespace MelvaVel.Tests
             }
             form.StartForAuto("1|3|");
             return form;
+        }
+
+        /// <summary>
+        /// Runs a step that shows message boxes, closing each; their texts.
+        /// </summary>
+        private static string[] Boxes(Action step)
+        {
+            List<string> shown = new List<string>();
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                step();
+            }
+            return shown.ToArray();
+        }
+
+        /// <summary>
+        /// A click on a control, as its Click event is raised.
+        /// </summary>
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         private static void DataBase(string sql)
@@ -108,7 +147,7 @@ namespace MelvaVel.Tests
         }
 
         [Fact]
-        public void TheFineDescentStopsAtTheFloor()
+        public void TheFineDescentTakesACentAndStopsAtTheFloor()
         {
             MemoryAppender log = new MemoryAppender();
             BasicConfigurator.Configure(log);
@@ -116,18 +155,25 @@ namespace MelvaVel.Tests
             {
                 using (frmAutoPrice form = OpenWithKeywords())
                 {
-                    typeof(frmAutoPrice).GetField("ctrlHeld", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, true);
+                    // The hidden debug log is turned on in the grid by Ctrl+T, Ctrl+K, Ctrl+C.
+                    foreach (Keys key in new[] { Keys.T, Keys.K, Keys.C })
+                    {
+                        Call(form, "OnGridKeyDown", null, new KeyEventArgs(Keys.Control | key));
+                    }
                     typeof(frmAutoPrice).GetField("itemCode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "kw");
-                    // A bid that came down from 0.06 by a cent, in range and holding.
-                    double price = 0.06 - 0.01;
-
-                    Call(form, "ProcessAutoPrice", 1, 5, 3, 2.0, price, "", "", 0, true, false, 1, 0.0, 0.5, 0.2, 0.1, -1.0, -1.0, 0);
-
-                    string[] logged = log.GetEvents().Where(e => e.Level == log4net.Core.Level.Info).Select(e => e.RenderedMessage).ToArray();
-                    Assert.NotEmpty(logged);
                     // The bids logged (all under 1 here).
-                    double[] prices = logged.SelectMany(m => Regex.Matches(m, @"0\.\d+").Cast<Match>()).Select(m => double.Parse(m.Value)).ToArray();
-                    Assert.All(prices, p => Assert.True(Math.Round(p, 2) >= 0.05, p.ToString()));
+                    Func<double[]> logged = () => log.GetEvents().Where(e => e.Level == log4net.Core.Level.Info)
+                        .SelectMany(e => Regex.Matches(e.RenderedMessage, @"0\.\d+").Cast<Match>()).Select(m => Math.Round(double.Parse(m.Value), 2)).ToArray();
+
+                    // In range, past the coarse steps: down by a cent.
+                    Call(form, "ProcessAutoPrice", 1, 5, 3, 2.0, 0.8, "", "", 0, false, false, 1, 0.0, 0.5, 0.2, 0.1, -1.0, -1.0, 0);
+                    Assert.Equal(new[] { 0.79 }, logged());
+
+                    // A bid that came down from 0.06 by a cent, in range and holding.
+                    log.Clear();
+                    Call(form, "ProcessAutoPrice", 1, 5, 3, 2.0, 0.06 - 0.01, "", "", 0, true, false, 1, 0.0, 0.5, 0.2, 0.1, -1.0, -1.0, 0);
+                    Assert.NotEmpty(logged());
+                    Assert.All(logged(), p => Assert.True(p >= 0.05, p.ToString()));
                 }
             }
             finally
@@ -199,6 +245,91 @@ namespace MelvaVel.Tests
                 string[] lines = File.ReadAllLines(path, Encoding.Unicode);
                 Assert.Equal(new[] { "word\tprice\t", "鲜花\t0.8\t", "百合\t0.5\t" }, lines);
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void BothStartsRefuseAnEmptyListAndStartNoRun()
+        {
+            using (frmAutoPrice form = OpenWithKeywords())
+            {
+                DataGridView grid = Field<DataGridView>(form, "keywordGrid");
+                ((DataTable)grid.DataSource).Rows.Clear();
+
+                // The texts of the bid-to-rank checks are hidden: one warning.
+                Assert.Single(Boxes(() => Click(Field<Button>(form, "button_price"))));
+                Assert.Equal(new[] { "没有需要处理的关键词。" }, Boxes(() => Click(Field<Button>(form, "button_sortprice"))));
+                Assert.False(Field<Timer>(form, "timer2").Enabled);
+                Assert.True(form.CanBeInputWords);
+            }
+        }
+
+        [Fact]
+        public void TheRepeatOptionWarnsOnceAndWaitsTheChosenMinutes()
+        {
+            using (frmAutoPrice form = OpenWithKeywords())
+            {
+                ComboBox minutes = Field<ComboBox>(form, "SelectionBox");
+                Assert.Single(Boxes(() => Field<CheckBox>(form, "autoCheckBox").Checked = true));
+                Assert.True(minutes.Enabled);
+
+                // At the end of a run with the option on.
+                minutes.Text = "15";
+                form.StartTimerMethod();
+
+                Timer timer = Field<Timer>(form, "timer2");
+                Assert.Equal(900000, timer.Interval);
+                Assert.True(timer.Enabled);
+                timer.Stop();
+            }
+        }
+
+        [Fact]
+        public void ASettingsFileThatCannotBeWrittenOrReadWarnsAndAnUnreadableOneIsRemoved()
+        {
+            using (frmAutoPrice form = OpenWithKeywords())
+            {
+                string path = Path.Combine(Path.GetTempPath(), "autoprice-settings.txt");
+                File.WriteAllText(path, "old");
+
+                // Both stop at the file's hidden encoding.
+                Assert.Single(Boxes(() => Assert.Equal(false, Call(form, "ExportSettings", path))));
+                Assert.Equal(0, new FileInfo(path).Length);
+                Assert.Single(Boxes(() => Call(form, "LoadConfigFile", path)));
+                Assert.False(File.Exists(path));
+            }
+        }
+
+        [Fact]
+        public void ABidPushedToThePlatformIsRecordedLocally()
+        {
+            using (frmAutoPrice form = OpenWithKeywords())
+            {
+                DataBase("insert into tb_keyword (wordId, word, price, LocalStatus) values ('30003', '白衬衫', 0.4, 2)");
+                WebBrowser browser = new WebBrowser();
+                try
+                {
+                    new AccountLoad().WebPageLoad(ref browser, GlobalConfig.BaseUrl + "login", "username=demo&password=demo123", "");
+                }
+                catch (Exception)
+                {
+                    // The session is kept; the login file's name is hidden.
+                }
+                // As UpdateKeywordPrices pushes a group: platform id -> "word, bid, ..." joined by 'ÿ'.
+                Hashtable bids = new Hashtable { { "30003", "白衬衫ÿ0.55ÿ" } };
+                string url = "", postData = "";
+                new KeywordWebInfo().PubKeywordPrice(bids, 0, "101", "2002", "", ref url, ref postData);
+
+                Call(form, "DownloadPage", url, GlobalConfig.Cookie, postData);
+                new Keywords().CompletedAutoUpdateKeyword(bids);
+
+                object code = null;
+                Assert.Contains("30003ÿ2002ÿ白衬衫ÿ0.55ÿ", TechNet.DownLoadString(GlobalConfig.BaseUrl + "keywords?format=text&groupId=2002", GlobalConfig.Cookie, null, ref code));
+                Assert.Equal(0.55, Scalar("select price from tb_keyword where wordId = '30003'"));
+                Assert.Equal(3L, Scalar("select LocalStatus from tb_keyword where wordId = '30003'"));
+                // The platform's bid as it was, for the other tests.
+                new KeywordWebInfo().PubKeywordPrice(new Hashtable { { "30003", "白衬衫ÿ0.40ÿ" } }, 0, "101", "2002", "", ref url, ref postData);
+                Call(form, "DownloadPage", url, GlobalConfig.Cookie, postData);
             }
         }
     }
