@@ -372,7 +372,7 @@ namespace Licensing
         /// returns is meant for GetTypeFromHandle, which turns it into a Type.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static global::System.RuntimeTypeHandle GetTypeHandle(int token) { return global::ArrayHelpers.ModuleResolver.ResolveTypeHandle(token); }
+        internal static global::System.RuntimeTypeHandle GetTypeHandle(int token) { return global::App.Security.ArrayHelpers.ModuleResolver.ResolveTypeHandle(token); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Type GetTypeFromHandle(System.RuntimeTypeHandle a) { return System.Type.GetTypeFromHandle(a); }

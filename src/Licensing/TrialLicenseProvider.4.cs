@@ -19,7 +19,7 @@ namespace Licensing
 {
 	internal partial class TrialLicenseProvider : LicenseProvider
 	{
-		private partial class LicenseOptions
+		internal partial class LicenseOptions
 		{
 			private static Dictionary<string, int> keyIndex;
 
@@ -166,7 +166,7 @@ namespace Licensing
 								ValidateOperatingSystem = IsTrueString(linedata_entries[n * 2 + 1]);
 								break;
 							case 34:
-								pavinCv6c = IsTrueString(linedata_entries[n * 2 + 1]);
+								ValidateHardDisk = IsTrueString(linedata_entries[n * 2 + 1]);
 								break;
 							case 35:
 								ValidateTimeServer = IsTrueString(linedata_entries[n * 2 + 1]);
@@ -208,7 +208,7 @@ namespace Licensing
 								MessageInvalidKey = DecodeText(linedata_entries[n * 2 + 1]);
 								break;
 							case 48:
-								Nubs67GYX = DecodeText(linedata_entries[n * 2 + 1]);
+								MessageLicenseExpired = DecodeText(linedata_entries[n * 2 + 1]);
 								break;
 							case 49:
 								MessageNotActivated = DecodeText(linedata_entries[n * 2 + 1]);
@@ -220,13 +220,13 @@ namespace Licensing
 								MessageTampered = DecodeText(linedata_entries[n * 2 + 1]);
 								break;
 							case 52:
-								VKZomyB4Et = DecodeText(linedata_entries[n * 2 + 1]);
+								LastError = DecodeText(linedata_entries[n * 2 + 1]);
 								break;
 							case 53:
 								MessageNetworkError = DecodeText(linedata_entries[n * 2 + 1]);
 								break;
 							case 54:
-								SSfoomFuDl = DecodeText(linedata_entries[n * 2 + 1]);
+								MessageServerUnreachable = DecodeText(linedata_entries[n * 2 + 1]);
 								break;
 							case 55:
 								MessageUnknown = DecodeText(linedata_entries[n * 2 + 1]);
@@ -421,7 +421,7 @@ namespace Licensing
 						{
 							try
 							{
-								TrialLicenseProvider.J2MuPvgLI(GetMainWindowHandle(GetCurrentProcess()), false);
+								TrialLicenseProvider.EnableWindow(GetMainWindowHandle(GetCurrentProcess()), false);
 							}
 							catch { }
 						}
@@ -433,7 +433,7 @@ namespace Licensing
 					{
 						try
 						{
-							TrialLicenseProvider.OROEdJRB9(TrialLicenseProvider.nh(), 1);
+							TrialLicenseProvider.TerminateProcess(TrialLicenseProvider.GetCurrentProcessHandle(), 1);
 						}
 						catch { }
 					}

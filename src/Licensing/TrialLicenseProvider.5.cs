@@ -94,7 +94,7 @@ namespace Licensing
 				// two checker constructors use.
 				Bootstrap.StartupHelper.Initialize();
 			
-				Init(this);
+				RegisterInstance(this);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -122,7 +122,7 @@ namespace Licensing
 			#endregion TAMPERCHECKMETHODS
 		}
 
-		private partial class TimeBasedLicenseCheck
+		internal partial class TimeBasedLicenseCheck
 		{
 			#region TAMPERCHECKMETHODS
 
@@ -172,7 +172,7 @@ namespace Licensing
 				Key = new byte[0];
 				Iv = new byte[0];
 				
-				Init(this);
+				RegisterInstance(this);
 				
 				Options = a;
 				Protector = b;
@@ -543,7 +543,7 @@ namespace Licensing
 			#endregion TAMPERCHECKMETHODS
 		}
 		
-		private partial class DayCountLicenseCheck
+		internal partial class DayCountLicenseCheck
 		{
 			#region TAMPERCHECKMETHODS
 
@@ -589,7 +589,7 @@ namespace Licensing
 				Key = new byte[0];
 				Iv = new byte[0];
 				
-				Init(this);
+				RegisterInstance(this);
 				
 				Options = a;
 				Protector = b;

@@ -28,7 +28,7 @@ namespace Licensing
 {
 	internal partial class TrialLicenseProvider : LicenseProvider
 	{
-		private partial class DayCountLicenseCheck
+		internal partial class DayCountLicenseCheck
 		{
 			/// <summary>
 			/// Marks the licence's external-assembly status; the argument must be an IntelliLock
@@ -122,14 +122,14 @@ namespace Licensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void EnsureRuntime()
 			{
-				StartupHelper.SLV0fFIsptsZtjvFft17();
+				StartupHelper.Initialize();
 			}
 
 			internal object Target;
 			internal IntPtr Handle;
 		}
 
-		private partial class LicenseChecker
+		internal partial class LicenseChecker
 		{
 			/// <summary>
 			/// Timer whose callback drives RunCheck; it is disposed once the limit is reached, so
@@ -154,7 +154,7 @@ namespace Licensing
 				// that call; the real key and IV overwrite them afterwards.
 				this.keyBytes = new byte[0];
 				this.ivBytes = new byte[0];
-				pg(this);
+				RegisterInstance(this);
 				this.options = options;
 				this.state = state;
 				this.targetType = targetType;
@@ -171,7 +171,7 @@ namespace Licensing
 			internal void RunCheck(object stateInfo)
 			{
 				object lockObject;
-				EnterLock(lockObject = TrialLicenseProvider.VKZomyB4Et);
+				EnterLock(lockObject = TrialLicenseProvider.SyncRoot);
 				try
 				{
 					// The counter is raised before any save, so a failed save still leaves the
@@ -182,8 +182,8 @@ namespace Licensing
 					// not stop the file saves and no save failure prevents the expiry check below.
 					try
 					{
-						string registryPath = TrialLicenseProvider.ConfigKeys.HlPoHysSO;
-						string subKeyName = (string)ConcatStrings(TrialLicenseProvider.qSToF3sCgQ, StringDecryptor.DecryptString2(48224));
+						string registryPath = TrialLicenseProvider.ConfigKeys.RegistryBasePath;
+						string subKeyName = (string)ConcatStrings(TrialLicenseProvider.ProductKeyName, StringDecryptor.DecryptString2(48224));
 						RegistryKey rootKey = Registry.CurrentUser;
 						// The hive is HKLM when UseLocalMachine is true and HKCU otherwise. It is
 						// chosen again before each registry call, so all three calls use the same
@@ -229,7 +229,7 @@ namespace Licensing
 						// string.
 						if (GetTextLength(GetAssemblyLocation(targetType.Assembly).ToString()) > 0 && FileExists(GetAssemblyLocation(targetType.Assembly).ToString()))
 						{
-							WriteLicenseData(GetDirectoryPath(GetAssemblyLocation(targetType.Assembly).ToString()), TrialLicenseProvider.DGDoujYbEI, EncryptLicense(state, keyBytes, ivBytes));
+							WriteLicenseData(GetDirectoryPath(GetAssemblyLocation(targetType.Assembly).ToString()), TrialLicenseProvider.LicenseFileName, EncryptLicense(state, keyBytes, ivBytes));
 						}
 					}
 					catch
@@ -239,10 +239,10 @@ namespace Licensing
 					try
 					{
 						// The path is built by plain concatenation with no separator added, so
-						// ConfigKeys.pVFCngko0 must supply the separators itself. FileMode.Create
+						// ConfigKeys.DataFolder must supply the separators itself. FileMode.Create
 						// replaces any existing file, and the text is stored as UTF-16
 						// little-endian bytes.
-						FileStream fileStream = new FileStream((string)JoinPathParts(GetSpecialFolderPath(Environment.SpecialFolder.CommonApplicationData), TrialLicenseProvider.ConfigKeys.pVFCngko0, TrialLicenseProvider.DGDoujYbEI), FileMode.Create, FileAccess.ReadWrite);
+						FileStream fileStream = new FileStream((string)JoinPathParts(GetSpecialFolderPath(Environment.SpecialFolder.CommonApplicationData), TrialLicenseProvider.ConfigKeys.DataFolder, TrialLicenseProvider.LicenseFileName), FileMode.Create, FileAccess.ReadWrite);
 						byte[] bytes = (byte[])EncodeText(GetUnicodeEncoding(), EncryptLicense(state, keyBytes, ivBytes));
 						fileStream.Write(bytes, 0, bytes.Length);
 						CloseStream(fileStream);
@@ -280,9 +280,9 @@ namespace Licensing
 							string text = options.MessageTampered;
 							// The template's three placeholders receive the current count, the
 							// limit and the remaining count.
-							text = (string)ReplaceSettingText(text, TrialLicenseProvider.ConfigKeys.nw, state.ProductVersion.ToString());
-							text = (string)ReplaceSettingText(text, TrialLicenseProvider.ConfigKeys.g8whiCFXC, options.CheckIntervalMinutes.ToString());
-							text = text.Replace(TrialLicenseProvider.ConfigKeys.J2MuPvgLI, remaining.ToString());
+							text = (string)ReplaceSettingText(text, TrialLicenseProvider.ConfigKeys.UsedDaysToken, state.ProductVersion.ToString());
+							text = (string)ReplaceSettingText(text, TrialLicenseProvider.ConfigKeys.TrialDaysToken, options.CheckIntervalMinutes.ToString());
+							text = text.Replace(TrialLicenseProvider.ConfigKeys.RemainingDaysToken, remaining.ToString());
 							if (options.ValidateFeatures)
 							{
 								// A static ExpiryTimerHost timer starts here, first firing after
@@ -294,7 +294,7 @@ namespace Licensing
 									// The main window handle of the current process is passed with
 									// false; a failure here is swallowed so the message is still
 									// shown.
-									TrialLicenseProvider.J2MuPvgLI(GetProcessWindowHandle(GetCurrentProcess()), false);
+									TrialLicenseProvider.EnableWindow(GetProcessWindowHandle(GetCurrentProcess()), false);
 								}
 								catch
 								{
@@ -309,7 +309,7 @@ namespace Licensing
 						{
 							try
 							{
-								TrialLicenseProvider.OROEdJRB9(TrialLicenseProvider.nh(), 1);
+								TrialLicenseProvider.TerminateProcess(TrialLicenseProvider.GetCurrentProcessHandle(), 1);
 							}
 							catch
 							{
@@ -329,7 +329,7 @@ namespace Licensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void InitializeRuntime()
 			{
-				StartupHelper.SLV0fFIsptsZtjvFft17();
+				StartupHelper.Initialize();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -355,7 +355,7 @@ namespace Licensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static bool UseLocalMachine()
 			{
-				return TrialLicenseProvider.nf();
+				return TrialLicenseProvider.IsLocalMachineScope();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -511,24 +511,24 @@ namespace Licensing
 		}
 
 		[LicenseProvider(typeof(TrialLicenseProvider))]
-		private partial class LicenseValidator
+		internal partial class LicenseValidator
 		{
 			/// <summary>
-			/// Resolves a type from a fixed metadata token through ModuleResolver and validates it;
-			/// LicenseManager.Validate throws LicenseException when no valid licence can be granted
-			/// for it.
+			/// Validates this class, which names TrialLicenseProvider as its provider (the protected
+			/// build named it by a metadata token, which this build doesn't keep); LicenseManager.Validate
+			/// throws LicenseException when no valid licence can be granted for it.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			private void ValidateLicenseType()
+			internal void ValidateLicenseType()
 			{
-				ValidateLicense(GetTypeFromHandle(ArrayHelpers.ModuleResolver.ResolveTypeHandle(33554607)));
+				ValidateLicense(GetTypeFromHandle(typeof(LicenseValidator).TypeHandle));
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public LicenseValidator()
 			{
 				InitializeValidator();
-				pi(this);
+				RegisterInstance(this);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -546,7 +546,7 @@ namespace Licensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void InitializeValidator()
 			{
-				StartupHelper.SLV0fFIsptsZtjvFft17();
+				StartupHelper.Initialize();
 			}
 		}
 
@@ -581,7 +581,7 @@ namespace Licensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void InitializeLicense()
 			{
-				StartupHelper.SLV0fFIsptsZtjvFft17();
+				StartupHelper.Initialize();
 			}
 
 			private object owner;
@@ -593,8 +593,8 @@ namespace Licensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public CustomRsa()
 			{
-				pz();
-				pz(this);
+				StartupHelper.Initialize();
+				RegisterInstance(this);
 				// The default block size is 256 bytes, which matches a 2048-bit modulus.
 				this.keySizeBytes = 256;
 			}
@@ -602,8 +602,8 @@ namespace Licensing
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public CustomRsa(int keySizeBits)
 			{
-				pz();
-				pz(this);
+				StartupHelper.Initialize();
+				RegisterInstance(this);
 				// The bit count is divided by 8 with truncation; for example, 1024 gives 128 and
 				// 1020 gives 127.
 				this.keySizeBytes = keySizeBits / 8;
@@ -698,12 +698,12 @@ namespace Licensing
 				// the explicit null test.
 				modulus = new BigNumber(parameters.Modulus);
 				exponent = new BigNumber(parameters.Exponent);
-				primeP = !pz(parameters.P, null) ? new BigNumber(parameters.P) : null;
-				primeQ = !pz(parameters.Q, null) ? new BigNumber(parameters.Q) : null;
+				primeP = !ReferenceEquals(parameters.P, null) ? new BigNumber(parameters.P) : null;
+				primeQ = !ReferenceEquals(parameters.Q, null) ? new BigNumber(parameters.Q) : null;
 				exponentP = !ReferenceEquals(parameters.DP, null) ? new BigNumber(parameters.DP) : null;
-				exponentQ = !pz(parameters.DQ, null) ? new BigNumber(parameters.DQ) : null;
-				coefficient = !pz(parameters.InverseQ, null) ? new BigNumber(parameters.InverseQ) : null;
-				privateExponent = !pz(parameters.D, null) ? new BigNumber(parameters.D) : null;
+				exponentQ = !ReferenceEquals(parameters.DQ, null) ? new BigNumber(parameters.DQ) : null;
+				coefficient = !ReferenceEquals(parameters.InverseQ, null) ? new BigNumber(parameters.InverseQ) : null;
+				privateExponent = !ReferenceEquals(parameters.D, null) ? new BigNumber(parameters.D) : null;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -735,7 +735,7 @@ namespace Licensing
 				{
 					throw new ArgumentException(StringDecryptor.DecryptString2(48264));
 				}
-				if (pz(modulus, null))
+				if (ReferenceEquals(modulus, null))
 				{
 					throw new ArgumentException(StringDecryptor.DecryptString2(48268));
 				}
@@ -761,7 +761,7 @@ namespace Licensing
 				}
 				// Decryption needs the private exponent, which only XML or parameters that contain
 				// D supply.
-				if (pz(privateExponent, null))
+				if (ReferenceEquals(privateExponent, null))
 				{
 					throw new ArgumentException(StringDecryptor.DecryptString2(48280));
 				}
@@ -788,11 +788,11 @@ namespace Licensing
 				{
 					return false;
 				}
-				BigNumber primePMinusOne = primeP - (BigNumber)pz(1);
+				BigNumber primePMinusOne = primeP - (BigNumber)1;
 				BigNumber primeQMinusOne = (BigNumber)hob(primeQ, (BigNumber)1);
 				BigNumber phi = (BigNumber)hnz(primePMinusOne, primeQMinusOne);
 				BigNumber divisor = (BigNumber)hoc(exponent, phi);
-				if (pz(divisor, 1u))
+				if (divisor != 1u)
 				{
 					return false;
 				}
@@ -837,7 +837,7 @@ namespace Licensing
 						padding[index] = 1;
 					}
 				}
-				pz(padding, 0, block, 2, paddingLength);
+				Array.Copy(padding, 0, block, 2, paddingLength);
 				// Layout: block[0]=0, block[1]=2, padding from 2 through paddingLength+1, a zero
 				// at paddingLength+2, then the data up to the end of the block.
 				block[paddingLength + 2] = 0;
@@ -870,7 +870,7 @@ namespace Licensing
 						index++;
 						int resultLength = blockLength - index;
 						var result = new byte[resultLength];
-						pz(block, index, result, 0, resultLength);
+						Array.Copy(block, index, result, 0, resultLength);
 						return result;
 					}
 				}

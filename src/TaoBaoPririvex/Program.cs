@@ -1,7 +1,8 @@
 /*
- * The program's start: the main window.
+ * The program's start: the trial check, then the main window. A refused licence ends the program.
  */
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using log4net;
 
@@ -20,6 +21,14 @@ namespace TaoBaoPririvex
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.ThreadException += (sender, e) => LogManager.GetLogger(typeof(Program)).Error(e.Exception);
+            try
+            {
+                new Licensing.TrialLicenseProvider.LicenseValidator().ValidateLicenseType();
+            }
+            catch (LicenseException)
+            {
+                return;
+            }
             Application.Run(new MainForm());
         }
     }
