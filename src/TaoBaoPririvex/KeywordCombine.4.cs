@@ -44,6 +44,7 @@ namespace TaoBaoPririvex
             this.autoSaveCheck = new CheckBox();
             this.ActionButton = new Button();
             this.ToggleButton = new Button();
+            this.actionButton = new Button();
             this.KeywordGroupBox = new GroupBox();
             this.KeywordGrid = new PririVexGridView();
             this.Keyword = new DataGridViewTextBoxColumn();
@@ -80,6 +81,7 @@ namespace TaoBaoPririvex
             this.filterGroup.Controls.Add(this.progressLabel);
             this.filterGroup.Controls.Add(this.ActionButton);
             this.filterGroup.Controls.Add(this.ToggleButton);
+            this.filterGroup.Controls.Add(this.actionButton);
             this.filterGroup.Location = new Point(12, 28);
             this.filterGroup.Name = "filterGroup";
             this.filterGroup.Size = new Size(600, 170);
@@ -148,6 +150,13 @@ namespace TaoBaoPririvex
             this.ToggleButton.TabIndex = 8;
             this.ToggleButton.Text = "添加";
             this.ToggleButton.Click += new EventHandler(this.HandleAddClick);
+            // actionButton
+            this.actionButton.Location = new Point(491, 104);
+            this.actionButton.Name = "actionButton";
+            this.actionButton.Size = new Size(95, 25);
+            this.actionButton.TabIndex = 9;
+            this.actionButton.Text = "隐藏添加";
+            this.actionButton.Click += new EventHandler(this.OnRefreshClick);
             // KeywordGroupBox
             this.KeywordGroupBox.Controls.Add(this.KeywordGrid);
             this.KeywordGroupBox.Controls.Add(this.keywordStatusLabel);
