@@ -51,7 +51,7 @@ namespace TaoBaoPririvex
         /// Carries the joined campaign id and platform detail list into EditPlatform, and is parsed
         /// afterwards as the edited entries.
         /// </summary>
-        private string CurrentPath;
+        private string CurrentPath = string.Empty;
 
         private Font highlightFont;
 
