@@ -61,17 +61,20 @@ namespace TaoBaoPririvex
             return element == null ? string.Empty : element.GetAttribute("value");
         }
 
-        public void PubAdGroupPauseOnOff(Hashtable onTable, Hashtable offTable, string campaignId, string cookie, string token)
+        /// <summary>
+        /// 暂停offTable的键、开启onTable的键（调用方先给要暂停的）
+        /// </summary>
+        public void PubAdGroupPauseOnOff(Hashtable offTable, Hashtable onTable, string campaignId, string token, string cookie)
         {
             Post(CampaignWebInfo.OnOff(onTable, offTable), campaignId, cookie, token);
         }
 
-        public void PubAdGroupBudget(Hashtable table, string campaignId, string cookie, string token)
+        public void PubAdGroupBudget(Hashtable table, string campaignId, string token, string cookie)
         {
             Post(CampaignWebInfo.Pairs("budget", table), campaignId, cookie, token);
         }
 
-        public void PubDeleteAdGroup(Hashtable table, string campaignId, string cookie, string token)
+        public void PubDeleteAdGroup(Hashtable table, string campaignId, string token, string cookie)
         {
             StringBuilder data = new StringBuilder("action=delete");
             foreach (DictionaryEntry entry in table)

@@ -4,6 +4,7 @@
  */
 using System;
 using System.Collections;
+using System.Data.SQLite;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
@@ -14,16 +15,26 @@ namespace TaoBaoPririvex
     public class CampaignWebInfo
     {
         /// <summary>
-        /// 取推广计划列表页（all为假时只取campaignIds），放进浏览器供调用方读取
+        /// 取推广计划列表（all为假时只取campaignIds），存入本地计划供调用方读取：新的加入，
+        /// 本地没有改动的更新名称、日限额和投放平台
         /// </summary>
         public void PreparedToGetCampaign(WebClient client, WebBrowser browser, string cookie, string custId, string[] campaignIds, string token, bool all)
         {
-            string url = GlobalConfig.BaseUrl + "campaigns?token=" + TechNet.UrlEncode(token) + "&custId=" + TechNet.UrlEncode(custId);
+            string url = GlobalConfig.BaseUrl + "campaigns?format=text&token=" + TechNet.UrlEncode(token) + "&custId=" + TechNet.UrlEncode(custId);
             if (!all && campaignIds != null)
             {
                 url += "&ids=" + TechNet.UrlEncode(string.Join(",", campaignIds));
             }
-            browser.DocumentText = new AdGroupWebInfo().SendGetData(client, url, cookie);
+            ArrayList list = new ArrayList();
+            foreach (string record in new AdGroupWebInfo().SendGetData(client, url, cookie).Split(new char[] { '\xFE' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                // ID ÿ 名称 ÿ 日限额 ÿ 状态 ÿ 投放平台
+                string[] fields = record.Split('\xFF');
+                list.Add(new SQLiteParameter[] { new SQLiteParameter("@id", fields[0]), new SQLiteParameter("@title", fields[1]), new SQLiteParameter("@budget", fields[2]), new SQLiteParameter("@platform", fields[4]) });
+                list.Add("insert into tb_campaign (campaignid) select @id where not exists (select 1 from tb_campaign where campaignid = @id)");
+                list.Add("update tb_campaign set title = @title, campaignBudget = @budget, platform = @platform where campaignid = @id and LocalStatus = 0");
+            }
+            new Keywords().DoTheSqlWithArrayList(list);
         }
 
         /// <summary>
@@ -49,22 +60,25 @@ namespace TaoBaoPririvex
             return page.Split('\xFF');
         }
 
-        public void PubCampaignPauseOnOff(Hashtable onTable, Hashtable offTable, string cookie, string token)
+        /// <summary>
+        /// 暂停offTable的键、开启onTable的键（调用方先给要暂停的）
+        /// </summary>
+        public void PubCampaignPauseOnOff(Hashtable offTable, Hashtable onTable, string token, string cookie)
         {
             Post(OnOff(onTable, offTable), cookie, token, null);
         }
 
-        public void PubCampaignBudget(Hashtable table, string cookie, string token, string custId)
+        public void PubCampaignBudget(Hashtable table, string token, string cookie, string custId)
         {
             Post(Pairs("budget", table), cookie, token, custId);
         }
 
-        public void PubCampaignName(Hashtable table, string cookie, string token)
+        public void PubCampaignName(Hashtable table, string token, string cookie)
         {
             Post(Pairs("name", table), cookie, token, null);
         }
 
-        public void PubCampaignPlatform(Hashtable table, string cookie, string token, string custId)
+        public void PubCampaignPlatform(Hashtable table, string token, string cookie, string custId)
         {
             Post(Pairs("platform", table), cookie, token, custId);
         }

@@ -41,7 +41,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// 删除关键词（type为1时删除表中的类目）
         /// </summary>
-        public void PubDelKeyword(Hashtable table, int type, string campaignId, string groupId, string cookie, string token)
+        public void PubDelKeyword(Hashtable table, int type, string campaignId, string groupId, string token, string cookie)
         {
             StringBuilder data = new StringBuilder("mode=" + type);
             foreach (DictionaryEntry entry in table)
