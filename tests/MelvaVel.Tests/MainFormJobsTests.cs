@@ -91,7 +91,7 @@ namespace MelvaVel.Tests
             return (T)typeof(MainForm).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        private static void WithMainForm(Action<MainForm> job)
+        internal static void WithMainForm(Action<MainForm> job)
         {
             ThreadExceptionEventHandler logged = (sender, e) => { };
             Application.ThreadException += logged;
