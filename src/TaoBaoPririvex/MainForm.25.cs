@@ -98,8 +98,8 @@ namespace TaoBaoPririvex
 			// The timer is stopped while the request runs, so a slow reply cannot overlap the next
 			// tick. It restarts with refreshIntervalMs on both paths.
 			timer5.Stop();
-			string token = GetCookieToken();
-			string cookie = new AchieveXml().GetCookie(GetLoginUser(), GetCampaignHost(), ref token);
+			string token = GetLoginToken();
+			string cookie = new AchieveXml().GetCookie(GetLoginUser(), GetLoginAccount(), ref token);
 			string[] info = new CampaignWebInfo().GetCostAndBlance(cookie, token);
 			// The reply is used only with at least four entries and a non-empty cookie. Entries 1
 			// and 2 go into the label, 3 into LastUpdateStamp and 0 into StatusText; anything else
@@ -255,7 +255,7 @@ namespace TaoBaoPririvex
 				try {
 					// The campaign host, a stored separator and the url are joined and trimmed
 					// into the process argument. A failure to start is only reported.
-					Process.Start(new ProcessStartInfo(StringDecryptor.DecryptString2(37736), (GetCampaignHost() + StringDecryptor.DecryptString2(37740) + url).Trim()));
+					Process.Start(new ProcessStartInfo(StringDecryptor.DecryptString2(37736), (GetLoginAccount() + StringDecryptor.DecryptString2(37740) + url).Trim()));
 				} catch (Exception) {
 					MessageBox.Show(this, StringDecryptor.DecryptString2(37744), StringDecryptor.DecryptString2(37748), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}

@@ -490,8 +490,8 @@ namespace TaoBaoPririvex
             // With a single row, the account decides which disable routine runs: SetEnableFalse
             // when it is empty or, by StringNotEquals, matches a fixed string, and SetEnableFalse2
             // otherwise.
-            bl = !StringNotEquals(GetCurrentAccount(), StringDecryptor.DecryptString2(38456)) ||
-                 !StringNotEquals(GetCurrentAccount(), "");
+            bl = !StringNotEquals(GetLoginAccount(), StringDecryptor.DecryptString2(38456)) ||
+                 !StringNotEquals(GetLoginAccount(), "");
             if (bl) {
                 SetEnableFalse();
             } else {

@@ -134,16 +134,6 @@ namespace TaoBaoPririvex
             return Config.LoadName;
         }
 
-        private string GetCurrentAccount()
-        {
-            return Config.LoadName;
-        }
-
-        private object GetCurrentUserName()
-        {
-            return Config.LoadName;
-        }
-
         private string GetLoginUser()
         {
             return Config.UName;
@@ -154,16 +144,6 @@ namespace TaoBaoPririvex
             string token = string.Empty;
             new AchieveXml().GetCookie(GetLoginUser(), GetLoginAccount(), ref token);
             return token;
-        }
-
-        private string GetCookieToken()
-        {
-            return GetLoginToken();
-        }
-
-        private string GetCampaignHost()
-        {
-            return Config.LoadName;
         }
 
         private string GetRegisterCode()

@@ -422,7 +422,7 @@ namespace TaoBaoPririvex
                 // convert.
                 if (string.IsNullOrEmpty(GetConfiguredDataType()))
                 {
-                    dataType = new Accounts().GetDataTypeByUserName((string)GetCurrentUserName());
+                    dataType = new Accounts().GetDataTypeByUserName(GetLoginAccount());
                 }
                 else
                 {
