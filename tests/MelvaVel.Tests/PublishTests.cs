@@ -52,6 +52,12 @@ namespace MelvaVel.Tests
                 Assert.Contains("2002ÿ101ÿ衬衫ÿ20ÿoffline", page.Split('\xFE'));
                 Assert.Equal("3|45|有效 3|20|0", string.Join(" ", DataBase.ExecuteTable("select LocalStatus, oldPrice, oldStatus from tb_adgroup order by A_LocalId", "test").Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray))));
 
+                // The publish thread ends on its own first: closing aborts a thread still running.
+                Thread worker = (Thread)typeof(PublicProcess).GetField("workerThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(publish);
+                for (DateTime end = DateTime.Now.AddSeconds(20); worker != null && worker.IsAlive && DateTime.Now < end; Thread.Sleep(10))
+                {
+                    Application.DoEvents();
+                }
                 // 完成 offers to export the results; declined, the window closes.
                 System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
                 answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
