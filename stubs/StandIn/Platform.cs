@@ -267,8 +267,14 @@ namespace MelvaVel.StandIn
         // keyword that holds it with its views ("word,pv"), highest bid first, split on '\xFF'.
         private static void Suggest(HttpListenerContext context, string word)
         {
-            IEnumerable<string[]> found = keywords.Where(k => word != "" && k[2].Contains(word) && k[2] != word).OrderByDescending(k => double.Parse(k[3]));
+            IEnumerable<string[]> found = Holding(word).Where(k => word != "" && k[2] != word);
             Program.Reply(context, 200, "text/plain", string.Join("\xFF", new[] { word }.Concat(found.Select(k => k[2] + "," + k[5]))));
+        }
+
+        // The keywords that hold the word, highest bid first (the ranking and the expansion).
+        private static IEnumerable<string[]> Holding(string word)
+        {
+            return keywords.Where(k => k[2].Contains(word)).OrderByDescending(k => double.Parse(k[3]));
         }
 
         // The search page of the ranking window: the keywords that hold the word, highest bid first.
@@ -277,9 +283,9 @@ namespace MelvaVel.StandIn
             StringBuilder html = new StringBuilder("<html><body><form><input id=\"q\" name=\"q\" value=\"" + HttpUtility.HtmlAttributeEncode(word ?? "") + "\"/><input id=\"search\" type=\"submit\"/></form>");
             if (!string.IsNullOrEmpty(word))
             {
-                html.Append("<div id=\"count\">" + keywords.Count(k => k[2].Contains(word)) + "</div>");
-                html.Append("<div id=\"avgprice\">" + keywords.Where(k => k[2].Contains(word)).Select(k => double.Parse(k[3])).DefaultIfEmpty(0).Average().ToString("0.00") + "</div><ol id=\"rank\">");
-                foreach (string[] k in keywords.Where(k => k[2].Contains(word)).OrderByDescending(k => double.Parse(k[3])))
+                html.Append("<div id=\"count\">" + Holding(word).Count() + "</div>");
+                html.Append("<div id=\"avgprice\">" + Holding(word).Select(k => double.Parse(k[3])).DefaultIfEmpty(0).Average().ToString("0.00") + "</div><ol id=\"rank\">");
+                foreach (string[] k in Holding(word))
                 {
                     string[] creative = creatives.FirstOrDefault(c => c[1] == k[1]);
                     html.Append("<li>" + HttpUtility.HtmlEncode(creative == null ? k[2] : creative[2]) + "</li>");
