@@ -21,7 +21,7 @@ namespace MelvaVel.Tests
     [Collection("database")]
     public class MainFormJobsTests : DatabaseTest
     {
-        private static T Find<T>(Form form, string name) where T : Control
+        internal static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
         }
@@ -30,7 +30,7 @@ namespace MelvaVel.Tests
         /// Runs a click that opens modal windows: each one is noted (a message box by its text,
         /// another window by its type and whether the main window owns it) and answered.
         /// </summary>
-        private static List<string> Modal(MainForm owner, Action click, Action<Form> answer = null)
+        internal static List<string> Modal(MainForm owner, Action click, Action<Form> answer = null)
         {
             List<string> shown = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -58,7 +58,7 @@ namespace MelvaVel.Tests
         /// <summary>
         /// Lets the window's timers run, as they would while the user waits.
         /// </summary>
-        private static void Wait()
+        internal static void Wait()
         {
             for (int i = 0; i < 30; i++)
             {
@@ -67,7 +67,7 @@ namespace MelvaVel.Tests
             }
         }
 
-        private static int AddRow(DataGridView grid, params object[] cells)
+        internal static int AddRow(DataGridView grid, params object[] cells)
         {
             int row = grid.Rows.Add();
             for (int i = 0; i < cells.Length; i += 2)
@@ -81,14 +81,14 @@ namespace MelvaVel.Tests
         /// <summary>
         /// The tree with the account's root row, as the start builds it.
         /// </summary>
-        private static TreeGridView Tree(MainForm form)
+        internal static TreeGridView Tree(MainForm form)
         {
             TreeGridView tree = Find<TreeGridView>(form, "treeView1");
             tree.Nodes.Add("账户");
             return tree;
         }
 
-        private static T Field<T>(MainForm form, string name)
+        internal static T Field<T>(MainForm form, string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
@@ -309,7 +309,7 @@ namespace MelvaVel.Tests
             });
         }
 
-        private static void Click(Control label)
+        internal static void Click(Control label)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
         }
