@@ -4,8 +4,10 @@
  * paths and the system database); any other name only labels the result, e.g. the table of a
  * DataSet, and the SQL runs on the current account's database, Config.ConnectionString under the
  * program folder followed by Config.DBName. A batch runs in one transaction: a failing statement
- * rolls the whole batch back and the error goes to the caller.
+ * rolls the whole batch back and the error goes to the caller. Each connection knows the SQL
+ * function dintConvertToDecimal(value, digits), which the bidding window's price filter calls.
  */
+using System;
 using System.Collections;
 using System.Data;
 using System.Data.SQLite;
@@ -122,7 +124,21 @@ namespace Common.DB
                 : string.Format(Config.ConnectionString, Application.StartupPath) + Config.DBName + ".db";
             SQLiteConnection connection = new SQLiteConnection(connectionString);
             connection.Open();
+            connection.BindFunction(new SQLiteFunctionAttribute("dintConvertToDecimal", 2, FunctionType.Scalar), new ConvertToDecimal());
             return connection;
+        }
+
+        /// <summary>
+        /// dintConvertToDecimal(值, 位数)：值转为小数，保留给定的小数位数；不是数字的值为0
+        /// </summary>
+        private class ConvertToDecimal : SQLiteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                decimal value;
+                decimal.TryParse(Convert.ToString(args[0], System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value);
+                return (double)Math.Round(value, Convert.ToInt32(args[1]));
+            }
         }
     }
 }

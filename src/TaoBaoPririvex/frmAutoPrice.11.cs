@@ -30,11 +30,11 @@ namespace TaoBaoPririvex
         {
             try
             {
-                // Stays empty, so no extra price filter, when the search box's nText equals its
-                // Text, or when the keep box is checked but the box text is empty.
+                // Stays empty, so no extra price filter, while the search box shows its hint
+                // (nBText), or when the keep box is checked but the box text is empty.
                 string conditionval = string.Empty;
 
-                if (this.searchBox.nText != this.searchBox.Text)
+                if (this.searchBox.nBText != this.searchBox.Text)
                 {
                     if (this.keepCheckBox.Checked == true)
                     {

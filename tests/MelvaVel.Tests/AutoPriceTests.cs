@@ -131,6 +131,22 @@ namespace MelvaVel.Tests
         }
 
         [Fact]
+        public void ThePriceFilterKeepsTheKeywordsBidAboveOrAtThePriceTyped()
+        {
+            using (frmAutoPrice form = OpenWithKeywords())
+            {
+                DataGridView grid = Field<DataGridView>(form, "keywordGrid");
+                Control search = Field<Control>(form, "searchBox");
+                search.Text = "0.6";
+                Assert.Equal(new[] { "鲜花" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["word"].Value.ToString()));
+
+                Field<CheckBox>(form, "keepCheckBox").Checked = true;
+                search.Text = "0.50";
+                Assert.Equal(new[] { "百合" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["word"].Value.ToString()));
+            }
+        }
+
+        [Fact]
         public void TheBidForATargetRankIsOneCentAboveTheBidStandingAtTheBottomRankOrTheFloor()
         {
             using (frmAutoPrice form = OpenWithKeywords())
