@@ -26,6 +26,12 @@ namespace TaoBaoPririvex
             + " from tb_keyword b left join tb_adgroup g on g.A_LocalId = b.A_LocalId left join tb_campaign p on p.campaign_id = b.campaign_id";
 
         /// <summary>
+        /// 排名查询窗口的列：同关键词列表，关键词的本地ID在第11列（表格的图片列之后为第12列，窗口按序号读它）
+        /// </summary>
+        private const string RankListSql = "select b.wordId, b.A_LocalId, b.campaign_id, b.word, b.price, b.oldPrice, b.maxPrice, b.matchType, b.quality, b.rankno, b.keywordId, b.wordstatus, b.pv, b.LocalStatus, b.Date, g.AG_ID, g.title AS adgroupName, p.campaignid, p.title AS campaignName"
+            + " from tb_keyword b left join tb_adgroup g on g.A_LocalId = b.A_LocalId left join tb_campaign p on p.campaign_id = b.campaign_id";
+
+        /// <summary>
         /// 删除关键词：没发布过的直接删掉，发布过的标记删除(4)，发布时再到平台删除
         /// </summary>
         private const string DeleteNewKeywordSql = "delete from tb_keyword where keywordId = @keywordId and wordId = ''";
@@ -70,7 +76,7 @@ namespace TaoBaoPririvex
         /// </summary>
         public DataTable SelectKeywordsByIdForEstimate(ArrayList list, string where)
         {
-            return SelectKeywordsById(list, where, "KeywordsForEstimate");
+            return SelectKeywordsById(KeywordListSql, list, where, "KeywordsForEstimate");
         }
 
         /// <summary>
@@ -78,7 +84,7 @@ namespace TaoBaoPririvex
         /// </summary>
         public DataTable SelectKeywordsByIdForRank(ArrayList list, string where)
         {
-            return SelectKeywordsById(list, where, "KeywordsForRank");
+            return SelectKeywordsById(RankListSql, list, where, "KeywordsForRank");
         }
 
         /// <summary>
@@ -86,7 +92,7 @@ namespace TaoBaoPririvex
         /// </summary>
         public DataTable SelectKeywordsByIdForAutoPrice(ArrayList list, string where)
         {
-            return SelectKeywordsById(list, where, "KeywordsForAutoPrice");
+            return SelectKeywordsById(KeywordListSql, list, where, "KeywordsForAutoPrice");
         }
 
         /// <summary>
@@ -94,7 +100,7 @@ namespace TaoBaoPririvex
         /// </summary>
         public DataTable GetKeywordInfo(SQLiteParameter[] ps)
         {
-            return SelectKeywordsById(ParameterValues(ps, ps.Length), "", "KeywordInfo");
+            return SelectKeywordsById(KeywordListSql, ParameterValues(ps, ps.Length), "", "KeywordInfo");
         }
 
         /// <summary>
@@ -622,10 +628,10 @@ namespace TaoBaoPririvex
             return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
         }
 
-        private DataTable SelectKeywordsById(ArrayList ids, string where, string name)
+        private DataTable SelectKeywordsById(string select, ArrayList ids, string where, string name)
         {
             ArrayList parameters = new ArrayList();
-            string sql = KeywordListSql + " where b.keywordId in (" + InList(ids, parameters) + ") " + where + " order by b.keywordId";
+            string sql = select + " where b.keywordId in (" + InList(ids, parameters) + ") " + where + " order by b.keywordId";
             return DataBase.ExecuteDataSetForSqlite(sql, (SQLiteParameter[])parameters.ToArray(typeof(SQLiteParameter)), name).Tables[0];
         }
 
