@@ -132,7 +132,7 @@ namespace TaoBaoPririvex.Properties {
         }
 
         /// <summary>
-        ///   全部本地计划，用于合并
+        ///   平台上的本地计划，报表的条目列表读计划名cname和平台计划ID nick
         /// </summary>
         internal static string Campaign_GetCampaignSql2 {
             get {
