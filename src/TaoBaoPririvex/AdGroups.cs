@@ -17,7 +17,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// 推广组列表的列
         /// </summary>
-        private const string AdGroupListSql = "select g.A_LocalId, g.AG_ID, g.campaign_id, p.campaignid, p.title AS campaignName, g.NumId, g.title, g.itemUrl, g.Price, g.defaultPrice, g.oldPrice, g.categoryId, g.adgroupPic, g.adgroupStatus, g.oldStatus, g.marked, g.LocalStatus, g.Date"
+        private const string AdGroupListSql = "select g.A_LocalId, g.AG_ID, g.campaign_id, p.campaignid, p.title AS campaignName, g.NumId, g.title, g.itemUrl, g.Price, g.defaultPrice, g.oldPrice, g.categoryId, g.adgroupPic, g.adgroupStatus, g.oldStatus, g.marked, g.LocalStatus, g.Date, g.NumId AS goods_id"
             + " from tb_adgroup g left join tb_campaign p on p.campaign_id = g.campaign_id";
 
         /// <summary>
@@ -242,6 +242,22 @@ namespace TaoBaoPririvex
         #endregion
 
         #region 新建与粘贴
+
+        /// <summary>
+        /// 复制推广组：只有这些推广组标记为复制的（marked = 1），粘贴时用
+        /// </summary>
+        /// <param name="groupIds">推广组的本地ID</param>
+        public void MarkAdGroups(ICollection groupIds)
+        {
+            ArrayList list = new ArrayList();
+            list.Add("update tb_adgroup set marked = 0 where marked = 1");
+            foreach (object groupId in groupIds)
+            {
+                list.Add(new SQLiteParameter("@groupId", groupId));
+                list.Add("update tb_adgroup set marked = 1 where A_LocalId = @groupId");
+            }
+            new Keywords().DoTheSqlWithArrayList(list);
+        }
 
         /// <summary>
         /// 要粘贴到计划的推广组：标记（复制）的推广组，计划里最多20个，放不下的不给出

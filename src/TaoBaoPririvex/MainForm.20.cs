@@ -150,6 +150,13 @@ namespace TaoBaoPririvex
 
                     case 113:
                     case 114:
+                        // The goods copied are marked: the paste takes the marked goods.
+                        ArrayList copiedGoods = new ArrayList();
+                        foreach (DataGridViewRow row in this.grdMyGoods.SelectedRows)
+                        {
+                            copiedGoods.Add(row.Cells["A_LocalId"].Value);
+                        }
+                        new AdGroups().MarkAdGroups(copiedGoods);
                         this.RefreshGoodsList();
                         this.ConfigureGridClipboard(this.grdMyGoods);
                         break;

@@ -212,6 +212,7 @@ namespace TaoBaoPririvex
             this.grdMyGoods_bidStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdMyGoods_campaignID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdMyGoods_goods_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdMyGoods_copy_goods_id = new System.Windows.Forms.DataGridViewLinkColumn();
             this.grdMyGoods_loseRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_PKWKWColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdKeyword_PKWKWColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
@@ -970,6 +971,7 @@ namespace TaoBaoPririvex
             this.grdMyGoods_bidStatus,
             this.grdMyGoods_campaignID,
             this.grdMyGoods_goods_id,
+            this.grdMyGoods_copy_goods_id,
             this.grdMyGoods_loseRate});
             this.grdMyGoods.AllowUserToAddRows = false;
             this.grdMyGoods.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
@@ -2021,6 +2023,13 @@ namespace TaoBaoPririvex
             this.grdMyGoods_goods_id.HeaderText = "goods_id";
             this.grdMyGoods_goods_id.Name = "goods_id";
             // 
+            // grdMyGoods_copy_goods_id
+            // 
+            this.grdMyGoods_copy_goods_id.HeaderText = "复制宝贝ID";
+            this.grdMyGoods_copy_goods_id.Name = "copy_goods_id";
+            this.grdMyGoods_copy_goods_id.Text = "复制";
+            this.grdMyGoods_copy_goods_id.UseColumnTextForLinkValue = true;
+            // 
             // grdMyGoods_loseRate
             // 
             this.grdMyGoods_loseRate.DataPropertyName = "loseRate";
@@ -2454,6 +2463,7 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_bidStatus;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_campaignID;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_goods_id;
+        private System.Windows.Forms.DataGridViewLinkColumn grdMyGoods_copy_goods_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdMyGoods_loseRate;
         private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn1;
         private System.Windows.Forms.DataGridViewImageColumn grdKeyword_PKWKWColumn2;
