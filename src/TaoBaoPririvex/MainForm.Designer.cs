@@ -583,7 +583,7 @@ namespace TaoBaoPririvex
             this.piclabel_sort.Location = new System.Drawing.Point(200, 8);
             this.piclabel_sort.Size = new System.Drawing.Size(56, 40);
             this.piclabel_sort.TabIndex = 3;
-            this.piclabel_sort.Text = "排名";
+            this.piclabel_sort.Text = "预估";
             this.piclabel_sort.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.piclabel_sort.Name = "piclabel_sort";
             this.piclabel_sort.Click += new System.EventHandler(this.piclabel_sort_PicClik);
@@ -594,7 +594,7 @@ namespace TaoBaoPririvex
             this.piclabel_keyword.Location = new System.Drawing.Point(264, 8);
             this.piclabel_keyword.Size = new System.Drawing.Size(56, 40);
             this.piclabel_keyword.TabIndex = 4;
-            this.piclabel_keyword.Text = "预估";
+            this.piclabel_keyword.Text = "拓展";
             this.piclabel_keyword.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.piclabel_keyword.Name = "piclabel_keyword";
             this.piclabel_keyword.Click += new System.EventHandler(this.piclabel_keyword_PicClik);
@@ -605,7 +605,7 @@ namespace TaoBaoPririvex
             this.piclabel_keywords.Location = new System.Drawing.Point(328, 8);
             this.piclabel_keywords.Size = new System.Drawing.Size(56, 40);
             this.piclabel_keywords.TabIndex = 5;
-            this.piclabel_keywords.Text = "拓展";
+            this.piclabel_keywords.Text = "组合";
             this.piclabel_keywords.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.piclabel_keywords.Name = "piclabel_keywords";
             this.piclabel_keywords.Click += new System.EventHandler(this.piclabel_keywords_PicClik);
