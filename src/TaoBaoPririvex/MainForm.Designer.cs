@@ -1577,6 +1577,7 @@ namespace TaoBaoPririvex
             // 
             // timer7
             // 
+            this.timer7.Enabled = true;
             this.timer7.Interval = 600000;
             this.timer7.Tick += new System.EventHandler(this.timer7_Tick);
             // 

@@ -1,0 +1,47 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common.Controls;
+using Common.DB;
+using MelvaVel.webztc;
+using static MelvaVel.Tests.MainFormJobsTests;
+using TaoBaoPririvex;
+using Xunit;
+
+namespace MelvaVel.Tests
+{
+    /// <summary>
+    /// The main window's timers, menus and buttons that open its smaller jobs.
+    /// </summary>
+    [Collection("database")]
+    public class MainFormControlsTests : DatabaseTest
+    {
+        [Fact]
+        public void TheForcedLogoutTimerAsksTheMemberServiceWhetherTheSessionEnded()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MemberTests).TypeHandle);
+            new WebServiceabc().Login("demo", "123456");
+            Hardware.username = "demo";
+            try
+            {
+                WithMainForm(form =>
+                {
+                    Timer timer7 = Field<Timer>(form, "timer7");
+                    Assert.True(timer7.Enabled);
+                    Action tick = () => typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer7, new object[] { EventArgs.Empty });
+                    Assert.Empty(Modal(form, tick));
+                    // A password change on the service ends the session.
+                    new WebServiceabc().changePassword("demo", "123456", "123456");
+                    Assert.Equal(new[] { "您的账号已被强制退出，请重新验证。" }, Modal(form, tick));
+                });
+            }
+            finally
+            {
+                Hardware.username = string.Empty;
+            }
+        }
+    }
+}
