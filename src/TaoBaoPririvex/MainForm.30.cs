@@ -153,6 +153,7 @@ namespace TaoBaoPririvex
         {
             //先禁用所有的菜单
             util.setMenuEnabled(this, false);
+            lblVersion.Text = typeof(MainForm).Assembly.GetName().Version.ToString();
             // The window stays minimized while the logo shows; DoEvents lets the logo paint before
             // the blocking Sleep on the UI thread.
             this.WindowState = FormWindowState.Minimized;

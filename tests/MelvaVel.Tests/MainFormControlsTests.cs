@@ -43,5 +43,20 @@ namespace MelvaVel.Tests
                 Hardware.username = string.Empty;
             }
         }
+
+        [Fact]
+        public void AboutShowsTheProgramsVersion()
+        {
+            WithMainForm(form =>
+            {
+                string shown = null;
+                Modal(form, () => Field<ToolStripItem>(form, "关于ToolStripMenuItem").PerformClick(), f =>
+                {
+                    shown = ((About)f).lblVersion.Text;
+                    f.Close();
+                });
+                Assert.Equal(typeof(MainForm).Assembly.GetName().Version.ToString(), shown);
+            });
+        }
     }
 }
