@@ -27,6 +27,7 @@ namespace TaoBaoPririvex
             this.toolstripmenuitem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.还原ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolstripmenuitem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.转到ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.工具ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.下载ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.发布ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -325,7 +326,8 @@ namespace TaoBaoPririvex
             this.toolstripmenuitem2,
             this.toolstripmenuitem3,
             this.还原ToolStripMenuItem,
-            this.toolstripmenuitem4});
+            this.toolstripmenuitem4,
+            this.转到ToolStripMenuItem});
             this.编辑ToolStripMenuItem.Size = new System.Drawing.Size(59, 21);
             this.编辑ToolStripMenuItem.Text = "编辑(&E)";
             this.编辑ToolStripMenuItem.Name = "编辑ToolStripMenuItem";
@@ -357,6 +359,14 @@ namespace TaoBaoPririvex
             this.toolstripmenuitem4.Text = "删除(&D)";
             this.toolstripmenuitem4.Name = "toolstripmenuitem4";
             this.toolstripmenuitem4.Click += new System.EventHandler(this.OnRefreshClick2);
+            // 
+            // 转到ToolStripMenuItem
+            // 
+            this.转到ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.G)));
+            this.转到ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.转到ToolStripMenuItem.Text = "转到(&G)...";
+            this.转到ToolStripMenuItem.Name = "转到ToolStripMenuItem";
+            this.转到ToolStripMenuItem.Click += new System.EventHandler(this.RemoveLastRowFromActiveGrid);
             // 
             // 工具ToolStripMenuItem
             // 
@@ -2288,6 +2298,7 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem3;
         private System.Windows.Forms.ToolStripMenuItem 还原ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem4;
+        private System.Windows.Forms.ToolStripMenuItem 转到ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 工具ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 下载ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 发布ToolStripMenuItem;

@@ -232,7 +232,7 @@ namespace TaoBaoPririvex {
                 return;
             }
             this.tabControlMain.SelectedTab = this.tabPageCreative;
-            this.ReadFirstCreativeRow();
+            this.ReadFirstCreativeRow(null, null);
         }
 
         /// <summary>

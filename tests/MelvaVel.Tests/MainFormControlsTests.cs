@@ -58,5 +58,24 @@ namespace MelvaVel.Tests
                 Assert.Equal(typeof(MainForm).Assembly.GetName().Version.ToString(), shown);
             });
         }
+
+        [Fact]
+        public void GoToRowSelectsTheRowTypedOfTheTabsGrid()
+        {
+            WithMainForm(form =>
+            {
+                form.tabControlMain.SelectedTab = form.tabPageKeyword;
+                foreach (int id in new[] { 1, 2, 3 })
+                {
+                    AddRow(form.grdKeyword, "keywordID", id);
+                }
+                Modal(form, () => Field<ToolStripItem>(form, "转到ToolStripMenuItem").PerformClick(), f =>
+                {
+                    ((CatchTheRow)f).txtRow.Text = "2";
+                    ((CatchTheRow)f).btnOK.PerformClick();
+                });
+                Assert.Equal(new[] { 1 }, form.grdKeyword.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+            });
+        }
     }
 }
