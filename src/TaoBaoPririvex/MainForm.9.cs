@@ -60,7 +60,7 @@ namespace TaoBaoPririvex
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ReadFirstCreativeRow()
+        private void ReadFirstCreativeRow(object sender, EventArgs e)
         {
             // Needs at least one selected row and non-null values in both cells, or indexing or
             // ToString throws.

@@ -1033,6 +1033,7 @@ namespace TaoBaoPririvex
             this.grdKeyword.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnKeywordCellClick);
             this.grdKeyword.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.OnKeywordCellFormatting);
             this.grdKeyword.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdKeyword_CellMouseClick);
+            this.grdKeyword.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCheckAchieveNode);
             this.grdKeyword.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellMouseDown);
             this.grdKeyword.MouseDown += new System.Windows.Forms.MouseEventHandler(this.KeywordGridMouseDown);
             this.grdKeyword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeywordKeyDown);
@@ -1377,7 +1378,7 @@ namespace TaoBaoPririvex
             this.button_ad_editpic.TabIndex = 40;
             this.button_ad_editpic.Text = "修改图片";
             this.button_ad_editpic.Name = "button_ad_editpic";
-            this.button_ad_editpic.Click += new System.EventHandler(this.OnCheckAchieveNode);
+            this.button_ad_editpic.Click += new System.EventHandler(this.ReadFirstCreativeRow);
             // 
             // button_ad_del
             // 

@@ -242,7 +242,7 @@ namespace TaoBaoPririvex {
         /// only if the grid has at least that many rows.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RemoveLastRowFromActiveGrid() {
+        private void RemoveLastRowFromActiveGrid(object sender, EventArgs e) {
             if (StringDecryptor.TryDecryptResource(1816)) {
                 try {
                     // CurrentPath is reset so that a value left over from the tree search cannot

@@ -77,5 +77,21 @@ namespace MelvaVel.Tests
                 Assert.Equal(new[] { 1 }, form.grdKeyword.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
             });
         }
+
+        [Fact]
+        public void TheCreativeTabsEditButtonReadsTheSelectedCreative()
+        {
+            WithMainForm(form =>
+            {
+                form.tabControlMain.SelectedTab = form.tabPageCreative;
+                AddRow(form.grdCreative);
+                Button edit = Find<Button>(form, "button_ad_editpic");
+                edit.Enabled = true;
+                // The row's cells are read under hidden column names (MainForm.9.cs:68), before the
+                // edit window opens; the keyword grid, empty here, is not read.
+                Assert.Throws<ArgumentException>(() => edit.PerformClick());
+                Assert.Same(form.tabPageCreative, form.tabControlMain.SelectedTab);
+            });
+        }
     }
 }
