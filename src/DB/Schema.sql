@@ -123,6 +123,12 @@ CREATE TABLE IF NOT EXISTS Images (
     ImagePath TEXT NOT NULL DEFAULT ''
 );
 
+-- 计划（新增创意的AG_ID由此读取）
+CREATE TABLE IF NOT EXISTS Campaigns (
+    A_LocalId INTEGER,
+    C_ID TEXT
+);
+
 CREATE TABLE IF NOT EXISTS Ad_Creative_rel (
     A_LocalId INTEGER NOT NULL,
     C_LocalId INTEGER,

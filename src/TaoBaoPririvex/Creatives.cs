@@ -27,15 +27,13 @@ namespace TaoBaoPririvex
             DateTime mydate = DateTime.Now;
             string localdate = mydate.ToString("yyyy-MM-dd HH:mm:ss");
 
-            list.Add(string.Format("insert into Creatives( AG_ID, A_LocalId, ImageID, Title, {0}, IsCopy, C_LocalId, Status, LocalStatus, Date ) " +
-                "values ( {1},'{2}',{3},'{4}',{5},{6},{7},'{8}',{9},'{10}' )",
-                new object[] { id, "LinkUrl", Pid, 0
+            list.Add(string.Format("insert into Creatives( AG_ID, A_LocalId, ImageID, Title, LinkUrl, IsCopy, Status, LocalStatus, Date ) " +
+                "values ( '{0}','{1}','{2}','{3}',{4}{5}',{6},{6},{6},'{7}' )",
+                new object[] { id, Pid, ImageId, Common.Strings.InputText(Title)
                     , "'http://www.redirect.example/redirect?po=ixoutb&to="
                                             + @"http%3A%2F%2Fwww.taobao.com%2"
-                    , Common.Strings.InputText(Title)
-                    ,ImageId
                     ,Common.Strings.InputText(LinkUrl)
-                    ,localdate,0,id }));
+                    ,0,localdate }));
             DataBase.ExecuteTransForSqlite_Arrylist("MelvaVelInfo", list);
         }
 

@@ -267,14 +267,12 @@ namespace TaoBaoPririvex
 
         private void LoadTreeNodeDetails(TreeGridNode node)
         {
-            // 展开并选中节点，列表随之刷新
+            // 展开节点，列表随之刷新；选中的节点不变
             if (node.Index < 0)
             {
                 return;
             }
             node.Expand();
-            treeView1.ClearSelection();
-            node.Selected = true;
             InitListData(null);
         }
 

@@ -93,5 +93,31 @@ namespace MelvaVel.Tests
                 Assert.Same(form.tabPageCreative, form.tabControlMain.SelectedTab);
             });
         }
+
+        [Fact]
+        public void ACreativeAddedToTheGroupChosenInTheTreeIsStored()
+        {
+            WithMainForm(form =>
+            {
+                TreeGridNode group = Tree(form).Nodes[0].Nodes.Add("春季").Nodes.Add("连衣裙");
+                group.Tag = "7";
+                group.Selected = true;
+                form.tabControlMain.SelectedTab = form.tabPageCreative;
+                Assert.Equal(new[] { "AddCreative owned" }, Modal(form, () => Find<Button>(form, "button_creative").PerformClick(), f =>
+                {
+                    ((AddCreative)f).txtTitle.Text = "新款 '上市'";
+                    ((AddCreative)f).txtLinkUrl.Text = "Fitem";
+                    ((AddCreative)f).btnSubmit.PerformClick();
+                }));
+                Assert.Equal("1", form.Other);
+            });
+            DataRow row = DataBase.ExecuteTable("select * from Creatives", "test").Rows.Cast<DataRow>().Single();
+            Assert.Equal(7L, row["A_LocalId"]);
+            Assert.Equal("新款 '上市'", row["Title"]);
+            Assert.EndsWith("%2Fitem", (string)row["LinkUrl"]);
+            Assert.Equal("", row["ImageID"]);
+            Assert.Equal(0L, row["Status"]);
+            Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), (string)row["Date"]);
+        }
     }
 }
