@@ -196,9 +196,9 @@ namespace TaoBaoPririvex
 				button_plan_edit.Enabled = false;
 				return;
 			}
-			// The button is enabled only for a user edit whose text is non-empty and exactly
-			// equals a non-blank SelectedPlan.
-			if (string.IsNullOrEmpty(txt_plan.Text) || !SelectedPlan.Equals(txt_plan.Text) || string.IsNullOrWhiteSpace(SelectedPlan))
+			// The button is enabled only for a user edit whose text is non-empty and differs
+			// from a non-blank SelectedPlan.
+			if (string.IsNullOrEmpty(txt_plan.Text) || SelectedPlan.Equals(txt_plan.Text) || string.IsNullOrWhiteSpace(SelectedPlan))
 			{
 				button_plan_edit.Enabled = false;
 				return;

@@ -119,5 +119,27 @@ namespace MelvaVel.Tests
             Assert.Equal(0L, row["Status"]);
             Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), (string)row["Date"]);
         }
+
+        [Fact]
+        public void TheRenameButtonIsEnabledOnlyForANewName()
+        {
+            WithMainForm(form =>
+            {
+                TextBox name = Find<TextBox>(form, "txt_plan");
+                Button rename = Find<Button>(form, "button_plan_edit");
+                name.Visible = true;
+                name.Text = "春季";
+                name.Focus();
+                // Typed, as a user's keys mark the box modified before its text changes.
+                name.Modified = true;
+                name.SelectAll();
+                name.SelectedText = "夏季";
+                Assert.True(rename.Enabled);
+                name.SelectAll();
+                name.SelectedText = "春季";
+                Assert.False(rename.Enabled);
+                // The save reads the campaign row under hidden column names (MainForm.20.cs:34).
+            });
+        }
     }
 }
