@@ -34,6 +34,8 @@ namespace TaoBaoPririvex
 			// after the rebuild.
 			System.Drawing.Size size = Size;
 			Controls.Clear();
+			// The MdiClient went with the controls: InitializeComponent makes a new one.
+			IsMdiContainer = false;
 			// The thread culture is set before InitializeComponent so the recreated controls load
 			// their resources for that culture.
 			SetUICulture(GetCurrentThread(), new CultureInfo(""));

@@ -141,5 +141,22 @@ namespace MelvaVel.Tests
                 // The save reads the campaign row under hidden column names (MainForm.20.cs:34).
             });
         }
+
+        [Fact]
+        public void ChineseRebuildsTheWindowAndRunsItsLoadAgain()
+        {
+            WithMainForm(form =>
+            {
+                PririVexGridView before = form.grdKeyword;
+                IContainer timers = Field<IContainer>(form, "Components");
+                // The load stops where it did at the start, at a hidden file name.
+                Assert.NotNull(Record.Exception(() => Field<ToolStripItem>(form, "planMenuItem").PerformClick()));
+                // The first build's timers are left running; the test stops them.
+                timers.Dispose();
+                Assert.NotSame(before, form.grdKeyword);
+                Assert.Null(form.tabPageUser.Parent);
+                Assert.Equal(typeof(MainForm).Assembly.GetName().Version.ToString(), Find<Label>(form, "lblVersion").Text);
+            });
+        }
     }
 }
