@@ -27,6 +27,7 @@ namespace TaoBaoPririvex
             this.toolstripmenuitem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.还原ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolstripmenuitem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.转到ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.工具ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.下载ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.发布ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -326,7 +327,8 @@ namespace TaoBaoPririvex
             this.toolstripmenuitem2,
             this.toolstripmenuitem3,
             this.还原ToolStripMenuItem,
-            this.toolstripmenuitem4});
+            this.toolstripmenuitem4,
+            this.转到ToolStripMenuItem});
             this.编辑ToolStripMenuItem.Size = new System.Drawing.Size(59, 21);
             this.编辑ToolStripMenuItem.Text = "编辑(&E)";
             this.编辑ToolStripMenuItem.Name = "编辑ToolStripMenuItem";
@@ -358,6 +360,14 @@ namespace TaoBaoPririvex
             this.toolstripmenuitem4.Text = "删除(&D)";
             this.toolstripmenuitem4.Name = "toolstripmenuitem4";
             this.toolstripmenuitem4.Click += new System.EventHandler(this.OnRefreshClick2);
+            // 
+            // 转到ToolStripMenuItem
+            // 
+            this.转到ToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.G)));
+            this.转到ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.转到ToolStripMenuItem.Text = "转到(&G)...";
+            this.转到ToolStripMenuItem.Name = "转到ToolStripMenuItem";
+            this.转到ToolStripMenuItem.Click += new System.EventHandler(this.RemoveLastRowFromActiveGrid);
             // 
             // 工具ToolStripMenuItem
             // 
@@ -584,7 +594,7 @@ namespace TaoBaoPririvex
             this.piclabel_sort.Location = new System.Drawing.Point(200, 8);
             this.piclabel_sort.Size = new System.Drawing.Size(56, 40);
             this.piclabel_sort.TabIndex = 3;
-            this.piclabel_sort.Text = "排名";
+            this.piclabel_sort.Text = "预估";
             this.piclabel_sort.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.piclabel_sort.Name = "piclabel_sort";
             this.piclabel_sort.Click += new System.EventHandler(this.piclabel_sort_PicClik);
@@ -595,7 +605,7 @@ namespace TaoBaoPririvex
             this.piclabel_keyword.Location = new System.Drawing.Point(264, 8);
             this.piclabel_keyword.Size = new System.Drawing.Size(56, 40);
             this.piclabel_keyword.TabIndex = 4;
-            this.piclabel_keyword.Text = "预估";
+            this.piclabel_keyword.Text = "拓展";
             this.piclabel_keyword.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.piclabel_keyword.Name = "piclabel_keyword";
             this.piclabel_keyword.Click += new System.EventHandler(this.piclabel_keyword_PicClik);
@@ -606,7 +616,7 @@ namespace TaoBaoPririvex
             this.piclabel_keywords.Location = new System.Drawing.Point(328, 8);
             this.piclabel_keywords.Size = new System.Drawing.Size(56, 40);
             this.piclabel_keywords.TabIndex = 5;
-            this.piclabel_keywords.Text = "拓展";
+            this.piclabel_keywords.Text = "组合";
             this.piclabel_keywords.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.piclabel_keywords.Name = "piclabel_keywords";
             this.piclabel_keywords.Click += new System.EventHandler(this.piclabel_keywords_PicClik);
@@ -1025,6 +1035,7 @@ namespace TaoBaoPririvex
             this.grdKeyword.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnKeywordCellClick);
             this.grdKeyword.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.OnKeywordCellFormatting);
             this.grdKeyword.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdKeyword_CellMouseClick);
+            this.grdKeyword.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCheckAchieveNode);
             this.grdKeyword.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellMouseDown);
             this.grdKeyword.MouseDown += new System.Windows.Forms.MouseEventHandler(this.KeywordGridMouseDown);
             this.grdKeyword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeywordKeyDown);
@@ -1369,7 +1380,7 @@ namespace TaoBaoPririvex
             this.button_ad_editpic.TabIndex = 40;
             this.button_ad_editpic.Text = "修改图片";
             this.button_ad_editpic.Name = "button_ad_editpic";
-            this.button_ad_editpic.Click += new System.EventHandler(this.OnCheckAchieveNode);
+            this.button_ad_editpic.Click += new System.EventHandler(this.ReadFirstCreativeRow);
             // 
             // button_ad_del
             // 
@@ -1579,6 +1590,7 @@ namespace TaoBaoPririvex
             // 
             // timer7
             // 
+            this.timer7.Enabled = true;
             this.timer7.Interval = 600000;
             this.timer7.Tick += new System.EventHandler(this.timer7_Tick);
             // 
@@ -2296,6 +2308,7 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem3;
         private System.Windows.Forms.ToolStripMenuItem 还原ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolstripmenuitem4;
+        private System.Windows.Forms.ToolStripMenuItem 转到ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 工具ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 下载ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 发布ToolStripMenuItem;
