@@ -51,7 +51,7 @@ namespace TaoBaoPririvex
         private int currentPage;
         private int isGoTo;
         private int dataType;
-        private bool isLocked;
+        private bool isLocked = true;
         private bool isLook;
         private bool isLoading;
         private bool isRefreshing;

@@ -51,7 +51,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// Replaced with a new empty list each time the campaign grid finishes binding.
         /// </summary>
-        private ArrayList pendingRows;
+        private ArrayList pendingRows = new ArrayList();
         /// <summary>
         /// Holds a view name such as "Keyword", "Campaign", "MyGoods" or "Creative". ExportPageData
         /// uses it to choose which grid to save. LoadCampaignGrid appends it to the search query
