@@ -131,7 +131,7 @@ CREATE TABLE IF NOT EXISTS Ad_Creative_rel (
 );
 
 CREATE VIEW IF NOT EXISTS CreativesView AS
-    SELECT c.*, g.title AS adgroupName, g.campaign_id AS campaign_id, p.title AS campaignName
+    SELECT c.*, g.title AS adgroupName, g.campaign_id AS campaign_id, p.title AS campaignName, c.A_LocalId AS channel_id
     FROM Creatives c
     LEFT JOIN tb_adgroup g ON g.A_LocalId = c.A_LocalId
     LEFT JOIN tb_campaign p ON p.campaign_id = g.campaign_id;

@@ -26,6 +26,16 @@ namespace TaoBaoPririvex
             + " from tb_keyword b left join tb_adgroup g on g.A_LocalId = b.A_LocalId left join tb_campaign p on p.campaign_id = b.campaign_id";
 
         /// <summary>
+        /// 关键词表格的列：列表的列，加上表格按名字读的列（推广组本地ID、词、出价、删除与还原的状态、类目出价）
+        /// </summary>
+        private const string KeywordGridSql = "select b.*, g.AG_ID, g.title AS adgroupName, p.campaignid, p.title AS campaignName"
+            + ", b.A_LocalId AS adgroupID, b.A_LocalId AS myGoodsID, b.word AS targetLabelname, b.word AS wordinfo, b.price AS cpc"
+            + ", CASE WHEN b.LocalStatus = 4 THEN 'Deleted' ELSE b.wordstatus END AS Status, CASE WHEN b.LocalStatus = 4 THEN 'True' ELSE 'False' END AS isDel"
+            + ", CASE b.LocalStatus WHEN 1 THEN 'del' WHEN 2 THEN 'restore' ELSE '' END AS editState, CASE WHEN b.LocalStatus = 4 THEN 'recover' ELSE 'delete' END AS radio"
+            + ", CASE WHEN c.paused = '0' THEN '是' ELSE '否' END AS isUseCategoryPri, c.catId AS categoryId"
+            + " from tb_keyword b left join tb_adgroup g on g.A_LocalId = b.A_LocalId left join tb_campaign p on p.campaign_id = b.campaign_id left join tb_adcat c on c.A_LocalId = b.A_LocalId";
+
+        /// <summary>
         /// 删除关键词：没发布过的直接删掉，发布过的标记删除(4)，发布时再到平台删除
         /// </summary>
         private const string DeleteNewKeywordSql = "delete from tb_keyword where keywordId = @keywordId and wordId = ''";
@@ -54,7 +64,7 @@ namespace TaoBaoPririvex
         /// <param name="order">结果视图的排序</param>
         public DataTable LocalKeywordData(string ParentId, string Condition, string viewwhere, int type, string gorder, string order)
         {
-            return ListPage(KeywordListSql, "(b.A_LocalId = @parentId or g.title = @parentId)", ParentId, Condition, viewwhere, gorder, order, "KeywordsPage");
+            return ListPage(KeywordGridSql, "(b.A_LocalId = @parentId or g.title = @parentId)", ParentId, Condition, viewwhere, gorder, order, "KeywordsPage");
         }
 
         /// <summary>

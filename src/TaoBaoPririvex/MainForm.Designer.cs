@@ -233,6 +233,18 @@ namespace TaoBaoPririvex
             this.grdKeyword_qscore_words = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_searchType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdKeyword_targetLabelname = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_Status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_wordinfo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_cpc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_radio = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_isUseCategoryPri = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_categoryId = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_优先倍数 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_editState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_isDel = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_editFlag = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_price = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdKeyword_offlineStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdCreative_dataGridViewImageColumn1 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdCreative_dataGridViewImageColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
             this.grdCreative_dataGridViewImageColumn3 = new System.Windows.Forms.DataGridViewImageColumn();
@@ -245,6 +257,8 @@ namespace TaoBaoPririvex
             this.grdCreative_status = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdCreative_title = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grdCreative_web_address = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_channel_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdCreative_back_color = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.treeView1_treeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.menuStripMain.SuspendLayout();
             this.panel_tool.SuspendLayout();
@@ -1012,7 +1026,19 @@ namespace TaoBaoPririvex
             this.grdKeyword_qscore_semantic,
             this.grdKeyword_qscore_words,
             this.grdKeyword_searchType,
-            this.grdKeyword_targetLabelname});
+            this.grdKeyword_targetLabelname,
+            this.grdKeyword_Status,
+            this.grdKeyword_wordinfo,
+            this.grdKeyword_cpc,
+            this.grdKeyword_radio,
+            this.grdKeyword_isUseCategoryPri,
+            this.grdKeyword_categoryId,
+            this.grdKeyword_优先倍数,
+            this.grdKeyword_editState,
+            this.grdKeyword_isDel,
+            this.grdKeyword_editFlag,
+            this.grdKeyword_price,
+            this.grdKeyword_offlineStatus});
             this.grdKeyword.AllowUserToAddRows = false;
             this.grdKeyword.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grdKeyword.Location = new System.Drawing.Point(3, 3);
@@ -1043,7 +1069,9 @@ namespace TaoBaoPririvex
             this.grdCreative_picture_url,
             this.grdCreative_status,
             this.grdCreative_title,
-            this.grdCreative_web_address});
+            this.grdCreative_web_address,
+            this.grdCreative_channel_id,
+            this.grdCreative_back_color});
             this.grdCreative.AllowUserToAddRows = false;
             this.grdCreative.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.grdCreative.Location = new System.Drawing.Point(3, 3);
@@ -2147,6 +2175,78 @@ namespace TaoBaoPririvex
             this.grdKeyword_targetLabelname.HeaderText = "targetLabelname";
             this.grdKeyword_targetLabelname.Name = "targetLabelname";
             // 
+            // grdKeyword_Status
+            // 
+            this.grdKeyword_Status.DataPropertyName = "Status";
+            this.grdKeyword_Status.HeaderText = "Status";
+            this.grdKeyword_Status.Name = "Status";
+            // 
+            // grdKeyword_wordinfo
+            // 
+            this.grdKeyword_wordinfo.DataPropertyName = "wordinfo";
+            this.grdKeyword_wordinfo.HeaderText = "wordinfo";
+            this.grdKeyword_wordinfo.Name = "wordinfo";
+            // 
+            // grdKeyword_cpc
+            // 
+            this.grdKeyword_cpc.DataPropertyName = "cpc";
+            this.grdKeyword_cpc.HeaderText = "cpc";
+            this.grdKeyword_cpc.Name = "cpc";
+            // 
+            // grdKeyword_radio
+            // 
+            this.grdKeyword_radio.DataPropertyName = "radio";
+            this.grdKeyword_radio.HeaderText = "radio";
+            this.grdKeyword_radio.Name = "radio";
+            // 
+            // grdKeyword_isUseCategoryPri
+            // 
+            this.grdKeyword_isUseCategoryPri.DataPropertyName = "isUseCategoryPri";
+            this.grdKeyword_isUseCategoryPri.HeaderText = "isUseCategoryPri";
+            this.grdKeyword_isUseCategoryPri.Name = "isUseCategoryPri";
+            // 
+            // grdKeyword_categoryId
+            // 
+            this.grdKeyword_categoryId.DataPropertyName = "categoryId";
+            this.grdKeyword_categoryId.HeaderText = "categoryId";
+            this.grdKeyword_categoryId.Name = "categoryId";
+            // 
+            // grdKeyword_优先倍数
+            // 
+            this.grdKeyword_优先倍数.DataPropertyName = "优先倍数";
+            this.grdKeyword_优先倍数.HeaderText = "优先倍数";
+            this.grdKeyword_优先倍数.Name = "优先倍数";
+            // 
+            // grdKeyword_editState
+            // 
+            this.grdKeyword_editState.DataPropertyName = "editState";
+            this.grdKeyword_editState.HeaderText = "editState";
+            this.grdKeyword_editState.Name = "editState";
+            // 
+            // grdKeyword_isDel
+            // 
+            this.grdKeyword_isDel.DataPropertyName = "isDel";
+            this.grdKeyword_isDel.HeaderText = "isDel";
+            this.grdKeyword_isDel.Name = "isDel";
+            // 
+            // grdKeyword_editFlag
+            // 
+            this.grdKeyword_editFlag.DataPropertyName = "editFlag";
+            this.grdKeyword_editFlag.HeaderText = "editFlag";
+            this.grdKeyword_editFlag.Name = "editFlag";
+            // 
+            // grdKeyword_price
+            // 
+            this.grdKeyword_price.DataPropertyName = "price";
+            this.grdKeyword_price.HeaderText = "price";
+            this.grdKeyword_price.Name = "price";
+            // 
+            // grdKeyword_offlineStatus
+            // 
+            this.grdKeyword_offlineStatus.DataPropertyName = "offlineStatus";
+            this.grdKeyword_offlineStatus.HeaderText = "offlineStatus";
+            this.grdKeyword_offlineStatus.Name = "offlineStatus";
+            // 
             // grdCreative_dataGridViewImageColumn1
             // 
             this.grdCreative_dataGridViewImageColumn1.HeaderText = "";
@@ -2218,6 +2318,18 @@ namespace TaoBaoPririvex
             this.grdCreative_web_address.DataPropertyName = "web_address";
             this.grdCreative_web_address.HeaderText = "web_address";
             this.grdCreative_web_address.Name = "web_address";
+            // 
+            // grdCreative_channel_id
+            // 
+            this.grdCreative_channel_id.DataPropertyName = "channel_id";
+            this.grdCreative_channel_id.HeaderText = "channel_id";
+            this.grdCreative_channel_id.Name = "channel_id";
+            // 
+            // grdCreative_back_color
+            // 
+            this.grdCreative_back_color.DataPropertyName = "back_color";
+            this.grdCreative_back_color.HeaderText = "back_color";
+            this.grdCreative_back_color.Name = "back_color";
             // 
             // treeView1_treeColumn
             // 
@@ -2475,6 +2587,18 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_qscore_words;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_searchType;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_targetLabelname;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_Status;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_wordinfo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_cpc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_radio;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_isUseCategoryPri;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_categoryId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_优先倍数;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_editState;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_isDel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_editFlag;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_price;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdKeyword_offlineStatus;
         private System.Windows.Forms.DataGridViewImageColumn grdCreative_dataGridViewImageColumn1;
         private System.Windows.Forms.DataGridViewImageColumn grdCreative_dataGridViewImageColumn2;
         private System.Windows.Forms.DataGridViewImageColumn grdCreative_dataGridViewImageColumn3;
@@ -2487,6 +2611,8 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_status;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_title;
         private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_web_address;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_channel_id;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grdCreative_back_color;
         private System.Windows.Forms.DataGridViewTextBoxColumn treeView1_treeColumn;
     }
 }
