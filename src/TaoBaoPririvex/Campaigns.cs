@@ -290,7 +290,7 @@ namespace TaoBaoPririvex
             string SQLString;
             DataSet ds;
             DataTable dt=null;
-            if (ParentId != "root")
+            if (!Keywords.IsRootNode(ParentId))
             {
                 SQLString = string.Format(Properties.Resources.Campaigns_Selected, Condition, ParentId, gorder, viewwhere);
             }
@@ -298,7 +298,7 @@ namespace TaoBaoPririvex
             {
                 SQLString = string.Format(Properties.Resources.Campaigns_Selected_All, Condition, gorder, viewwhere);
             }
-            ds = Common.DB.DataBase.ExecuteDataSet(SQLString, "CampaignsPage");
+            ds = Common.DB.DataBase.ExecuteDataSetForSqlite(SQLString, new SQLiteParameter[] { new SQLiteParameter("@parentId", ParentId) }, "CampaignsPage");
             if (gorder != "" && order != "")
             {
                 ds.Tables[0].DefaultView.Sort = order;

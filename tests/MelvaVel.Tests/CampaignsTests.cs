@@ -24,11 +24,11 @@ namespace MelvaVel.Tests
             Assert.Equal("1", tree.Rows[0]["localcampaignId"].ToString());
             Assert.Equal("暂停", tree.Rows[1]["campaignstatus"].ToString());
 
-            DataTable grid = new Campaigns().LocalCampaignData("root", "campaignBudget >= 30", "campaign_id", "campaignBudget desc", "");
+            DataTable grid = new Campaigns().LocalCampaignData("root", "and campaignBudget >= 30", "campaign_id", "campaignBudget desc", "");
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal("夏季", grid.DefaultView[0]["title"]);
 
-            DataTable one = new Campaigns().LocalCampaignData("2", "1 = 1", "campaign_id", "", "");
+            DataTable one = new Campaigns().LocalCampaignData("2", "", "campaign_id", "", "");
             Assert.Equal("夏季", one.Rows[0]["title"]);
 
             Assert.Equal(3, new Campaigns().LocalCampaignData(new[] { "1", "2", "3" }).Rows.Count);

@@ -384,7 +384,7 @@ namespace TaoBaoPririvex.Properties {
         }
 
         /// <summary>
-        ///   一个计划的表格数据，{0}为条件，{1}为本地计划ID，{2}为排序，{3}为附加条件
+        ///   一个计划的表格数据，{0}为条件，@parentId为树上计划行的本地ID或名称，{2}为排序，{3}为附加条件
         /// </summary>
         internal static string Campaigns_Selected {
             get {
