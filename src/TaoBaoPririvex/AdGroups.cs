@@ -63,7 +63,8 @@ namespace TaoBaoPririvex
         /// <param name="viewwhere">附加的条件文字，可为空</param>
         public DataTable LocalAdGroupData(string ParentId, string Condition, int type, string gorder, string order, string viewwhere)
         {
-            return Keywords.ListPage(AdGroupListSql, "(g.campaign_id = @parentId or p.title = @parentId)", ParentId, Condition, viewwhere, gorder, order, "AdGroupsPage");
+            // 表格按名字读推广组的平台ID（adgroupID）和出价（adgroupCpc）
+            return Keywords.ListPage(AdGroupListSql.Replace(" from tb_adgroup g", ", g.AG_ID AS adgroupID, g.Price AS adgroupCpc from tb_adgroup g"), "(g.campaign_id = @parentId or p.title = @parentId)", ParentId, Condition, viewwhere, gorder, order, "AdGroupsPage");
         }
 
         /// <summary>
