@@ -123,6 +123,20 @@ namespace MelvaVel.Tests
         }
 
         [Fact]
+        public void CreativeRowsAreCopiedBeforeAnyLoad()
+        {
+            WithMainForm(form =>
+            {
+                form.tabControlMain.SelectedTab = form.tabPageCreative;
+                AddRow(form.grdCreative, "title", "Summer dress");
+                Clipboard.Clear();
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.grdCreative, new object[] { new KeyPressEventArgs((char)3) });
+                Wait();
+                Assert.Contains("Summer dress", Clipboard.GetText());
+            });
+        }
+
+        [Fact]
         public void TheCampaignTabReloadsTheCampaignChosenInTheTree()
         {
             DataBase.ExecuteNone("insert into tb_campaign (campaignid, title) values ('101', '春季'), ('102', '夏季')", "test");
