@@ -34,8 +34,10 @@ namespace TaoBaoPririvex
 			// after the rebuild.
 			System.Drawing.Size size = Size;
 			Controls.Clear();
-			// The MdiClient went with the controls: InitializeComponent makes a new one.
+			// The MdiClient went with the controls, and the first build's timers and menus go too:
+			// InitializeComponent makes new ones.
 			IsMdiContainer = false;
+			Components.Dispose();
 			// The thread culture is set before InitializeComponent so the recreated controls load
 			// their resources for that culture.
 			SetUICulture(GetCurrentThread(), new CultureInfo(""));

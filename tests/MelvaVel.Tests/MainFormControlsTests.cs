@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -148,11 +147,11 @@ namespace MelvaVel.Tests
             WithMainForm(form =>
             {
                 PririVexGridView before = form.grdKeyword;
-                IContainer timers = Field<IContainer>(form, "Components");
+                Timer timer7 = Field<Timer>(form, "timer7");
                 // The load stops where it did at the start, at a hidden file name.
                 Assert.NotNull(Record.Exception(() => Field<ToolStripItem>(form, "planMenuItem").PerformClick()));
-                // The first build's timers are left running; the test stops them.
-                timers.Dispose();
+                // The first build's timers stop: the rebuild's own run in their place.
+                Assert.False(timer7.Enabled);
                 Assert.NotSame(before, form.grdKeyword);
                 Assert.Null(form.tabPageUser.Parent);
                 Assert.Equal(typeof(MainForm).Assembly.GetName().Version.ToString(), Find<Label>(form, "lblVersion").Text);
