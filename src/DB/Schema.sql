@@ -47,6 +47,8 @@ CREATE TABLE IF NOT EXISTS tb_adgroup (
     LocalStatus INTEGER NOT NULL DEFAULT 0,
     Date TEXT
 );
+-- 推广组的本地ID从计划的ID之上开始：树上计划和推广组的节点都以本地ID为标签，不能重复
+INSERT INTO sqlite_sequence (name, seq) SELECT 'tb_adgroup', 1000000000 WHERE NOT EXISTS (SELECT 1 FROM sqlite_sequence WHERE name = 'tb_adgroup');
 
 -- 关键词
 CREATE TABLE IF NOT EXISTS tb_keyword (

@@ -257,7 +257,7 @@ namespace MelvaVel.Tests
         [Fact]
         public void AddKeywordAddsTheNewWordsToTheGroupUpToTwoHundred()
         {
-            DataBase.ExecuteNone("insert into tb_adgroup (campaign_id, title, defaultPrice) values (1, '组', 0.5)", "test");
+            DataBase.ExecuteNone("insert into tb_adgroup (A_LocalId, campaign_id, title, defaultPrice) values (1, 1, '组', 0.5)", "test");
             DataBase.ExecuteNone("insert into tb_keyword (A_LocalId, word) values (1, '旧词')", "test");
             using (MainForm main = new MainForm())
             {
@@ -315,7 +315,7 @@ namespace MelvaVel.Tests
         public void AddKeywordAndCreativeHandsBackTheChosenGroup()
         {
             DataBase.ExecuteNone("insert into tb_campaign (title) values ('春季'), ('夏季')", "test");
-            DataBase.ExecuteNone("insert into tb_adgroup (campaign_id, title) values (1, '甲'), (2, '乙'), (2, '丙')", "test");
+            DataBase.ExecuteNone("insert into tb_adgroup (A_LocalId, campaign_id, title) values (1, 1, '甲'), (2, 2, '乙'), (3, 2, '丙')", "test");
             using (MainForm main = new MainForm())
             {
                 main.Add = "Campaign";

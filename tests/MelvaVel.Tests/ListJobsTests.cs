@@ -24,7 +24,7 @@ namespace MelvaVel.Tests
         {
             DataBase.ExecuteNone("insert into tb_campaign (campaignid, title) values ('101', '春季'), ('102', '夏季')", "test");
             DataBase.ExecuteNone("insert into tb_adgroup (campaign_id, NumId, title, marked) values (1, '5001', '连衣裙', 0), (1, '5002', '裙子', 1)", "test");
-            DataBase.ExecuteNone("insert into tb_keyword (A_LocalId, campaign_id, word) values (1, 1, '长裙')", "test");
+            DataBase.ExecuteNone("insert into tb_keyword (A_LocalId, campaign_id, word) select A_LocalId, 1, '长裙' from tb_adgroup where NumId = '5001'", "test");
             WithMainForm(form =>
             {
                 TreeGridView tree = Tree(form);

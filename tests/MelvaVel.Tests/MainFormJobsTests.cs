@@ -172,6 +172,31 @@ namespace MelvaVel.Tests
         }
 
         [Fact]
+        public void AClickOnAGroupRightAfterItsCampaignIsHandled()
+        {
+            DataBase.ExecuteNone("insert into tb_campaign (campaignid, title) values ('101', '春季')", "test");
+            DataBase.ExecuteNone("insert into tb_adgroup (campaign_id, title) values (1, '连衣裙')", "test");
+            WithMainForm(form =>
+            {
+                // The nodes with the tags the tree's queries give, as InitTreeView sets them.
+                TreeGridView tree = Tree(form);
+                TreeGridNode campaign = tree.Nodes[0].Nodes.Add("春季");
+                campaign.Tag = new Campaigns().BulidTreeViewFristNode().Tables[0].Rows[0]["localcampaignId"].ToString();
+                TreeGridNode group = campaign.Nodes.Add("连衣裙");
+                group.Tag = new AdGroups().BulidTreeView(string.Empty, 0).Rows[0]["groupId"].ToString();
+                tree.Nodes[0].Expand();
+                campaign.Expand();
+                MethodInfo click = typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                click.Invoke(tree, new object[] { new DataGridViewCellEventArgs(0, campaign.Index) });
+                Assert.Same(form.tabControlMain, form.tabPageCampaign.Parent);
+                // A group has no campaign tab.
+                click.Invoke(tree, new object[] { new DataGridViewCellEventArgs(0, group.Index) });
+                Assert.Null(form.tabPageCampaign.Parent);
+            });
+        }
+
+        [Fact]
         public void TheMenusOpenTheirDialogsAndThePasswordChangeAsksForTheLoginFirst()
         {
             WithMainForm(form =>
