@@ -15,9 +15,9 @@ namespace TaoBaoPririvex
     public class AdGroups
     {
         /// <summary>
-        /// 推广组列表的列
+        /// 推广组列表的列，加上表格按名字读的宝贝ID（goods_id）、平台ID（adgroupID）和出价（adgroupCpc）
         /// </summary>
-        private const string AdGroupListSql = "select g.A_LocalId, g.AG_ID, g.campaign_id, p.campaignid, p.title AS campaignName, g.NumId, g.title, g.itemUrl, g.Price, g.defaultPrice, g.oldPrice, g.categoryId, g.adgroupPic, g.adgroupStatus, g.oldStatus, g.marked, g.LocalStatus, g.Date, g.NumId AS goods_id"
+        private const string AdGroupListSql = "select g.A_LocalId, g.AG_ID, g.campaign_id, p.campaignid, p.title AS campaignName, g.NumId, g.title, g.itemUrl, g.Price, g.defaultPrice, g.oldPrice, g.categoryId, g.adgroupPic, g.adgroupStatus, g.oldStatus, g.marked, g.LocalStatus, g.Date, g.NumId AS goods_id, g.AG_ID AS adgroupID, g.Price AS adgroupCpc"
             + " from tb_adgroup g left join tb_campaign p on p.campaign_id = g.campaign_id";
 
         /// <summary>
@@ -63,8 +63,7 @@ namespace TaoBaoPririvex
         /// <param name="viewwhere">附加的条件文字，可为空</param>
         public DataTable LocalAdGroupData(string ParentId, string Condition, int type, string gorder, string order, string viewwhere)
         {
-            // 表格按名字读推广组的平台ID（adgroupID）和出价（adgroupCpc）
-            return Keywords.ListPage(AdGroupListSql.Replace(" from tb_adgroup g", ", g.AG_ID AS adgroupID, g.Price AS adgroupCpc from tb_adgroup g"), "(g.campaign_id = @parentId or p.title = @parentId)", ParentId, Condition, viewwhere, gorder, order, "AdGroupsPage");
+            return Keywords.ListPage(AdGroupListSql, "(g.campaign_id = @parentId or p.title = @parentId)", ParentId, Condition, viewwhere, gorder, order, "AdGroupsPage");
         }
 
         /// <summary>

@@ -20,16 +20,21 @@ namespace TaoBaoPririvex
     public class Keywords
     {
         /// <summary>
+        /// 关键词查询的表：关键词连同其推广组（g）和计划（p）
+        /// </summary>
+        private const string KeywordJoinSql = " from tb_keyword b left join tb_adgroup g on g.A_LocalId = b.A_LocalId left join tb_campaign p on p.campaign_id = b.campaign_id";
+
+        /// <summary>
         /// 关键词列表的列；关键词表的别名是b，调用者的条件文字按b.price这样的写法引用它
         /// </summary>
         private const string KeywordListSql = "select b.keywordId, b.wordId, b.A_LocalId, b.campaign_id, b.word, b.price, b.oldPrice, b.maxPrice, b.matchType, b.quality, b.rankno, b.wordstatus, b.pv, b.LocalStatus, b.Date, g.AG_ID, g.title AS adgroupName, p.campaignid, p.title AS campaignName"
-            + " from tb_keyword b left join tb_adgroup g on g.A_LocalId = b.A_LocalId left join tb_campaign p on p.campaign_id = b.campaign_id";
+            + KeywordJoinSql;
 
         /// <summary>
         /// 排名查询窗口的列：同关键词列表，关键词的本地ID在第11列（表格的图片列之后为第12列，窗口按序号读它）
         /// </summary>
         private const string RankListSql = "select b.wordId, b.A_LocalId, b.campaign_id, b.word, b.price, b.oldPrice, b.maxPrice, b.matchType, b.quality, b.rankno, b.keywordId, b.wordstatus, b.pv, b.LocalStatus, b.Date, g.AG_ID, g.title AS adgroupName, p.campaignid, p.title AS campaignName"
-            + " from tb_keyword b left join tb_adgroup g on g.A_LocalId = b.A_LocalId left join tb_campaign p on p.campaign_id = b.campaign_id";
+            + KeywordJoinSql;
 
         /// <summary>
         /// 关键词表格的列：列表的列，加上表格按名字读的列（推广组本地ID、词、出价、删除与还原的状态、类目出价）
@@ -39,7 +44,7 @@ namespace TaoBaoPririvex
             + ", CASE WHEN b.LocalStatus = 4 THEN 'Deleted' ELSE b.wordstatus END AS Status, CASE WHEN b.LocalStatus = 4 THEN 'True' ELSE 'False' END AS isDel"
             + ", CASE b.LocalStatus WHEN 1 THEN 'del' WHEN 2 THEN 'restore' ELSE '' END AS editState, CASE WHEN b.LocalStatus = 4 THEN 'recover' ELSE 'delete' END AS radio"
             + ", CASE WHEN c.paused = '0' THEN '是' ELSE '否' END AS isUseCategoryPri, c.catId AS categoryId"
-            + " from tb_keyword b left join tb_adgroup g on g.A_LocalId = b.A_LocalId left join tb_campaign p on p.campaign_id = b.campaign_id left join tb_adcat c on c.A_LocalId = b.A_LocalId";
+            + KeywordJoinSql + " left join tb_adcat c on c.A_LocalId = b.A_LocalId";
 
         /// <summary>
         /// 删除关键词：没发布过的直接删掉，发布过的标记删除(4)，发布时再到平台删除
