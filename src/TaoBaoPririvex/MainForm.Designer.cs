@@ -36,8 +36,8 @@ namespace TaoBaoPririvex
             this.SearchKeywordsRankToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.排名2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.报表ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.预估ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.拓展ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.组合ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.统计ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.导出ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -393,8 +393,8 @@ namespace TaoBaoPririvex
             this.SearchKeywordsRankToolStripMenuItem,
             this.排名2ToolStripMenuItem,
             this.报表ToolStripMenuItem,
-            this.预估ToolStripMenuItem,
             this.拓展ToolStripMenuItem,
+            this.组合ToolStripMenuItem,
             this.统计ToolStripMenuItem,
             this.导出ToolStripMenuItem,
             this.设置ToolStripMenuItem,
@@ -453,19 +453,19 @@ namespace TaoBaoPririvex
             this.报表ToolStripMenuItem.Name = "报表ToolStripMenuItem";
             this.报表ToolStripMenuItem.Click += new System.EventHandler(this.PicLabelReportClick);
             // 
-            // 预估ToolStripMenuItem
-            // 
-            this.预估ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.预估ToolStripMenuItem.Text = "关键词预估";
-            this.预估ToolStripMenuItem.Name = "预估ToolStripMenuItem";
-            this.预估ToolStripMenuItem.Click += new System.EventHandler(this.OnKeywordPictureClick);
-            // 
             // 拓展ToolStripMenuItem
             // 
             this.拓展ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.拓展ToolStripMenuItem.Text = "关键词拓展";
             this.拓展ToolStripMenuItem.Name = "拓展ToolStripMenuItem";
-            this.拓展ToolStripMenuItem.Click += new System.EventHandler(this.OnKeywordsLabelClick);
+            this.拓展ToolStripMenuItem.Click += new System.EventHandler(this.OnKeywordPictureClick);
+            // 
+            // 组合ToolStripMenuItem
+            // 
+            this.组合ToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.组合ToolStripMenuItem.Text = "关键词组合";
+            this.组合ToolStripMenuItem.Name = "组合ToolStripMenuItem";
+            this.组合ToolStripMenuItem.Click += new System.EventHandler(this.OnKeywordsLabelClick);
             // 
             // 统计ToolStripMenuItem
             // 
@@ -2429,8 +2429,8 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.ToolStripMenuItem SearchKeywordsRankToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 排名2ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 报表ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 预估ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 拓展ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 组合ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 统计ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 导出ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;

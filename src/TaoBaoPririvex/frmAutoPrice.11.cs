@@ -117,8 +117,8 @@ namespace TaoBaoPririvex
                         check.Add(key);
                     }
                     this.keywordGrid.DataSource = new Keywords().SelectKeywordsByIdForAutoPrice(check, conditionval);
-                    // These columns are hidden unconditionally; if the query lacks one, this line
-                    // throws and the refresh ends in the catch below.
+                    // These columns are hidden unconditionally; they are the grid's own columns, so
+                    // the query need not bring them.
                     this.keywordGrid.Columns["ShopURL"].Visible = false;
                     this.keywordGrid.Columns["ItemURL"].Visible = false;
                     this.keywordGrid.Columns["IsUpKeywordIndex"].Visible = false;

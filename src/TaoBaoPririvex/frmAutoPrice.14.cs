@@ -461,6 +461,14 @@ namespace TaoBaoPririvex
             this.keywordGrid.Size = new System.Drawing.Size(900, 310);
             this.keywordGrid.TabIndex = 1;
             this.keywordGrid.Tag = "";
+            // The grid's own columns, which the reload hides and titles by name; those the query
+            // doesn't bring stay empty until the platform's rank pages fill them.
+            foreach (string name in new string[] { "ShopURL", "ItemURL", "IsUpKeywordIndex", "ListSequenceID", "ReserveNum", "Area", "ServiceQuality", "attitude", "speed",
+                "ManualRefreshIndexNum", "AutoRefreshIndexNum", "NoDataRefreshIndexNum", "HRefreshIndexNum", "kcRankIndex", "kcPriceIndex", "kcCommentIndex", "DeltxtCommodity", "ShopName", "AccountName",
+                "Column1", "gridColumnIndexNum", "PriceCompareLog", "PriceCompareSP", "gridColumnCheck" })
+            {
+                this.keywordGrid.Columns.Add(name, name);
+            }
             this.keywordGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.UpdateSelectionLabel);
             this.keywordGrid.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellMouseDown);
             this.keywordGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);

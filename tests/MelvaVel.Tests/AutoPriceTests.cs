@@ -139,6 +139,9 @@ namespace MelvaVel.Tests
                 Control search = Field<Control>(form, "searchBox");
                 search.Text = "0.6";
                 Assert.Equal(new[] { "鲜花" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["word"].Value.ToString()));
+                // The reload runs through: the grid's own columns are hidden and the status line counts the rows shown.
+                Assert.False(grid.Columns["ShopURL"].Visible);
+                Assert.EndsWith("/1", Field<Control>(form, "statusLabel").Text);
 
                 Field<CheckBox>(form, "keepCheckBox").Checked = true;
                 search.Text = "0.50";

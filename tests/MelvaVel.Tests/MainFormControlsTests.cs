@@ -59,6 +59,19 @@ namespace MelvaVel.Tests
         }
 
         [Fact]
+        public void TheToolsMenusKeywordItemsOpenTheWindowsTheyName()
+        {
+            WithMainForm(form =>
+            {
+                ToolStripItemCollection tools = Field<ToolStripMenuItem>(form, "工具ToolStripMenuItem").DropDownItems;
+                // 拓展 first asks for the keyword template file.
+                Assert.Equal(new[] { "frmOpenFile", "只有按照模板下载的关键词信息才能批量修改。" }, Modal(form, () => tools.Cast<ToolStripItem>().Single(i => i.Text == "关键词拓展").PerformClick()));
+                tools.Cast<ToolStripItem>().Single(i => i.Text == "关键词组合").PerformClick();
+                Assert.Equal("关键词组合", Assert.Single(form.OwnedForms.OfType<KeywordCombine>()).Text);
+            });
+        }
+
+        [Fact]
         public void GoToRowSelectsTheRowTypedOfTheTabsGrid()
         {
             WithMainForm(form =>
