@@ -176,9 +176,9 @@ namespace TaoBaoPririvex
                     timer2.Start();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
