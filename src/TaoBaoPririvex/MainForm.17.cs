@@ -37,7 +37,7 @@ namespace TaoBaoPririvex
                         DataGridViewRow rows = grdKeyword.SelectedRows[0];
                         text_出价.Text = rows.Cells["cpc"].Value.ToString();
                         string radioValue = rows.Cells["radio"].Value.ToString();
-                        if (rows.Cells["radio"].Value.ToString() == "" && radioValue == "--")
+                        if (rows.Cells["radio"].Value.ToString() == "" || radioValue == "--")
                         {
                             radioValue = "1";
                         }
@@ -76,12 +76,12 @@ namespace TaoBaoPririvex
                         {
                             if (!flag4)
                             {
-                                if (row2.Cells["isUseCategoryPri"].Value.Equals("是") && Convert.ToInt64(row2.Cells["优先倍数"].Value) < 0 && num == 0)
+                                if (row2.Cells["isUseCategoryPri"].Value.Equals("是") && Convert.ToInt64(row2.Cells["categoryId"].Value) < 0 && num == 0)
                                 {
                                     str2 = row2.Cells["categoryId"].Value;
                                     num++;
                                 }
-                                else if (row2.Cells["isUseCategoryPri"].Value.Equals("是") && Convert.ToInt64(row2.Cells["优先倍数"].Value) < 0 && !str2.Equals(row2.Cells["categoryId"].Value))
+                                else if (row2.Cells["isUseCategoryPri"].Value.Equals("是") && Convert.ToInt64(row2.Cells["categoryId"].Value) < 0 && !str2.Equals(row2.Cells["categoryId"].Value))
                                 {
                                     flag4 = true;
                                 }
