@@ -82,9 +82,9 @@ namespace TaoBaoPririvex {
               else
               {
                   // Batched path, traced with MinSelectionCount 50 and 120 rows. Rows 0-49 are
-                  // pasted and the worker is started with 50. Rows 50-99 follow and the worker is
-                  // started with 100. The last 20 rows, 100-119, are pasted without starting the
-                  // worker, because x-y is 20. The loop then ends with x and j both at 120.
+                  // pasted and progress is reported at 50. Rows 50-99 follow and progress is
+                  // reported at 100. The last 20 rows, 100-119, are pasted without a report,
+                  // because x-y is 20. The loop then ends with x and j both at 120.
                   n = treeView1.SelectedRows[0].Tag.ToString();
 
                   y = 0;
@@ -108,11 +108,11 @@ namespace TaoBaoPririvex {
                       }
                       new Keywords().PasteKeyword(pasteSqlString);
 
-                      // The progress start is skipped for the final batch, whether it is short or
-                      // ends exactly at a, because the final report is made after the loop.
+                      // The progress report is skipped for the final batch, whether it is short
+                      // or ends exactly at a, because the final report is made after the loop.
                       if (x - y == MinSelectionCount && x != a)
                       {
-                          LoadWorker.RunWorkerAsync(x);
+                          LoadWorker.ReportProgress(x);
                       }
 
                       y = x;
@@ -130,7 +130,7 @@ namespace TaoBaoPririvex {
                   // is reported with the full count a.
                   new Keywords().ReflashTheSameKeyword(n);
                   LastProgressIndex = x;
-                  LoadWorker.RunWorkerAsync(a);
+                  LoadWorker.ReportProgress(a);
               }
               UpdateStatusText(grdKeyword);
           }
