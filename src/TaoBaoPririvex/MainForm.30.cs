@@ -359,11 +359,16 @@ namespace TaoBaoPririvex
                     return;
                 }
 
+                // The username is cleared, so the user counts as logged out and later ticks stay
+                // quiet until the next login.
+                string uname = Hardware.username;
+                Hardware.username = "";
+
                 MessageBox.Show(this, "您的账号已被强制退出，请重新验证。", "提醒");
 
                 // The encoded session id and username are passed to a verification page opened in
                 // the default browser.
-                Process.Start("http://verify.yunfan.example/?" + HttpUtility.UrlEncode(frmLogin.sid + "&" + "uname" + "=" + Hardware.username));
+                Process.Start("http://verify.yunfan.example/?sid=" + HttpUtility.UrlEncode(frmLogin.sid) + "&uname=" + HttpUtility.UrlEncode(uname));
             }
             catch
             {

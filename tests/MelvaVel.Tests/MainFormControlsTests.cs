@@ -35,6 +35,8 @@ namespace MelvaVel.Tests
                     // A password change on the service ends the session.
                     new WebServiceabc().changePassword("demo", "123456", "123456");
                     Assert.Equal(new[] { "您的账号已被强制退出，请重新验证。" }, Modal(form, tick));
+                    // The member now counts as logged out, so the next tick shows no second box.
+                    Assert.Empty(Modal(form, tick));
                 });
             }
             finally
