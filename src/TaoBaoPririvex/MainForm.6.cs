@@ -209,13 +209,13 @@ namespace TaoBaoPririvex
                             tb_keywords = manualDataBaseProc.GetKeywords(dbPathList + dbName);
                             tb_users = manualDataBaseProc.GetUsers(dbPathList + dbName);
                             manualDataBaseProc.ManualUpdateSQLiteDB(tb_keywords, tb_users, tb_plans, tb_settings, dbPath + dbName);
-                            // The source file is deleted whether the merge succeeds or fails, so a
-                            // failed import is never retried.
+                            // The source file is deleted only after the merge succeeds, so a
+                            // failed import keeps its file for a later try.
                             File.Delete(dbPathList + dbName);
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            File.Delete(dbPathList + dbName);
+                            Debug.WriteLine(ex);
                         }
 
                         // Progress is the number of files handled, not a percentage.
