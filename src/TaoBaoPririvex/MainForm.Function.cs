@@ -296,10 +296,11 @@ namespace TaoBaoPririvex
             {
                 InitTreeView(treeGridNode.Tag.ToString());
             }
-            // InitListData runs only after the tree rebuild. The grid then scrolls so its last row
-            // is the first one displayed.
+            // InitListData runs only after the tree rebuild. When the grid has rows, it then
+            // scrolls so its last row is the first one displayed.
             InitListData(null);
-            grdMyGoods.FirstDisplayedScrollingRowIndex = grdMyGoods.Rows.Count - 1;
+            if (grdMyGoods.Rows.Count > 0)
+                grdMyGoods.FirstDisplayedScrollingRowIndex = grdMyGoods.Rows.Count - 1;
         }
         /// <summary>
         /// 获取需要保存起来哪些字段被编辑过
