@@ -164,12 +164,24 @@ namespace TaoBaoPririvex
             string webResponse = "";
             string onlineState = row[StringDecryptor.DecryptString2(5828)].ToString();
             string itemUrl = row[StringDecryptor.DecryptString2(5832)].ToString();
-            // Takes the text between the first and second '='. For example, "...item.htm?id=123"
-            // gives "123". A URL with no '=' throws IndexOutOfRangeException.
+            // Takes the value of the "id" query parameter, else the text after the first '=' up to
+            // the next '&'. For example, "...item.htm?id=123" gives "123". A URL with no '=' throws
+            // IndexOutOfRangeException.
             string itemId = itemUrl.Split(new char[]
             {
                 '='
-            })[1];
+            })[1].Split(new char[]
+            {
+                '&'
+            })[0];
+            foreach (string itemParam in itemUrl.Substring(itemUrl.IndexOf('?') + 1).Split(new char[] { '&' }))
+            {
+                if (itemParam.StartsWith("id="))
+                {
+                    itemId = itemParam.Substring(3);
+                    break;
+                }
+            }
             string itemTitle = row[StringDecryptor.DecryptString2(5836)].ToString();
             string numIid = row[StringDecryptor.DecryptString2(5840)].ToString();
             string critterName = row[StringDecryptor.DecryptString2(5844)].ToString();
@@ -312,8 +324,8 @@ namespace TaoBaoPririvex
                 new KeywordWebInfo().PubKeywordPrice(this.keywordPriceTable, 0, camId, adgroupCreateTime, this.accountId, ref priceUrl, ref priceCode);
                 this.LoadVerifyImage(priceUrl, cookie, priceCode);
             }
-            // AddAdCat below reads [0] and [1], so adCatText must hold at least one 'ÿ'. If it
-            // does not, including when no category entry arrived, indexing [1] throws.
+            // AddAdCat below reads [0] and [1], so it runs only when adCatText holds at least one
+            // 'ÿ', and is skipped when no category entry arrived.
             string[] adCatArray = adCatText.Split(new char[]
             {
                 'ÿ'
@@ -331,7 +343,10 @@ namespace TaoBaoPririvex
             {
             }
             new Creatives().CompletedPubAddCreative(creativeArray[0], creativeKey);
-            new Keywords().AddAdCat(adCatArray[0], adCatArray[1], false, groupId, critterName, categoryStatusFromGroupId);
+            if (adCatArray.Length > 1)
+            {
+                new Keywords().AddAdCat(adCatArray[0], adCatArray[1], false, groupId, critterName, categoryStatusFromGroupId);
+            }
             new Keywords().CompletedpubAddKeyword(keywordValues);
             // An empty string tells the caller the group was added and recorded.
             webResponse = "";
