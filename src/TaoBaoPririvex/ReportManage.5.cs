@@ -113,22 +113,22 @@ namespace TaoBaoPririvex
                         var insertSql = "insert into " + excelName + "(" + strfields + ")values(" + strvalues + ")";
 
                         cmd = new OleDbCommand(insertSql, connection);
-                        // A title row holds the table name in the first column, with every other
-                        // column blank.
-                        cmd.Parameters.AddWithValue("@p0", dt.TableName);
+                        // A title row holds the table name in the first column when it is a text
+                        // column, with every other column blank.
+                        cmd.Parameters.AddWithValue("@p0", SheetValue(dtSchema, 0, dt.TableName));
                         for (var i = 1; i < dt.Columns.Count; i++)
                         {
-                            cmd.Parameters.AddWithValue("@p" + i, "");
+                            cmd.Parameters.AddWithValue("@p" + i, SheetValue(dtSchema, i, ""));
                         }
                         cmd.ExecuteNonQuery();
 
-                        // A header row repeats the column names, because the sheet's own headers
-                        // are the generic F1..Fn.
+                        // A header row repeats the column names in the text columns, because the
+                        // sheet's own headers are the generic F1..Fn.
                         cmd = new OleDbCommand(insertSql, connection);
                         var index = 0;
                         foreach (DataColumn dc in dt.Columns)
                         {
-                            cmd.Parameters.AddWithValue("@p" + index++, dc.ColumnName);
+                            cmd.Parameters.AddWithValue("@p" + index, SheetValue(dtSchema, index++, dc.ColumnName));
                         }
                         cmd.ExecuteNonQuery();
 
@@ -163,6 +163,12 @@ namespace TaoBaoPririvex
         }
 
         #endregion
+
+        private static object SheetValue(DataTable schema, int i, string text)
+        {
+            var t = i < schema.Columns.Count ? schema.Columns[i].DataType : typeof(string);
+            return t == typeof(DateTime) || t == typeof(int) ? (object)DBNull.Value : text;
+        }
 
         private void ReloadReports()
         {
