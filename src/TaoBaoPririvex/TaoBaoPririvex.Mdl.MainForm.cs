@@ -212,6 +212,8 @@ namespace TaoBaoPririvex {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnTreeCellClick(object sender, DataGridViewCellEventArgs e) {
+            if (e.RowIndex < 0)
+                return;
             TreeGridNode treeGridNode = (TreeGridNode)this.treeView1.Rows[e.RowIndex];
             if (!treeGridNode.IsExpanded)
                 treeGridNode.Expand();
