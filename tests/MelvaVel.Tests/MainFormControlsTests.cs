@@ -101,7 +101,7 @@ namespace MelvaVel.Tests
                 AddRow(form.grdCreative);
                 Button edit = Find<Button>(form, "button_ad_editpic");
                 edit.Enabled = true;
-                // The row's cells are read under hidden column names (MainForm.9.cs:68), before the
+                // The row's cells are read under hidden column names (MainForm.SortAndNavigate.cs:68), before the
                 // edit window opens; the keyword grid, empty here, is not read.
                 Assert.Throws<ArgumentException>(() => edit.PerformClick());
                 Assert.Same(form.tabPageCreative, form.tabControlMain.SelectedTab);
@@ -152,7 +152,7 @@ namespace MelvaVel.Tests
                 name.SelectAll();
                 name.SelectedText = "春季";
                 Assert.False(rename.Enabled);
-                // The save reads the campaign row under hidden column names (MainForm.20.cs:34).
+                // The save reads the campaign row under hidden column names (MainForm.CampaignRename.cs:34).
             });
         }
 
