@@ -1,5 +1,5 @@
 /*
- * The constructor that runs InitializeComponent, the run state that KeywordExtension.2.cs reads
+ * The constructor that runs InitializeComponent, the run state that KeywordExtension.Search.cs reads
  * and writes, the delegates its Invoke calls use, and the members whose work is not written yet:
  * the handlers the designer wires, the steps of an expansion round, and UpdateGrd, through which
  * MainForm hands over more seed words.
