@@ -9,7 +9,7 @@ namespace TaoBaoPririvex
         /// Ends the constructor: the box has no place and no size until the first Paint.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void fih(CheckBoxHeaderCell cell)
+        private static void ResetCheckBoxBounds(CheckBoxHeaderCell cell)
         {
             cell.checkBoxLocation = default(Point);
             cell.checkBoxSize = default(Size);

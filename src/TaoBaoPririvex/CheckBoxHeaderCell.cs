@@ -153,7 +153,7 @@ namespace TaoBaoPririvex
             // Starts unchecked; the position fields keep their defaults until the first Paint.
             checkBoxState = System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal;
             cellLocation = default(System.Drawing.Point);
-            fih(this);
+            ResetCheckBoxBounds(this);
         }
     }
 }

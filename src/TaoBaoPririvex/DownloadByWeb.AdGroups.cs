@@ -225,15 +225,15 @@ namespace TaoBaoPririvex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeSession()
         {
-            foh(this);
+            CloseForm(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleTimerTick(object sender, EventArgs e)
         {
-            SourceName = (string)fng();
-            accountName = (string)fnh();
-            cookie = (string)fni();
+            SourceName = (string)GetUserName();
+            accountName = (string)GetLoadName();
+            cookie = (string)GetUserPassword();
             StartTime = DateTime.Now;
             ElapsedTimer.Start();
             // The progress bar runs from 0 to 20000, and the first step is 5% of that, or 1000.

@@ -181,22 +181,22 @@ namespace TaoBaoPririvex
             }
         }
 
-        private static void foh(DownloadByWeb form)
+        private static void CloseForm(DownloadByWeb form)
         {
             form.Close();
         }
 
-        private static object fng()
+        private static object GetUserName()
         {
             return Config.UName;
         }
 
-        private static object fnh()
+        private static object GetLoadName()
         {
             return Config.LoadName;
         }
 
-        private static object fni()
+        private static object GetUserPassword()
         {
             return Config.UPwd;
         }

@@ -28,7 +28,7 @@ namespace TaoBaoPririvex
             // Loads the grid from ShowAboutOrSugKeyword with a first argument of 2. While
             // AllowUserToAddRows is true, the Rows.Count reported next also counts the grid's
             // placeholder new row.
-            this.resultGrid.DataSource = new Keywords().ShowAboutOrSugKeyword(2, this.x10035bcfb0e06f7e());
+            this.resultGrid.DataSource = new Keywords().ShowAboutOrSugKeyword(2, this.GetFilterText());
             this.SetStatusText("关键词 条数 " + this.resultGrid.Rows.Count);
             this.saveMenuItem.Visible = true;
             this.searchMenuItem.Visible = true;
@@ -117,15 +117,15 @@ namespace TaoBaoPririvex
             this.CanBeInputWords = true;
             // These updates go through Invoke because InitializeSearch is also reached from
             // ProcessKeywords, not only from the UI thread.
-            this.Invoke(new setValue(this.xe43c61228e8fc12b), new object[]
+            this.Invoke(new setValue(this.SetStartButtonText), new object[]
             {
                 StringDecryptor.DecryptString2(39332)
             });
-            this.Invoke(new setValue(this.x2ea69c3d5eba46e3), new object[]
+            this.Invoke(new setValue(this.SetSummaryText), new object[]
             {
                 StringDecryptor.DecryptString2(39336)
             });
-            this.Invoke(new setValues(this.x149a9cfb984fe329), new object[]
+            this.Invoke(new setValues(this.SetActionButton), new object[]
             {
                 StringDecryptor.DecryptString2(39340),
                 StringDecryptor.DecryptString2(39344)
@@ -276,15 +276,15 @@ namespace TaoBaoPririvex
         {
             try
             {
-                // Mode 0 calls x26603da920dbafff once per keywordList entry. It then switches the
-                // client encoding, moves to mode 1 and calls itself again.
+                // Mode 0 calls FillCurrentKeywordRows once per keywordList entry. It then switches
+                // the client encoding, moves to mode 1 and calls itself again.
                 bool flag = this.searchMode == 0;
                 if (flag)
                 {
                     int num = 0;
                     while (num < this.keywordList.Count)
                     {
-                        this.x26603da920dbafff();
+                        this.FillCurrentKeywordRows();
                         // itemIndex, not num, is what picks the keyword in the called methods; it
                         // is reset to 0 before each pass.
                         this.itemIndex++;
@@ -314,13 +314,13 @@ namespace TaoBaoPririvex
                         bool finished = this.pageCounter > this.maxPages;
                         if (finished)
                         {
-                            // Past the limit, isSearching or isPaused leads to xcf3dba88f475fdc2
+                            // Past the limit, isSearching or isPaused leads to FinishSearch
                             // and mode 2, which neither branch here handles, so the recursion
                             // stops. Otherwise InitializeSearch resets the run on the UI thread.
                             bool cancelled = this.isSearching || this.isPaused;
                             if (cancelled)
                             {
-                                this.xcf3dba88f475fdc2();
+                                this.FinishSearch();
                                 this.searchMode = 2;
                             }
                             else
@@ -330,9 +330,9 @@ namespace TaoBaoPririvex
                         }
                         else
                         {
-                            // Below the limit, x6ee9eb39069151ed runs, the encoding goes back to
+                            // Below the limit, StartNextRound runs, the encoding goes back to
                             // Encoding.Default and the cycle restarts in mode 0.
-                            this.x6ee9eb39069151ed();
+                            this.StartNextRound();
                             this.webClient.Encoding = Encoding.Default;
                             this.searchMode = 0;
                             this.itemIndex = 0;
@@ -352,13 +352,13 @@ namespace TaoBaoPririvex
         private void FillResultRows()
         {
             // Control updates in this method are passed to the UI thread through Invoke.
-            this.Invoke(new setValue(this.x2ea69c3d5eba46e3), new object[]
+            this.Invoke(new setValue(this.SetSummaryText), new object[]
 			{
 				"解析:" + this.keywordList[this.itemIndex].ToString()
 			});
-            // The request URL comes from x5bcf1ec21da2dba7 with the current keyword and the
+            // The request URL comes from BuildSuggestUrl with the current keyword and the
             // current searchMode.
-            string url = this.x5bcf1ec21da2dba7(this.keywordList[this.itemIndex].ToString(), this.searchMode);
+            string url = this.BuildSuggestUrl(this.keywordList[this.itemIndex].ToString(), this.searchMode);
             string text = this.webClient.DownloadString(url).Replace(StringDecryptor.DecryptString2(39460), "");
             // An empty response skips this keyword. A response with no second 'ÿ' piece throws out
             // to the catch in ProcessKeywords.
@@ -397,10 +397,10 @@ namespace TaoBaoPririvex
                 this.keywordTable.Add(searchWords, "");
                 this.failedKeywords.Add(searchWords);
                 // When isSearching is set, the word is only queued in pendingKeywords with a mode
-                // 2 value from x5bcf1ec21da2dba7, and no grid row or SQL is produced.
+                // 2 value from BuildSuggestUrl, and no grid row or SQL is produced.
                 if (this.isSearching)
                 {
-                    this.pendingKeywords.Add(searchWords + StringDecryptor.DecryptString2(39492) + this.x5bcf1ec21da2dba7(searchWords, 2));
+                    this.pendingKeywords.Add(searchWords + StringDecryptor.DecryptString2(39492) + this.BuildSuggestUrl(searchWords, 2));
                     continue;
                 }
                 // Columns 0 to 3 get the word, 0, searchMode and keywordCount. After a reset, the
@@ -410,10 +410,10 @@ namespace TaoBaoPririvex
                 dataRow.SetField<int>(1, 0);
                 dataRow.SetField<int>(2, this.searchMode);
                 dataRow.SetField<int>(3, this.keywordCount);
-                this.x025f9776730b7bc3(dataRow, searchWords);
+                this.FillRowFigures(dataRow, searchWords);
                 // The row is added through Invoke, and its insert statement is then queued for the
                 // next InitializeSearch to write.
-                this.Invoke(new setDataRow(this.x259e4e4d7b08d5b5), new object[]
+                this.Invoke(new setDataRow(this.AddResultRow), new object[]
 				{
 					dataRow
 				});

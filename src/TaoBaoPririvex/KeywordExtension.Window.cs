@@ -223,7 +223,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// The text that the saved words shown by OnLoadKeywordView must contain.
         /// </summary>
-        private string x10035bcfb0e06f7e()
+        private string GetFilterText()
         {
             if (!filterCheckBox.Checked || filterTextBox.Text == Convert.ToString(filterTextBox.Tag))
             {
@@ -232,17 +232,17 @@ namespace TaoBaoPririvex
             return filterTextBox.Text.Trim();
         }
 
-        private void xe43c61228e8fc12b(string text)
+        private void SetStartButtonText(string text)
         {
             startButton.Text = text;
         }
 
-        private void x2ea69c3d5eba46e3(string text)
+        private void SetSummaryText(string text)
         {
             summaryLabel.Text = text;
         }
 
-        private void x149a9cfb984fe329(string text1, string text2)
+        private void SetActionButton(string text1, string text2)
         {
             actionButton.Text = text1;
             actionButton.Tag = text2;
@@ -251,7 +251,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// The mode 0 step for the keyword at itemIndex.
         /// </summary>
-        private void x26603da920dbafff()
+        private void FillCurrentKeywordRows()
         {
             try
             {
@@ -266,7 +266,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// The address to download for a keyword in the given search mode.
         /// </summary>
-        private string x5bcf1ec21da2dba7(string keyword, int mode)
+        private string BuildSuggestUrl(string keyword, int mode)
         {
             return GlobalConfig.BaseUrl + "suggest?q=" + HttpUtility.UrlEncode(keyword) + "&mode=" + mode;
         }
@@ -274,7 +274,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// Runs between two rounds, before the next mode 0 pass: the words found become the seeds.
         /// </summary>
-        private void x6ee9eb39069151ed()
+        private void StartNextRound()
         {
             keywordList = failedKeywords;
             failedKeywords = new ArrayList();
@@ -283,7 +283,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// Runs when the rounds end while isSearching or isPaused is set.
         /// </summary>
-        private void xcf3dba88f475fdc2()
+        private void FinishSearch()
         {
             this.Invoke(new MethodInvoker(delegate
             {
@@ -297,7 +297,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// Fills a new result row's figures for the word.
         /// </summary>
-        private void x025f9776730b7bc3(DataRow row, string word)
+        private void FillRowFigures(DataRow row, string word)
         {
             row["Date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
@@ -305,7 +305,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// Shows a new result row in the grid; called through Invoke.
         /// </summary>
-        private void x259e4e4d7b08d5b5(DataRow row)
+        private void AddResultRow(DataRow row)
         {
             resultTable.Rows.Add(row);
             clearButton.Enabled = true;

@@ -1,7 +1,7 @@
 /*
  * The main window's state and the small members its pieces call: the constructor, the form state
- * the handlers share, the one-call helpers (among them the obfuscated names such as eak or eea,
- * each the single call its call sites imply), the start-up steps (the databases, the column
+ * the handlers share, the one-call helpers (such as IsNetworkAvailable or GetByteLength, each the
+ * single call its call sites imply), the start-up steps (the databases, the column
  * settings, the current account), the members other windows call on the main window, and the
  * missing steps of the main window's jobs.
  */
@@ -401,7 +401,7 @@ namespace TaoBaoPririvex
             return Convert.ToString(text).Trim();
         }
 
-        private void ecf(string text)
+        private void SaveNetDate(string text)
         {
             new AchieveXml().SetNodeValue("NetDate", text);
         }
@@ -451,32 +451,32 @@ namespace TaoBaoPririvex
 
         #region 一次调用的帮助方法
 
-        private static bool eak()
+        private static bool IsNetworkAvailable()
         {
             return NetworkInterface.GetIsNetworkAvailable();
         }
 
-        private static object eal()
+        private static object GetAppPath()
         {
             return Util.GetAppPath();
         }
 
-        private static DateTime eam()
+        private static DateTime GetNow()
         {
             return DateTime.Now;
         }
 
-        private static Encoding eap()
+        private static Encoding GetAsciiEncoding()
         {
             return Encoding.ASCII;
         }
 
-        private static object erw(Encoding encoding, byte[] bytes, int index, int count)
+        private static object DecodeBytes(Encoding encoding, byte[] bytes, int index, int count)
         {
             return encoding.GetString(bytes, index, count);
         }
 
-        private static DateTime eee(string text)
+        private static DateTime ParseDate(string text)
         {
             return Convert.ToDateTime(text);
         }
@@ -484,32 +484,32 @@ namespace TaoBaoPririvex
         /// <summary>
         /// 按字节计的长度，与Strings.bSubstring一样汉字等算2
         /// </summary>
-        private static int eea(object text)
+        private static int GetByteLength(object text)
         {
             return ((string)text).Sum(c => c < 128 ? 1 : 2);
         }
 
-        private static object epu(object text, int length)
+        private static object ByteSubstring(object text, int length)
         {
             return Strings.bSubstring((string)text, length);
         }
 
-        private static bool edq(TextBox box)
+        private static bool IsModified(TextBox box)
         {
             return box.Modified;
         }
 
-        private static object eef(PririVexSearchTextBox box)
+        private static object GetWatermarkText(PririVexSearchTextBox box)
         {
             return box.WatermarkText;
         }
 
-        private static object eeg(PririVexSearchTextBox box)
+        private static object GetSearchBoxText(PririVexSearchTextBox box)
         {
             return box.Text;
         }
 
-        private static void ejl(string fileName, string arguments)
+        private static void StartProcess(string fileName, string arguments)
         {
             Process.Start(fileName, arguments);
         }

@@ -184,16 +184,16 @@ namespace TaoBaoPririvex
                 return;
             }
             string title = (string)NormalizeText(txtTitle.Text);
-            // When eea reports more than 40, both the local title and the text box are cut to 40
-            // by their own helpers, so the box never keeps longer input.
-            if (!(eea(NormalizeText(txtTitle.Text)) <= 40))
+            // When GetByteLength reports more than 40, both the local title and the text box are
+            // cut to 40 by their own helpers, so the box never keeps longer input.
+            if (!(GetByteLength(NormalizeText(txtTitle.Text)) <= 40))
             {
-                title = (string)epu(NormalizeText(txtTitle.Text), 40);
+                title = (string)ByteSubstring(NormalizeText(txtTitle.Text), 40);
                 txtTitle.Text = Strings.bSubstring((string)NormalizeText(txtTitle.Text), 40);
             }
-            // The ad button is enabled only when edq accepts the box, the title is non-empty and
-            // the title differs from SelectedPlan.
-            if (edq(txtTitle) && title != "" && title != SelectedPlan)
+            // The ad button is enabled only when IsModified accepts the box, the title is non-empty
+            // and the title differs from SelectedPlan.
+            if (IsModified(txtTitle) && title != "" && title != SelectedPlan)
             {
                 SetControlEnabled(button_ad_enter, true);
             }
@@ -260,23 +260,24 @@ namespace TaoBaoPririvex
             {
                 return;
             }
-            // When eak returns false, an error box is shown and no update attempt is made.
-            if (!eak())
+            // When IsNetworkAvailable returns false, an error box is shown and no update attempt is
+            // made.
+            if (!IsNetworkAvailable())
             {
                 MessageBox.Show(this, StringDecryptor.DecryptString2(30756), StringDecryptor.DecryptString2(30760), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             try
             {
-                ejl(StringDecryptor.DecryptString2(30740), string.Concat((string)eal(), StringDecryptor.DecryptString2(30744)));
+                StartProcess(StringDecryptor.DecryptString2(30740), string.Concat((string)GetAppPath(), StringDecryptor.DecryptString2(30744)));
             }
             catch
             {
-                // The second attempt runs only if ejl throws, and a failure there is silently
-                // ignored.
+                // The second attempt runs only if StartProcess throws, and a failure there is
+                // silently ignored.
                 try
                 {
-                    Process.Start(StringDecryptor.DecryptString2(30748), (string)eal() + StringDecryptor.DecryptString2(30752));
+                    Process.Start(StringDecryptor.DecryptString2(30748), (string)GetAppPath() + StringDecryptor.DecryptString2(30752));
                 }
                 catch
                 {
@@ -298,11 +299,11 @@ namespace TaoBaoPririvex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private DateTime GetNetworkTime()
         {
-            // When eak returns false, the network is never queried and the local date from eam is
-            // used.
-            if (!eak())
+            // When IsNetworkAvailable returns false, the network is never queried and the local
+            // date from GetNow is used.
+            if (!IsNetworkAvailable())
             {
-                DateTime localNow = eam();
+                DateTime localNow = GetNow();
                 return localNow.Date;
             }
             DateTime time;
@@ -346,14 +347,14 @@ namespace TaoBaoPririvex
                     }
                 }
                 char[] separator = new char[] { ' ' };
-                string[] parts = ((string)erw(eap(), buffer, 0, length)).Split(separator);
+                string[] parts = ((string)DecodeBytes(GetAsciiEncoding(), buffer, 0, length)).Split(separator);
                 // serverIndex stays 0 when every server fails, with length 0. The empty reply then
                 // splits into one part, parts[1] throws, and the catch returns the local date.
                 if (serverIndex == 0)
                 {
                     // The first server's reply is rebuilt from four space-separated parts. The
                     // other servers use parts 1 and 2 only.
-                    time = eee(string.Concat(new string[]
+                    time = ParseDate(string.Concat(new string[]
                     {
                         parts[0],
                         StringDecryptor.DecryptString2(30804),
@@ -366,7 +367,7 @@ namespace TaoBaoPririvex
                 }
                 else
                 {
-                    time = eee(string.Concat(parts[1], StringDecryptor.DecryptString2(30816), parts[2]));
+                    time = ParseDate(string.Concat(parts[1], StringDecryptor.DecryptString2(30816), parts[2]));
                 }
                 if (serverIndex != 0)
                 {
@@ -376,13 +377,13 @@ namespace TaoBaoPririvex
                 }
                 time = time.Date;
                 DateTime today = time.Date;
-                // Only a successful network date reaches ecf, as the DES-encrypted text of the
-                // date. The local fallback never stores anything.
-                ecf(Strings.DesEncrypt(today.ToString()));
+                // Only a successful network date reaches SaveNetDate, as the DES-encrypted text of
+                // the date. The local fallback never stores anything.
+                SaveNetDate(Strings.DesEncrypt(today.ToString()));
             }
             catch
             {
-                DateTime localNow = eam();
+                DateTime localNow = GetNow();
                 time = localNow.Date;
             }
             return time;
@@ -392,11 +393,11 @@ namespace TaoBaoPririvex
         private string GetSearchText()
         {
             string text = "";
-            // Search text is used only when eeg's value differs from eef's. Otherwise the text
-            // stays empty and gets no prefix.
-            if ((string)eef(txtSearch) != (string)eeg(txtSearch))
+            // Search text is used only when GetSearchBoxText's value differs from
+            // GetWatermarkText's. Otherwise the text stays empty and gets no prefix.
+            if ((string)GetWatermarkText(txtSearch) != (string)GetSearchBoxText(txtSearch))
             {
-                text = (string)eeg(txtSearch);
+                text = (string)GetSearchBoxText(txtSearch);
             }
             if (text != "")
             {
