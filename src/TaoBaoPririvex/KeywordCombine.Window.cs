@@ -142,7 +142,7 @@ namespace TaoBaoPririvex
             this.ActionButton.Size = new Size(95, 25);
             this.ActionButton.TabIndex = 7;
             this.ActionButton.Text = "开始组合";
-            this.ActionButton.Click += new EventHandler(this.OnFormLoad);
+            this.ActionButton.Click += new EventHandler(this.OnActionClick);
             // ToggleButton
             this.ToggleButton.Location = new Point(491, 134);
             this.ToggleButton.Name = "ToggleButton";

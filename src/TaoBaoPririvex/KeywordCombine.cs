@@ -1,6 +1,6 @@
 /*
  * Builds a keyword table from text input and fills each row with fetched search and click-price
- * figures, shown in a grid with a right-click menu. OnFormLoad reads settings from the owning main
+ * figures, shown in a grid with a right-click menu. OnActionClick reads settings from the owning main
  * form and starts a worker thread. FillKeywordRow does the work for one keyword and uses Invoke to
  * run label updates and HTML loading on the UI thread. BuildKeywordTable splits the input and
  * skips keywords already recorded in KeywordList or SelectedKeywords. ResetTables clears the
@@ -373,7 +373,7 @@ namespace TaoBaoPririvex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnFormLoad(object sender, EventArgs e)
+        private void OnActionClick(object sender, EventArgs e)
         {
             // With this tag the form only refreshes its controls and starts no worker.
             if (ActionButton.Tag != null && ActionButton.Tag.ToString() == "描述框")

@@ -23,11 +23,11 @@ namespace TaoBaoPririvex
 	public partial class MainForm : Form
 	{
 		/// <summary>
-		/// A non-null image on planMenuItem means RefreshMenuItems has marked the default language
+		/// A non-null image on chineseMenuItem means RefreshMenuItems has marked the default language
 		/// as current, so no rebuild is needed.
 		/// </summary>
-		private void InitializeForm(object sender, EventArgs e) {
-			if (planMenuItem.Image != null) {
+		private void OnChineseMenuClick(object sender, EventArgs e) {
+			if (chineseMenuItem.Image != null) {
 				return;
 			}
 			// InitializeComponent resets the form's size, so the size is saved here and restored
@@ -54,11 +54,11 @@ namespace TaoBaoPririvex
 			// the saved language equals a stored value.
 			bool isDefaultLanguage = (string)GetCurrentLanguage() == StringDecryptor.DecryptString2(37636);
 			if (isDefaultLanguage) {
-				planMenuItem.Image = GetCheckImage();
-				editMenuItem.Image = null;
+				chineseMenuItem.Image = GetCheckImage();
+				englishMenuItem.Image = null;
 			} else {
-				planMenuItem.Image = null;
-				editMenuItem.Image = GetCheckImage();
+				chineseMenuItem.Image = null;
+				englishMenuItem.Image = GetCheckImage();
 			}
 		}
 

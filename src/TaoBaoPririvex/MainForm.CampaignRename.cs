@@ -321,7 +321,7 @@ namespace TaoBaoPririvex
             // Focus moves to the creative grid before saving, and UpdateButtonStates then
             // refreshes the buttons after the save.
             this.grdCreative.Focus();
-            this.SaveSelectedCreatives();
+            this.RestoreSelectedCreatives();
             this.UpdateButtonStates();
         }
         #endregion

@@ -29,7 +29,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// 恢复选中的创意
         /// </summary>
-        private void SaveSelectedCreatives()
+        private void RestoreSelectedCreatives()
         {
             try
             {

@@ -41,8 +41,8 @@ namespace TaoBaoPririvex
             this.统计ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.导出ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.planMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.chineseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.englishMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.使用帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.检查更新 = new System.Windows.Forms.ToolStripMenuItem();
@@ -398,8 +398,8 @@ namespace TaoBaoPririvex
             this.统计ToolStripMenuItem,
             this.导出ToolStripMenuItem,
             this.设置ToolStripMenuItem,
-            this.planMenuItem,
-            this.editMenuItem});
+            this.chineseMenuItem,
+            this.englishMenuItem});
             this.工具ToolStripMenuItem.Size = new System.Drawing.Size(59, 21);
             this.工具ToolStripMenuItem.Text = "工具(&T)";
             this.工具ToolStripMenuItem.Name = "工具ToolStripMenuItem";
@@ -488,19 +488,19 @@ namespace TaoBaoPririvex
             this.设置ToolStripMenuItem.Name = "设置ToolStripMenuItem";
             this.设置ToolStripMenuItem.Click += new System.EventHandler(this.OnSettingsMenuClick);
             // 
-            // planMenuItem
+            // chineseMenuItem
             // 
-            this.planMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.planMenuItem.Text = "中文";
-            this.planMenuItem.Name = "planMenuItem";
-            this.planMenuItem.Click += new System.EventHandler(this.InitializeForm);
+            this.chineseMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.chineseMenuItem.Text = "中文";
+            this.chineseMenuItem.Name = "chineseMenuItem";
+            this.chineseMenuItem.Click += new System.EventHandler(this.OnChineseMenuClick);
             // 
-            // editMenuItem
+            // englishMenuItem
             // 
-            this.editMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.editMenuItem.Text = "English";
-            this.editMenuItem.Name = "editMenuItem";
-            this.editMenuItem.Click += new System.EventHandler(this.OnFormLoad);
+            this.englishMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.englishMenuItem.Text = "English";
+            this.englishMenuItem.Name = "englishMenuItem";
+            this.englishMenuItem.Click += new System.EventHandler(this.OnEnglishMenuClick);
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -799,7 +799,7 @@ namespace TaoBaoPririvex
             this.treeView1.TabIndex = 4;
             this.treeView1.Name = "treeView1";
             this.treeView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.treeView1_CellClick);
-            this.treeView1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnTreeCellClick);
+            this.treeView1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnTreeCellDoubleClick);
             this.treeView1.SelectionChanged += new System.EventHandler(this.OnTreeViewSelectionChanged);
             // 
             // tabControlMain
@@ -949,7 +949,7 @@ namespace TaoBaoPririvex
             this.grdCampaign.TabIndex = 0;
             this.grdCampaign.Name = "grdCampaign";
             this.grdCampaign.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCampaignGridCellClick);
-            this.grdCampaign.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CampaignGridCellClick);
+            this.grdCampaign.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CampaignGridCellDoubleClick);
             this.grdCampaign.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCampaignCellMouseDown);
             this.grdCampaign.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCampaignColumnHeaderClick);
             this.grdCampaign.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnCampaignGridMouseDown);
@@ -1004,7 +1004,7 @@ namespace TaoBaoPririvex
             this.grdMyGoods.TabIndex = 0;
             this.grdMyGoods.Name = "grdMyGoods";
             this.grdMyGoods.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridMyGoodsCellClick);
-            this.grdMyGoods.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnMyGoodsCellClick2);
+            this.grdMyGoods.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnMyGoodsCellDoubleClick);
             this.grdMyGoods.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.grdMyGoods_CellFormatting);
             this.grdMyGoods.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnMyGoodsCellMouse);
             this.grdMyGoods.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGoodsGridMouse);
@@ -1058,7 +1058,7 @@ namespace TaoBaoPririvex
             this.grdKeyword.TabIndex = 0;
             this.grdKeyword.Name = "grdKeyword";
             this.grdKeyword.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.KeywordGridCellClick);
-            this.grdKeyword.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnKeywordCellClick);
+            this.grdKeyword.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnKeywordCellDoubleClick);
             this.grdKeyword.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.OnKeywordCellFormatting);
             this.grdKeyword.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdKeyword_CellMouseClick);
             this.grdKeyword.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCheckAchieveNode);
@@ -2434,8 +2434,8 @@ namespace TaoBaoPririvex
         private System.Windows.Forms.ToolStripMenuItem 统计ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 导出ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem planMenuItem;
-        public System.Windows.Forms.ToolStripMenuItem editMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem chineseMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem englishMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 使用帮助ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 检查更新;

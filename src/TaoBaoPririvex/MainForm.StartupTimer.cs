@@ -300,10 +300,10 @@ namespace TaoBaoPririvex
             this.timer2.Start();
         }
 
-        private void OnFormLoad(object sender, EventArgs e)
+        private void OnEnglishMenuClick(object sender, EventArgs e)
         {
-            // A non-null Tag on editMenuItem stops the rebuild.
-            if (this.editMenuItem.Tag != null)
+            // A non-null Tag on englishMenuItem stops the rebuild.
+            if (this.englishMenuItem.Tag != null)
             {
                 return;
             }
@@ -320,7 +320,7 @@ namespace TaoBaoPririvex
             MainForm_Load(null, null);
         }
 
-        private void OnMyGoodsCellClick2(object sender, DataGridViewCellEventArgs e)
+        private void OnMyGoodsCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Header clicks (RowIndex -1) are ignored. For other rows, the row's cell value is
             // passed to SelectTreeNodes with mode 2.

@@ -83,7 +83,7 @@ namespace TaoBaoPririvex
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CampaignGridCellClick(object sender, DataGridViewCellEventArgs e)
+        private void CampaignGridCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // RowIndex is -1 when the column header is clicked, and that row has no cells to read.
             if (e.RowIndex == -1)

@@ -208,10 +208,10 @@ namespace TaoBaoPririvex {
         }
 
         /// <summary>
-        /// Each click on a tree row toggles it between expanded and collapsed.
+        /// Each double click on a tree row toggles it between expanded and collapsed.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnTreeCellClick(object sender, DataGridViewCellEventArgs e) {
+        private void OnTreeCellDoubleClick(object sender, DataGridViewCellEventArgs e) {
             if (e.RowIndex < 0)
                 return;
             TreeGridNode treeGridNode = (TreeGridNode)this.treeView1.Rows[e.RowIndex];

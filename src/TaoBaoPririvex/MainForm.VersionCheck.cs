@@ -42,7 +42,7 @@ namespace TaoBaoPririvex
             HandleStatusLabel(statusLabel);
         }
 
-        private void OnKeywordCellClick(object sender, DataGridViewCellEventArgs e)
+        private void OnKeywordCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Header clicks report row index -1 and have no data cells to read.
             if (e.RowIndex == -1)

@@ -164,7 +164,7 @@ namespace MelvaVel.Tests
                 PririVexGridView before = form.grdKeyword;
                 Timer timer7 = Field<Timer>(form, "timer7");
                 // The load stops where it did at the start, at a hidden file name.
-                Assert.NotNull(Record.Exception(() => Field<ToolStripItem>(form, "planMenuItem").PerformClick()));
+                Assert.NotNull(Record.Exception(() => Field<ToolStripItem>(form, "chineseMenuItem").PerformClick()));
                 // The first build's timers stop: the rebuild's own run in their place.
                 Assert.False(timer7.Enabled);
                 Assert.NotSame(before, form.grdKeyword);
