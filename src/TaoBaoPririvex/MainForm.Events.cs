@@ -38,15 +38,13 @@ namespace TaoBaoPririvex
                 TreeGridNode node;
                 TabPage selectedTab;
                 // Nothing happens when the tree is not ready or has no selection.
-                bool bl = !IsControlReady(treeView1) || GetSelectedRows(treeView1) == null;
-                if (!bl) {
+                if (IsControlReady(treeView1) && GetSelectedRows(treeView1) != null) {
                     node = new TreeGridNode();
                     try {
                         // A null e means the call came from code rather than a click, so the node
                         // comes from the first selected row instead of the clicked row index. If
                         // either lookup throws, node stays as the new empty TreeGridNode.
-                        bl = e == null;
-                        if (bl) {
+                        if (e == null) {
                             node = (TreeGridNode) ((DataGridViewSelectedRowCollection) GetSelectedRows(treeView1))[0];
                         } else {
                             node = (TreeGridNode) GetRowAt(GetTreeRows(treeView1), GetRowIndex(e));
@@ -55,21 +53,17 @@ namespace TaoBaoPririvex
                     }
                     // Untagged nodes and nodes with the same tag as the last one handled stop
                     // here.
-                    bl = GetTag(node) == null ||
-                         !StringNotEquals(node.Tag.ToString(), lastSelectedTag);
-                    if (!bl) {
+                    if (GetTag(node) != null &&
+                        StringNotEquals(node.Tag.ToString(), lastSelectedTag)) {
                         selectedTab = (TabPage) GetSelectedTab(tabControlMain);
                         // A null first cell in the parent row marks a top-level node; a null first
                         // cell in the grandparent row marks a second-level node.
-                        bl = GetCellValue(GetCellAt(GetCells(GetParentNode(node)), 0)) == null;
-                        if (!bl) {
-                            bl = GetCellValue(GetCellAt(GetCells(GetParentNode(GetParentNode(node))), 0)) == null;
-                            if (!bl) {
+                        if (GetCellValue(GetCellAt(GetCells(GetParentNode(node)), 0)) != null) {
+                            if (GetCellValue(GetCellAt(GetCells(GetParentNode(GetParentNode(node))), 0)) != null) {
                                 // The tab is switched only away from the campaign or user page,
                                 // because the campaign page is about to be detached from
                                 // tabControlMain.
-                                bl = selectedTab != tabPageCampaign && selectedTab != tabPageUser;
-                                if (!bl) {
+                                if (selectedTab == tabPageCampaign || selectedTab == tabPageUser) {
                                     SelectTab(tabControlMain, tabPageMyGoods);
                                 }
                                 SetParentControl(tabPageCampaign, null);
@@ -103,8 +97,7 @@ namespace TaoBaoPririvex
         private void grdMyGoods_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             DataGridViewRow row;
-            bool bl = ListContains(pendingRows, GetFormattingRowIndex(e));
-            if (bl) {
+            if (ListContains(pendingRows, GetFormattingRowIndex(e))) {
                 return;
             }
             row = (DataGridViewRow) GetRowAt(GetGridRows(grdMyGoods), GetFormattingRowIndex(e));
@@ -112,9 +105,8 @@ namespace TaoBaoPririvex
             SetCellText(GetCellByName(GetRowCells(row), StringDecryptor.DecryptString2(38384)),
                 GetCellValue(
                     GetCellByName(GetRowCells(row), StringDecryptor.DecryptString2(38388))).ToString());
-            bl = !GetCellValue(
-                GetCellByName(GetRowCells(row), StringDecryptor.DecryptString2(38392))).Equals(DBNull.Value);
-            if (!bl) {
+            if (GetCellValue(
+                GetCellByName(GetRowCells(row), StringDecryptor.DecryptString2(38392))).Equals(DBNull.Value)) {
                 SetCellValue(((DataGridViewCellCollection) GetRowCells(row))[
                     StringDecryptor.DecryptString2(38396)], SelectionTag);
             }
@@ -127,8 +119,7 @@ namespace TaoBaoPririvex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleLeftMouseAction(object sender, MouseEventArgs e)
         {
-            bool bl = !(GetMouseButton(e) == MouseButtons.Left);
-            if (bl) {
+            if (GetMouseButton(e) != MouseButtons.Left) {
                 return;
             }
             KeywordGridCellClick(null, null);
@@ -152,12 +143,11 @@ namespace TaoBaoPririvex
                 bl = !StringNotEquals(name, StringDecryptor.DecryptString2(38400));
             }
             if (!bl) {
-                string str = StringDecryptor.DecryptString2(38404) + name +
+                string prompt = StringDecryptor.DecryptString2(38404) + name +
                              StringDecryptor.DecryptString2(38408);
-                bl = !(MessageBox.Show(this, str,
+                if (MessageBox.Show(this, prompt,
                            StringDecryptor.DecryptString2(38412), MessageBoxButtons.YesNo,
-                           MessageBoxIcon.Exclamation) == DialogResult.Yes);
-                if (!bl) {
+                           MessageBoxIcon.Exclamation) == DialogResult.Yes) {
                     try {
                         Execute(ConcatStrings(StringDecryptor.DecryptString2(38416), ConvertValue(
                             Concat3(GetBasePath(), StringDecryptor.DecryptString2(38420), name))));
@@ -198,10 +188,8 @@ namespace TaoBaoPririvex
         private void grdKeyword_CellMouseClick(object sender,
             DataGridViewCellMouseEventArgs e)
         {
-            bool bl;
             SetColumnReadOnly(GetColumnAt(GetColumns(grdKeyword), 2), true);
-            bl = GetColumnIndex(e) >= 3;
-            if (bl) {
+            if (GetColumnIndex(e) >= 3) {
                 SetGridReadOnly(grdKeyword, true);
             } else {
                 SetGridReadOnly(grdKeyword, false);
@@ -248,25 +236,21 @@ namespace TaoBaoPririvex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_Load2(object sender, EventArgs e)
         {
-            bool bl;
             SetBusy(this, true);
             try {
                 ResetMenu(contextmenustrip1);
-                bl = !(GetSelectedTab(tabControlMain) == tabPageKeyword);
-                if (!bl) {
+                if (GetSelectedTab(tabControlMain) == tabPageKeyword) {
                     ProgressPercent = 103;
                     SetTimerInterval(timer2, timerInterval);
                     timer2.Start();
                     SetItemEnabled(粘贴, true);
                 } else {
-                    bl = !(GetSelectedTab(tabControlMain) == tabPageCreative);
-                    if (!bl) {
+                    if (GetSelectedTab(tabControlMain) == tabPageCreative) {
                         ProgressPercent = 108;
                         SetTimerInterval(timer2, timerInterval);
                         StartTimer(timer2);
                     } else {
-                        bl = !(GetSelectedTab(tabControlMain) == tabPageMyGoods);
-                        if (!bl) {
+                        if (GetSelectedTab(tabControlMain) == tabPageMyGoods) {
                             ProgressPercent = 113;
                             SetTimerInterval(timer2, timerInterval);
                             StartTimer(timer2);
@@ -389,37 +373,31 @@ namespace TaoBaoPririvex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drpLookUp_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool bl = !isLoading;
-            if (bl) {
+            if (!isLoading) {
                 isLoading = true;
                 return;
             }
             try {
                 try {
-                    string str = GetSelectedItem(drpLookUp).ToString().Trim();
-                    bl = !isLook;
-                    if (bl) {
-                        bl = !StringNotEquals(str, StringDecryptor.DecryptString2(38444));
-                        if (!bl) {
+                    string selectedText = GetSelectedItem(drpLookUp).ToString().Trim();
+                    if (!isLook) {
+                        if (StringNotEquals(selectedText, StringDecryptor.DecryptString2(38444))) {
                             isLook = true;
                             oldIndex = (string) NormalizeText(GetSelectedItem(drpLookUp).ToString());
                         }
                     } else {
-                        bl = !TextMatches(str, StringDecryptor.DecryptString2(38432));
-                        if (bl) {
-                            bl = GetSelectedIndex(drpLookUp) >= 4;
-                            if (bl) {
+                        if (!TextMatches(selectedText, StringDecryptor.DecryptString2(38432))) {
+                            if (GetSelectedIndex(drpLookUp) >= 4) {
                                 searchResults = new AdSearchs().GetSearchByDynic(
                                     (string) ConcatStrings(StringDecryptor.DecryptString2(38436),
-                                        FormatValue(str)));
+                                        FormatValue(selectedText)));
                             } else {
                                 ChangeIndex();
                             }
                             InitListData(StringDecryptor.DecryptString2(38440));
                             oldIndex = (string) NormalizeText(GetSelectedItem(drpLookUp).ToString());
                         } else {
-                            bl = !(isGoTo == 1);
-                            if (!bl) {
+                            if (isGoTo == 1) {
                                 SearchAds();
                             }
                         }
@@ -450,14 +428,12 @@ namespace TaoBaoPririvex
         {
             ChooseDownItems chooseDownItems;
             // The download stops at once if the password check fails.
-            bool bl = !CheckLoadPassword();
-            if (bl) {
+            if (!CheckLoadPassword()) {
                 return;
             }
             // A CurrentPath longer than two characters is replaced with a fixed value before the
             // dialog opens.
-            bl = GetLength(CurrentPath) <= 2;
-            if (!bl) {
+            if (GetLength(CurrentPath) > 2) {
                 CurrentPath = StringDecryptor.DecryptString2(38448);
             }
             chooseDownItems = new ChooseDownItems();
@@ -465,8 +441,7 @@ namespace TaoBaoPririvex
             ShowForm(chooseDownItems);
             // If CurrentPath is two characters or fewer after ChooseDownItems, nothing is
             // downloaded.
-            bl = GetLength(CurrentPath) <= 2;
-            if (bl) {
+            if (GetLength(CurrentPath) <= 2) {
                 return;
             }
             // CurrentKeyword is parsed once and the same index is applied to all three filter
@@ -482,17 +457,15 @@ namespace TaoBaoPririvex
             InitListData(null);
             // The tree is rebuilt first. Any row count other than exactly one enables the controls
             // and returns early, skipping ClearPlanInputs.
-            bl = !(GetCount(GetTreeRows(treeView1)) == 1);
-            if (bl) {
+            if (GetCount(GetTreeRows(treeView1)) != 1) {
                 SetEnableTrue();
                 return;
             }
             // With a single row, the account decides which disable routine runs: SetEnableFalse
             // when it is empty or, by StringNotEquals, matches a fixed string, and SetEnableFalse2
             // otherwise.
-            bl = !StringNotEquals(GetLoginAccount(), StringDecryptor.DecryptString2(38456)) ||
-                 !StringNotEquals(GetLoginAccount(), "");
-            if (bl) {
+            if (!StringNotEquals(GetLoginAccount(), StringDecryptor.DecryptString2(38456)) ||
+                !StringNotEquals(GetLoginAccount(), "")) {
                 SetEnableFalse();
             } else {
                 SetEnableFalse2();

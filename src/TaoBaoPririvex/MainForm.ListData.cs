@@ -38,35 +38,35 @@ namespace TaoBaoPririvex
                 try
                 {
                     System.Data.DataTable table;
-                    string[] strArray;
-                    string str;
-                    string str2;
-                    string str3;
+                    string[] sortArgs;
+                    string treeKey;
+                    string lookupText;
+                    string searchFilter;
                     ArrayList notDisplayColumns;
                     string[] strArray2;
                     if (this.treeView1.Nodes.Count > 0)
                     {
                         // GetSortMethod yields at least two entries from creativeColumn, and the
                         // first two are passed to LocalCreativeData as its sort arguments.
-                        strArray = this.GetSortMethod(this.creativeColumn);
-                        str = this.treeView1.Nodes[0].Tag.ToString();
+                        sortArgs = this.GetSortMethod(this.creativeColumn);
+                        treeKey = this.treeView1.Nodes[0].Tag.ToString();
                         // Four fixed lookup choices load with the stored creativeFilter; any other
                         // choice is treated as a saved search and looked up by its displayed text.
                         if ((this.drpLookUp.SelectedItem.ToString() == StringDecryptor.DecryptString2(29980)) || ((this.drpLookUp.SelectedItem.ToString() == StringDecryptor.DecryptString2(29984)) || ((this.drpLookUp.SelectedItem.ToString() == StringDecryptor.DecryptString2(29988)) || (this.drpLookUp.SelectedItem.ToString() == StringDecryptor.DecryptString2(29992)))))
                         {
-                            table = new Creatives().LocalCreativeData(str, this.GetSearchText(), this.LoadDataType(), strArray[0], strArray[1], this.creativeFilter);
+                            table = new Creatives().LocalCreativeData(treeKey, this.GetSearchText(), this.LoadDataType(), sortArgs[0], sortArgs[1], this.creativeFilter);
                         }
                         else
                         {
-                            str2 = this.drpLookUp.SelectedItem.ToString();
+                            lookupText = this.drpLookUp.SelectedItem.ToString();
                             // The selected text goes through Strings.InputText before it is
                             // appended to the query prefix, and searchResults keeps the result.
                             // The filter is taken from the first row, so a search with no rows
                             // throws here, before anything is bound, and the grid keeps its old
                             // data.
-                            this.searchResults = new AdSearchs().GetSearchByDynic(StringDecryptor.DecryptString2(29996) + Strings.InputText(str2));
-                            str3 = this.searchResults.Rows[0][StringDecryptor.DecryptString2(30000)].ToString();
-                            table = new Creatives().LocalCreativeData(str, this.GetSearchText(), this.LoadDataType(), strArray[0], strArray[1], str3);
+                            this.searchResults = new AdSearchs().GetSearchByDynic(StringDecryptor.DecryptString2(29996) + Strings.InputText(lookupText));
+                            searchFilter = this.searchResults.Rows[0][StringDecryptor.DecryptString2(30000)].ToString();
+                            table = new Creatives().LocalCreativeData(treeKey, this.GetSearchText(), this.LoadDataType(), sortArgs[0], sortArgs[1], searchFilter);
                         }
                         if (table != null)
                         {
@@ -282,9 +282,9 @@ namespace TaoBaoPririvex
                         }
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    if (exception1.Message.Contains("按行"))
+                    if (exception.Message.Contains("按行"))
                     {
                         MessageBox.Show(this, "操作失败！", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -314,9 +314,9 @@ namespace TaoBaoPririvex
                         }
                     }
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
-                    if (exception2.Message.Contains("按行"))
+                    if (exception.Message.Contains("按行"))
                     {
                         MessageBox.Show(this, "操作失败！", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
@@ -346,9 +346,9 @@ namespace TaoBaoPririvex
                         }
                     }
                 }
-                catch (Exception exception3)
+                catch (Exception exception)
                 {
-                    if (exception3.Message.Contains("按行"))
+                    if (exception.Message.Contains("按行"))
                     {
                         MessageBox.Show(this, "操作失败！", "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
