@@ -38,107 +38,108 @@ namespace TaoBaoPririvex
 			{
 				// Both parameter arrays are sized by the selection count, so unused slots stay
 				// null.
-				int num = grdCampaign.Rows.GetRowCount(DataGridViewElementStates.Selected);
-				object obj = "删除";
-				object obj2 = "暂停";
-				ArrayList arrayList = new ArrayList();
-				SQLiteParameter[] array = new SQLiteParameter[num];
-				SQLiteParameter[] array2 = new SQLiteParameter[num];
-				int num2 = 0;
-				int num3 = 0;
+				int selectedCount = grdCampaign.Rows.GetRowCount(DataGridViewElementStates.Selected);
+				object deletedStatus = "删除";
+				object pausedStatus = "暂停";
+				ArrayList restoreParameters = new ArrayList();
+				SQLiteParameter[] removedIds = new SQLiteParameter[selectedCount];
+				SQLiteParameter[] lookupIds = new SQLiteParameter[selectedCount];
+				int removedCount = 0;
+				int lookupCount = 0;
 				// The first pass keeps only the ids of rows that match either the marketingpurpose
 				// literal or the status literal, so the PlanPause lookup is limited to them.
 				foreach (DataGridViewRow dataGridViewRow in grdCampaign.SelectedRows)
 				{
 					if (dataGridViewRow.Cells["marketingpurpose"].Value.Equals("轻松推广") || dataGridViewRow.Cells["status"].Value.Equals("检验中"))
 					{
-						array2[num3] = new SQLiteParameter("@id", dataGridViewRow.Cells["campaignid"].Value);
-						num3++;
+						lookupIds[lookupCount] = new SQLiteParameter("@id", dataGridViewRow.Cells["campaignid"].Value);
+						lookupCount++;
 					}
 				}
-				DataTable campaignInfoFrombl = new Campaigns().GetCampaignInfoFrombl(array2);
-				Hashtable hashtable = new Hashtable();
+				DataTable campaignInfoFrombl = new Campaigns().GetCampaignInfoFrombl(lookupIds);
+				Hashtable planPauseById = new Hashtable();
 				foreach (DataRow dataRow in campaignInfoFrombl.Rows)
 				{
 					// Hashtable.Add throws on a duplicate Id; the outer catch then abandons the
 					// whole restore silently.
-					hashtable.Add(dataRow["Id"], dataRow["PlanPause"]);
+					planPauseById.Add(dataRow["Id"], dataRow["PlanPause"]);
 				}
-				array2 = null;
-				bool flag = grdCampaign.Rows.GetRowCount(DataGridViewElementStates.Selected) == 1;
-				// Rows whose status equals obj are left untouched. Rows equal to obj2 are queued
-				// by Id and removed. All other rows are rebuilt from the saved plan.
-				foreach (DataGridViewRow dataGridViewRow2 in grdCampaign.SelectedRows)
+				lookupIds = null;
+				bool singleSelection = grdCampaign.Rows.GetRowCount(DataGridViewElementStates.Selected) == 1;
+				// Rows whose status equals deletedStatus are left untouched. Rows equal to
+				// pausedStatus are queued by Id and removed. All other rows are rebuilt from the
+				// saved plan.
+				foreach (DataGridViewRow campaignRow in grdCampaign.SelectedRows)
 				{
-					string status = dataGridViewRow2.Cells["status"].Value.ToString();
-					if (!obj.Equals(status))
+					string status = campaignRow.Cells["status"].Value.ToString();
+					if (!deletedStatus.Equals(status))
 					{
-						if (obj2.Equals(status))
+						if (pausedStatus.Equals(status))
 						{
-							array[num2] = new SQLiteParameter("@PlanPause", dataGridViewRow2.Cells["Id"].Value);
-							num2++;
-							RemoveGridRow(grdCampaign, dataGridViewRow2);
+							removedIds[removedCount] = new SQLiteParameter("@PlanPause", campaignRow.Cells["Id"].Value);
+							removedCount++;
+							RemoveGridRow(grdCampaign, campaignRow);
 						}
 						else
 						{
-							object campaignId = dataGridViewRow2.Cells["campaignid"].Value;
-							string[] array3 = hashtable[dataGridViewRow2.Cells["Id"].Value].ToString().Split('\u00ff');
-							if (array3[0].Contains('.'))
+							object campaignId = campaignRow.Cells["campaignid"].Value;
+							string[] planParts = planPauseById[campaignRow.Cells["Id"].Value].ToString().Split('\u00ff');
+							if (planParts[0].Contains('.'))
 							{
-								dataGridViewRow2.Cells["Limit"].Value = array3[0].Substring(0, array3[0].IndexOf('.'));
+								campaignRow.Cells["Limit"].Value = planParts[0].Substring(0, planParts[0].IndexOf('.'));
 							}
 							else
 							{
-								dataGridViewRow2.Cells["Limit"].Value = array3[0];
+								campaignRow.Cells["Limit"].Value = planParts[0];
 							}
-							dataGridViewRow2.Cells["marketingplansid"].Value = array3[1];
-							dataGridViewRow2.Cells["Plan"].Value = array3[2];
-							dataGridViewRow2.Cells["creationtime"].Value = array3[3];
-							dataGridViewRow2.Cells["status"].Value = "启动";
-							dataGridViewRow2.Cells["OP_Pause"].Value = "自动计划设置方案:";
-							if (flag)
+							campaignRow.Cells["marketingplansid"].Value = planParts[1];
+							campaignRow.Cells["Plan"].Value = planParts[2];
+							campaignRow.Cells["creationtime"].Value = planParts[3];
+							campaignRow.Cells["status"].Value = "启动";
+							campaignRow.Cells["OP_Pause"].Value = "自动计划设置方案:";
+							if (singleSelection)
 							{
-								string str = array3[0];
+								string savedLimit = planParts[0];
 								// Example: a saved limit of "30.5" shows as "30" in
 								// txt_plan_limit.
-								if (str.Contains('.'))
+								if (savedLimit.Contains('.'))
 								{
-									txt_plan_limit.Text = str.Substring(0, str.IndexOf('.'));
+									txt_plan_limit.Text = savedLimit.Substring(0, savedLimit.IndexOf('.'));
 								}
-								else if (str.Equals("JH_自动计划暂停_始终暂停"))
+								else if (savedLimit.Equals("JH_自动计划暂停_始终暂停"))
 								{
 									txt_plan_limit.Text = "";
 								}
 								else
 								{
-									txt_plan_limit.Text = str;
+									txt_plan_limit.Text = savedLimit;
 								}
-								combobox_plan_struts.SelectedItem = array3[1];
-								txt_plan.Text = array3[2];
+								combobox_plan_struts.SelectedItem = planParts[1];
+								txt_plan.Text = planParts[2];
 							}
-							arrayList.Add(new SQLiteParameter("@id", campaignId));
-							arrayList.Add(new SQLiteParameter("@campaignid", campaignId));
+							restoreParameters.Add(new SQLiteParameter("@id", campaignId));
+							restoreParameters.Add(new SQLiteParameter("@campaignid", campaignId));
 							// Both parameters for this campaign are added before BuildMistakeSql,
 							// which takes the list by ref.
-							new Campaigns().BuildMistakeSql(ref arrayList);
-							dataGridViewRow2.Cells[0].Value = null;
-							dataGridViewRow2.Cells[1].Value = null;
-							FormatRowCells(dataGridViewRow2, 2);
+							new Campaigns().BuildMistakeSql(ref restoreParameters);
+							campaignRow.Cells[0].Value = null;
+							campaignRow.Cells[1].Value = null;
+							FormatRowCells(campaignRow, 2);
 						}
 					}
 					if (treeView1.Nodes.Count > 0)
 					{
 						for (int i = 0; i < treeView1.Nodes[0].Nodes.Count; i++)
 						{
-							if (treeView1.Nodes[0].Nodes[i].Tag.ToString() == dataGridViewRow2.Cells["groupname"].Value.ToString())
+							if (treeView1.Nodes[0].Nodes[i].Tag.ToString() == campaignRow.Cells["groupname"].Value.ToString())
 							{
-								treeView1.Nodes[0].Nodes[i].Cells[0].Value = dataGridViewRow2.Cells["platform"].Value;
+								treeView1.Nodes[0].Nodes[i].Cells[0].Value = campaignRow.Cells["platform"].Value;
 							}
 						}
 					}
 				}
-				// num2 tells ResCampaign how many leading slots of array are filled.
-				new Campaigns().ResCampaign(array, num2, arrayList);
+				// removedCount tells ResCampaign how many leading slots of removedIds are filled.
+				new Campaigns().ResCampaign(removedIds, removedCount, restoreParameters);
 				UpdateStatusText(grdCampaign);
 				button_plan_restore.Enabled = false;
 				// The restore finishes by setting progress to 100 and restarting timer2.
@@ -252,15 +253,15 @@ namespace TaoBaoPririvex
 				AddMark = "";
 				return;
 			}
-			int num = 0;
-			DataTable dataTable = new AdGroups().GetAdGroupInfoByPid(idAdgroup, ref num);
+			int markedCount = 0;
+			DataTable dataTable = new AdGroups().GetAdGroupInfoByPid(idAdgroup, ref markedCount);
 			if (dataTable.Rows.Count == 0)
 			{
 				MessageBox.Show(this, "您没有使用粘贴功能的权限", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			// When the counts differ, the user is warned but the paste still runs.
-			if (num != dataTable.Rows.Count)
+			if (markedCount != dataTable.Rows.Count)
 			{
 				MessageBox.Show(this, "无法继续复制宝贝！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}

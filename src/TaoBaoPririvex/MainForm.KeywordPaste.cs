@@ -28,8 +28,8 @@ namespace TaoBaoPririvex {
 		  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		  void ProcessPasteKeywords()
       {
-          string n;
-          int a, b, c, y, x;
+          string groupId;
+          int copiedCount, existingCount, sqlIndex, batchStart, batchEnd;
           string[] pasteSqlString;
           int j, k;
           string[] keyWordArr;
@@ -45,14 +45,14 @@ namespace TaoBaoPririvex {
 
           try
           {
-              a = dtForCopyAndCut.Rows.Count;
+              copiedCount = dtForCopyAndCut.Rows.Count;
 
-              b = new Keywords().GetNomalCountByParentId(treeView1.SelectedRows[0].Tag.ToString());
+              existingCount = new Keywords().GetNomalCountByParentId(treeView1.SelectedRows[0].Tag.ToString());
 
               // Rejects the paste when copied rows plus the group's existing normal keywords
               // exceed 200; for example, 150 copied into a group holding 60 gives 210 and is
               // refused.
-              if (a + b > 200)
+              if (copiedCount + existingCount > 200)
               {
                   MessageBox.Show(this, "限制200个关键词，示例科技", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                   return;
@@ -60,7 +60,7 @@ namespace TaoBaoPririvex {
 
               // Small paste: the whole table goes to PasteKeyword at once, the keyword tab is
               // shown and the list reloads.
-              if (a <= MinSelectionCount)
+              if (copiedCount <= MinSelectionCount)
               {
                   new Keywords().PasteKeyword(dtForCopyAndCut, treeView1.SelectedRows[0].Tag.ToString());
 
@@ -84,53 +84,55 @@ namespace TaoBaoPririvex {
                   // Batched path, traced with MinSelectionCount 50 and 120 rows. Rows 0-49 are
                   // pasted and progress is reported at 50. Rows 50-99 follow and progress is
                   // reported at 100. The last 20 rows, 100-119, are pasted without a report,
-                  // because x-y is 20. The loop then ends with x and j both at 120.
-                  n = treeView1.SelectedRows[0].Tag.ToString();
+                  // because batchEnd-batchStart is 20. The loop then ends with batchEnd and j
+                  // both at 120.
+                  groupId = treeView1.SelectedRows[0].Tag.ToString();
 
-                  y = 0;
-                  x = MinSelectionCount;
-                  j = y;
+                  batchStart = 0;
+                  batchEnd = MinSelectionCount;
+                  j = batchStart;
 
-                  while (j < x)
+                  while (j < batchEnd)
                   {
                       // BulidThePasteSql returns two strings per row, so the array holds twice the
-                      // batch length, and c advances by 2.
-                      pasteSqlString = new string[(x - y) * 2];
-                      c = 0;
+                      // batch length, and sqlIndex advances by 2.
+                      pasteSqlString = new string[(batchEnd - batchStart) * 2];
+                      sqlIndex = 0;
 
-                      for (k = y; k < x; k += 1)
+                      for (k = batchStart; k < batchEnd; k += 1)
                       {
-                          keyWordArr = new Keywords().BulidThePasteSql(dtForCopyAndCut.Rows[k], n);
-                          pasteSqlString[c] = keyWordArr[0];
-                          pasteSqlString[c + 1] = keyWordArr[1];
-                          c += 2;
+                          keyWordArr = new Keywords().BulidThePasteSql(dtForCopyAndCut.Rows[k], groupId);
+                          pasteSqlString[sqlIndex] = keyWordArr[0];
+                          pasteSqlString[sqlIndex + 1] = keyWordArr[1];
+                          sqlIndex += 2;
                           j += 1;
                       }
                       new Keywords().PasteKeyword(pasteSqlString);
 
                       // The progress report is skipped for the final batch, whether it is short
-                      // or ends exactly at a, because the final report is made after the loop.
-                      if (x - y == MinSelectionCount && x != a)
+                      // or ends exactly at copiedCount, because the final report is made after
+                      // the loop.
+                      if (batchEnd - batchStart == MinSelectionCount && batchEnd != copiedCount)
                       {
-                          LoadWorker.ReportProgress(x);
+                          LoadWorker.ReportProgress(batchEnd);
                       }
 
-                      y = x;
-                      if (a - x < MinSelectionCount)
+                      batchStart = batchEnd;
+                      if (copiedCount - batchEnd < MinSelectionCount)
                       {
-                          x = a;
+                          batchEnd = copiedCount;
                       }
                       else
                       {
-                          x += MinSelectionCount;
+                          batchEnd += MinSelectionCount;
                       }
                   }
 
                   // After all batches, the group is refreshed for duplicate keywords, and progress
-                  // is reported with the full count a.
-                  new Keywords().ReflashTheSameKeyword(n);
-                  LastProgressIndex = x;
-                  LoadWorker.ReportProgress(a);
+                  // is reported with the full count copiedCount.
+                  new Keywords().ReflashTheSameKeyword(groupId);
+                  LastProgressIndex = batchEnd;
+                  LoadWorker.ReportProgress(copiedCount);
               }
               UpdateStatusText(grdKeyword);
           }

@@ -58,81 +58,82 @@ namespace TaoBaoPririvex
                     }
                     else
                     {
-                        // The first selected row's cpc is the reference value. flag marks a row
-                        // with a differing cpc, flag4 a second distinct category, flag2 a row
-                        // whose radio is not "recover", and flag3 a row whose radio is not
-                        // "delete" with an empty 优先倍数. str2 keeps the first qualifying categoryId,
-                        // and num makes sure it is taken only once.
-                        object obj = grdKeyword.SelectedRows[0].Cells["cpc"].Value;
-                        object str2 = string.Empty;
-                        string a = "recover";
-                        string str4 = "delete";
-                        bool flag = false;
-                        bool flag2 = false;
-                        bool flag3 = false;
-                        bool flag4 = false;
-                        int num = 0;
-                        foreach (DataGridViewRow row2 in grdKeyword.SelectedRows)
+                        // The first selected row's cpc is the reference value. cpcDiffers marks
+                        // a row with a differing cpc, categoriesDiffer a second distinct category,
+                        // hasNonRecoverRow a row whose radio is not "recover", and
+                        // hasNonDeleteEmptyPriority a row whose radio is not "delete" with an
+                        // empty 优先倍数. firstCategoryId keeps the first qualifying categoryId,
+                        // and categoryCount makes sure it is taken only once.
+                        object firstCpc = grdKeyword.SelectedRows[0].Cells["cpc"].Value;
+                        object firstCategoryId = string.Empty;
+                        string recoverState = "recover";
+                        string deleteState = "delete";
+                        bool cpcDiffers = false;
+                        bool hasNonRecoverRow = false;
+                        bool hasNonDeleteEmptyPriority = false;
+                        bool categoriesDiffer = false;
+                        int categoryCount = 0;
+                        foreach (DataGridViewRow row in grdKeyword.SelectedRows)
                         {
-                            if (!flag4)
+                            if (!categoriesDiffer)
                             {
-                                if (row2.Cells["isUseCategoryPri"].Value.Equals("是") && Convert.ToInt64(row2.Cells["categoryId"].Value) < 0 && num == 0)
+                                if (row.Cells["isUseCategoryPri"].Value.Equals("是") && Convert.ToInt64(row.Cells["categoryId"].Value) < 0 && categoryCount == 0)
                                 {
-                                    str2 = row2.Cells["categoryId"].Value;
-                                    num++;
+                                    firstCategoryId = row.Cells["categoryId"].Value;
+                                    categoryCount++;
                                 }
-                                else if (row2.Cells["isUseCategoryPri"].Value.Equals("是") && Convert.ToInt64(row2.Cells["categoryId"].Value) < 0 && !str2.Equals(row2.Cells["categoryId"].Value))
+                                else if (row.Cells["isUseCategoryPri"].Value.Equals("是") && Convert.ToInt64(row.Cells["categoryId"].Value) < 0 && !firstCategoryId.Equals(row.Cells["categoryId"].Value))
                                 {
-                                    flag4 = true;
+                                    categoriesDiffer = true;
                                 }
                             }
-                            if (!flag && !row2.Cells["cpc"].Value.Equals(obj))
+                            if (!cpcDiffers && !row.Cells["cpc"].Value.Equals(firstCpc))
                             {
-                                flag = true;
+                                cpcDiffers = true;
                             }
-                            if (!(flag2 && flag3))
+                            if (!(hasNonRecoverRow && hasNonDeleteEmptyPriority))
                             {
-                                object radio = row2.Cells["radio"].Value;
-                                string priority = row2.Cells["优先倍数"].Value.ToString();
-                                if (!radio.Equals(a))
+                                object radio = row.Cells["radio"].Value;
+                                string priority = row.Cells["优先倍数"].Value.ToString();
+                                if (!radio.Equals(recoverState))
                                 {
-                                    flag2 = true;
+                                    hasNonRecoverRow = true;
                                 }
-                                if (!radio.Equals(str4) && priority == "")
+                                if (!radio.Equals(deleteState) && priority == "")
                                 {
-                                    flag3 = true;
+                                    hasNonDeleteEmptyPriority = true;
                                 }
                             }
-                            // The loop stops early only when all four flags are set. Because flag4
-                            // needs two different categories, most selections are scanned to the
-                            // end.
-                            if (flag && flag2 && flag3 && flag4)
+                            // The loop stops early only when all four flags are set. Because
+                            // categoriesDiffer needs two different categories, most selections are
+                            // scanned to the end.
+                            if (cpcDiffers && hasNonRecoverRow && hasNonDeleteEmptyPriority && categoriesDiffer)
                             {
                                 break;
                             }
                         }
-                        // For example, rows with cpc 0.5, 0.5 and 0.7 set flag on the third row,
-                        // so the box shows "-". Three rows at 0.5 show 0.5.
-                        if (flag)
+                        // For example, rows with cpc 0.5, 0.5 and 0.7 set cpcDiffers on the third
+                        // row, so the box shows "-". Three rows at 0.5 show 0.5.
+                        if (cpcDiffers)
                         {
                             text_出价.Text = "-";
                         }
                         else
                         {
-                            if (text_出价.Text != obj.ToString())
+                            if (text_出价.Text != firstCpc.ToString())
                             {
-                                text_出价.Text = obj.ToString();
+                                text_出价.Text = firstCpc.ToString();
                             }
                         }
                         // A single shared category is selected in the combo. Conflicting
                         // categories leave the combo enabled but blank, and no qualifying row
                         // disables it.
-                        if (!flag4 && !str2.Equals(string.Empty))
+                        if (!categoriesDiffer && !firstCategoryId.Equals(string.Empty))
                         {
                             combo_类目出价.Enabled = true;
-                            combo_类目出价.SelectedValue = str2;
+                            combo_类目出价.SelectedValue = firstCategoryId;
                         }
-                        else if (!str2.Equals(string.Empty))
+                        else if (!firstCategoryId.Equals(string.Empty))
                         {
                             combo_类目出价.Enabled = true;
                             combo_类目出价.SelectedItem = null;
@@ -142,24 +143,24 @@ namespace TaoBaoPririvex
                             combo_类目出价.Enabled = false;
                             combo_类目出价.SelectedItem = null;
                         }
-                        // Only flag2 decides the state passed on. Any row whose radio is not
-                        // "recover" gives "recover", otherwise the state is "delete"; flag3 does
-                        // not change the outcome.
-                        if (flag2 && flag3)
+                        // Only hasNonRecoverRow decides the state passed on. Any row whose radio
+                        // is not "recover" gives "recover", otherwise the state is "delete";
+                        // hasNonDeleteEmptyPriority does not change the outcome.
+                        if (hasNonRecoverRow && hasNonDeleteEmptyPriority)
                         {
-                            SetButtonsEnabledForState(a, button_keyword_restore, button_keyword_del);
+                            SetButtonsEnabledForState(recoverState, button_keyword_restore, button_keyword_del);
                         }
-                        else if (flag2 && !flag3)
+                        else if (hasNonRecoverRow && !hasNonDeleteEmptyPriority)
                         {
-                            SetButtonsEnabledForState(a, button_keyword_restore, button_keyword_del);
+                            SetButtonsEnabledForState(recoverState, button_keyword_restore, button_keyword_del);
                         }
-                        else if (!flag2 && flag3)
+                        else if (!hasNonRecoverRow && hasNonDeleteEmptyPriority)
                         {
-                            SetButtonsEnabledForState(str4, button_keyword_restore, button_keyword_del);
+                            SetButtonsEnabledForState(deleteState, button_keyword_restore, button_keyword_del);
                         }
-                        else if (!flag2 && !flag3)
+                        else if (!hasNonRecoverRow && !hasNonDeleteEmptyPriority)
                         {
-                            SetButtonsEnabledForState(str4, button_keyword_restore, button_keyword_del);
+                            SetButtonsEnabledForState(deleteState, button_keyword_restore, button_keyword_del);
                         }
                     }
                 }
