@@ -36,8 +36,7 @@ namespace TaoBaoPririvex
 			{
 				// If Owner is null, this line throws and the catch logs the error, so the grid is
 				// never bound.
-				bool flag = !((string)Owner.Tag == StringDecryptor.DecryptString2(7688));
-				if (!flag)
+				if ((string)Owner.Tag == StringDecryptor.DecryptString2(7688))
 				{
 					ToggleButton.Text = StringDecryptor.DecryptString2(7692);
 					PendingText = StringDecryptor.DecryptString2(7696);
@@ -89,65 +88,60 @@ namespace TaoBaoPririvex
 		{
 			// With the box unchecked, both tables are reset first, so the rows are rebuilt instead
 			// of merged into what was there.
-			bool flag = FilterCheckBox.Checked;
-			if (!flag)
+			if (!FilterCheckBox.Checked)
 			{
 				Invoke(new doTheFoction(ResetTables));
 			}
-			// The list grows as rows are added, so a keyword found in both collections gets one
+			// tableKeywords grows as rows are added, so a keyword in both collections gets one
 			// row. For example, with SelectedKeywords {a, b}, KeywordList {b, c} and an empty
 			// table, the rows become a, b, c, and the second b goes to the lookup check instead.
-			IList<string> list = GetTableKeywords(KeywordTable);
+			IList<string> tableKeywords = GetTableKeywords(KeywordTable);
 			int selectedCount = SelectedKeywords.Count;
 			int keywordCount = KeywordList.Count;
 			for (int i = 0; i < selectedCount; i++)
 			{
-				string text = SelectedKeywords.ElementAt(i);
-				flag = list.Contains(text);
-				if (!flag)
+				string keyword = SelectedKeywords.ElementAt(i);
+				if (!tableKeywords.Contains(keyword))
 				{
-					DataRow dataRow = FillKeywordRow(KeywordTable.NewRow(), text);
+					DataRow newRow = FillKeywordRow(KeywordTable.NewRow(), keyword);
 					Invoke(new setDataRow(AddRowToTable), new object[]
 					{
-						dataRow
+						newRow
 					});
-					list.Add(text);
+					tableKeywords.Add(keyword);
 				}
 				else
 				{
 					// A keyword that already has a row but is missing from KeywordLookup is passed
 					// to LoadKeywords instead of being given a new row.
-					flag = KeywordLookup.Contains(text);
-					if (!flag)
+					if (!KeywordLookup.Contains(keyword))
 					{
 						Invoke(new setValue(LoadKeywords), new object[]
 						{
-							text
+							keyword
 						});
 					}
 				}
 			}
 			for (int j = 0; j < keywordCount; j++)
 			{
-				string text2 = KeywordList.ElementAt(j);
-				flag = list.Contains(text2);
-				if (!flag)
+				string keyword = KeywordList.ElementAt(j);
+				if (!tableKeywords.Contains(keyword))
 				{
-					DataRow dataRow2 = FillKeywordRow(KeywordTable.NewRow(), text2);
+					DataRow newRow = FillKeywordRow(KeywordTable.NewRow(), keyword);
 					Invoke(new setDataRow(AddRowToTable), new object[]
 					{
-						dataRow2
+						newRow
 					});
-					list.Add(text2);
+					tableKeywords.Add(keyword);
 				}
 				else
 				{
-					flag = KeywordLookup.ContainsKey(text2);
-					if (!flag)
+					if (!KeywordLookup.ContainsKey(keyword))
 					{
 						Invoke(new setValue(LoadKeywords), new object[]
 						{
-							text2
+							keyword
 						});
 					}
 				}
@@ -159,11 +153,9 @@ namespace TaoBaoPririvex
 		{
 			try
 			{
-				bool flag = !((string)Owner.Tag == StringDecryptor.DecryptString2(7800));
-				if (!flag)
+				if ((string)Owner.Tag == StringDecryptor.DecryptString2(7800))
 				{
-					flag = (KeywordGrid.SelectedRows.Count <= 0);
-					if (!flag)
+					if (KeywordGrid.SelectedRows.Count > 0)
 					{
 						// CreativeText is set before the modal dialog opens and is read after it
 						// closes. The part after the separator must equal a fixed value, and the
@@ -173,57 +165,53 @@ namespace TaoBaoPririvex
 						AddKeywordAndCreative addKeywordAndCreative = new AddKeywordAndCreative();
 						addKeywordAndCreative.Owner = this;
 						addKeywordAndCreative.ShowDialog();
-						flag = !CreativeText.Substring(CreativeText.IndexOf(StringDecryptor.DecryptString2(7808)) + 1).Equals(StringDecryptor.DecryptString2(7812));
-						if (!flag)
+						if (CreativeText.Substring(CreativeText.IndexOf(StringDecryptor.DecryptString2(7808)) + 1).Equals(StringDecryptor.DecryptString2(7812)))
 						{
-							ArrayList list = new ArrayList();
+							ArrayList statements = new ArrayList();
 							int num = -1;
-							string text = CreativeText.Substring(0, CreativeText.IndexOf(StringDecryptor.DecryptString2(7816)));
+							string adGroupId = CreativeText.Substring(0, CreativeText.IndexOf(StringDecryptor.DecryptString2(7816)));
 							// Keywords already in the group are skipped, and each added keyword is
 							// put into the table so that a repeated selection is built only once.
-							Hashtable currentKeyword = new Keywords().GetCurrentKeyword(text);
+							Hashtable currentKeyword = new Keywords().GetCurrentKeyword(adGroupId);
 							foreach (DataGridViewRow dataGridViewRow in KeywordGrid.SelectedRows)
 							{
-								string text2 = dataGridViewRow.Cells[StringDecryptor.DecryptString2(7820)].Value.ToString();
-								flag = currentKeyword.Contains(text2.Trim());
-								if (!flag)
+								string keyword = dataGridViewRow.Cells[StringDecryptor.DecryptString2(7820)].Value.ToString();
+								if (!currentKeyword.Contains(keyword.Trim()))
 								{
-									// Each keyword yields two statements, which is why list.Count
-									// / 2 is the keyword count and the trim copies num2 * 2
-									// entries.
-									string[] array = new Keywords().BulidTheAddSql(text2, text, ref num);
-									list.Add(array[0]);
-									list.Add(array[1]);
-									currentKeyword.Add(text2.Trim(), "");
+									// Each keyword yields two statements, which is why
+									// statements.Count / 2 is the keyword count and the trim
+									// copies room * 2 entries.
+									string[] addSql = new Keywords().BulidTheAddSql(keyword, adGroupId, ref num);
+									statements.Add(addSql[0]);
+									statements.Add(addSql[1]);
+									currentKeyword.Add(keyword.Trim(), "");
 								}
 							}
-							int keywordNumber = new Keywords().GetKeywordNumber(text);
+							int keywordNumber = new Keywords().GetKeywordNumber(adGroupId);
 							// Example: with 190 keywords in the group and 15 new ones, 205 is over
-							// 200. On Yes, num2 = 10 and the first 20 statements are kept, which
+							// 200. On Yes, room = 10 and the first 20 statements are kept, which
 							// are the first 10 keywords in selection order. On No, nothing is
 							// written.
-							flag = (keywordNumber + list.Count / 2 > 200);
-							if (flag)
+							if (keywordNumber + statements.Count / 2 > 200)
 							{
-								flag = (MessageBox.Show(this, StringDecryptor.DecryptString2(7824), StringDecryptor.DecryptString2(7828), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes);
-								if (!flag)
+								if (MessageBox.Show(this, StringDecryptor.DecryptString2(7824), StringDecryptor.DecryptString2(7828), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 								{
 									return;
 								}
-								int num2 = 200 - keywordNumber;
-								ArrayList list2 = new ArrayList();
-								for (int i = 0; i < num2 * 2; i++)
+								int room = 200 - keywordNumber;
+								ArrayList keptStatements = new ArrayList();
+								for (int i = 0; i < room * 2; i++)
 								{
-									list2.Add(list[i]);
+									keptStatements.Add(statements[i]);
 								}
-								list = new ArrayList(list2);
+								statements = new ArrayList(keptStatements);
 							}
-							new Keywords().DoTheSqlWithArrayList(list);
+							new Keywords().DoTheSqlWithArrayList(statements);
 							// The cast needs the owner to be a MainForm; any other owner throws
 							// here after the keywords are written.
 							MainForm mainForm = (MainForm)Owner;
 							mainForm.ShowStatus(StringDecryptor.DecryptString2(7832));
-							string pidByAdGroupLocalId = new AdGroups().GetPidByAdGroupLocalId(text);
+							string pidByAdGroupLocalId = new AdGroups().GetPidByAdGroupLocalId(adGroupId);
 							mainForm.RefreshAdGroupKeywords(pidByAdGroupLocalId);
 							MessageBox.Show(this, StringDecryptor.DecryptString2(7836), StringDecryptor.DecryptString2(7840), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
@@ -235,13 +223,12 @@ namespace TaoBaoPririvex
 				}
 				else
 				{
-					flag = (KeywordGrid.SelectedRows.Count <= 0);
-					if (!flag)
+					if (KeywordGrid.SelectedRows.Count > 0)
 					{
 						// Only the first selected row is used; the caller reads StrValue after the
 						// form closes.
-						string text3 = KeywordGrid.SelectedRows[0].Cells[StringDecryptor.DecryptString2(7852)].Value.ToString();
-						StrValue = text3;
+						string keyword = KeywordGrid.SelectedRows[0].Cells[StringDecryptor.DecryptString2(7852)].Value.ToString();
+						StrValue = keyword;
 						Close();
 					}
 					else
@@ -264,8 +251,7 @@ namespace TaoBaoPririvex
 				// CheckInput runs on the form's thread. Only a true result leads to combining and
 				// showing the result, while RefreshControls runs either way unless something
 				// throws.
-				bool flag = !(bool)Invoke(new checkTheInput(CheckInput));
-				if (!flag)
+				if ((bool)Invoke(new checkTheInput(CheckInput)))
 				{
 					CombineKeywords();
 					Invoke(new doTheFoction(ShowCombineResult));
@@ -294,16 +280,14 @@ namespace TaoBaoPririvex
 				// and non-empty content, the content is returned. With a code and empty content,
 				// EnterUrl receives the code and the method calls itself, repeating for as long as
 				// that case recurs.
-				bool flag = code == null;
-				if (flag)
+				if (code == null)
 				{
 					result = DownloadedContent;
 				}
 				else
 				{
-					string text = code.ToString();
-					flag = !string.IsNullOrEmpty(DownloadedContent);
-					if (flag)
+					string codeText = code.ToString();
+					if (!string.IsNullOrEmpty(DownloadedContent))
 					{
 						result = DownloadedContent;
 					}
@@ -311,7 +295,7 @@ namespace TaoBaoPririvex
 					{
 						Invoke(new enterCode(EnterUrl), new object[]
 						{
-							text
+							codeText
 						});
 						result = DownloadContent(query);
 					}

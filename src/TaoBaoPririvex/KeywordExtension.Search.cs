@@ -81,8 +81,7 @@ namespace TaoBaoPririvex
         {
             // An existing worker thread is suspended and aborted before the shared lists below are
             // replaced.
-            bool flag = this.workerThread == null || !this.workerThread.IsAlive;
-            if (!flag)
+            if (!(this.workerThread == null || !this.workerThread.IsAlive))
             {
                 this.workerThread.Suspend();
                 this.workerThread.Abort();
@@ -102,8 +101,7 @@ namespace TaoBaoPririvex
             new Keywords().DoTheSqlWithArrayList(this.pendingSql);
             this.pendingSql = new ArrayList();
             // The client is disposed and recreated only if one exists; a null client stays null.
-            flag = this.webClient == null;
-            if (!flag)
+            if (this.webClient != null)
             {
                 this.webClient.Dispose();
                 this.webClient = new WebClient();
@@ -183,21 +181,21 @@ namespace TaoBaoPririvex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private String DownloadPage(String url)
         {
-            String text;
+            String page;
             try
             {
                 // One fixed prefix is removed from the downloaded text. The shared webClient is
                 // disposed after a successful download. Any failure is logged, and the result is
                 // then an empty string.
-                text = this.webClient.DownloadString(url).Replace("rc4.helpConfirm (function() {", "");
+                page = this.webClient.DownloadString(url).Replace("rc4.helpConfirm (function() {", "");
                 this.webClient.Dispose();
             }
             catch (Exception ex)
             {
                 this.logger.Error("在DownloadHtmlByTbUrl方法中:" + ex);
-                text = string.Empty;
+                page = string.Empty;
             }
-            return text;
+            return page;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -209,15 +207,15 @@ namespace TaoBaoPririvex
                 // After the replacement, the text is split on 'ÿ' and the second piece is cleaned
                 // and split on 'ÿ' again to give the result. Fewer than two pieces, or null
                 // content, throw into the catch, which returns an empty array.
-                String text = content.Replace(StringDecryptor.DecryptString2(39368), StringDecryptor.DecryptString2(39372));
-                String[] array = text.Split(new char[]
+                String replacedContent = content.Replace(StringDecryptor.DecryptString2(39368), StringDecryptor.DecryptString2(39372));
+                String[] words = replacedContent.Split(new char[]
 				{
 					'ÿ'
 				})[1].Replace(StringDecryptor.DecryptString2(39376), "").Replace(StringDecryptor.DecryptString2(39380), StringDecryptor.DecryptString2(39384)).Split(new char[]
 				{
 					'ÿ'
 				});
-                result = array;
+                result = words;
             }
             catch
             {
@@ -278,17 +276,16 @@ namespace TaoBaoPririvex
             {
                 // Mode 0 calls FillCurrentKeywordRows once per keywordList entry. It then switches
                 // the client encoding, moves to mode 1 and calls itself again.
-                bool flag = this.searchMode == 0;
-                if (flag)
+                if (this.searchMode == 0)
                 {
-                    int num = 0;
-                    while (num < this.keywordList.Count)
+                    int step = 0;
+                    while (step < this.keywordList.Count)
                     {
                         this.FillCurrentKeywordRows();
-                        // itemIndex, not num, is what picks the keyword in the called methods; it
+                        // itemIndex, not step, is what picks the keyword in the called methods; it
                         // is reset to 0 before each pass.
                         this.itemIndex++;
-                        num++;
+                        step++;
                     }
                     this.webClient.Encoding = Encoding.GetEncoding(StringDecryptor.DecryptString2(39448));
                     this.searchMode = 1;
@@ -297,15 +294,14 @@ namespace TaoBaoPririvex
                 }
                 else
                 {
-                    bool flag2 = this.searchMode == 1;
-                    if (flag2)
+                    if (this.searchMode == 1)
                     {
-                        int num2 = 0;
-                        while (num2 < this.keywordList.Count)
+                        int step = 0;
+                        while (step < this.keywordList.Count)
                         {
                             this.FillResultRows();
                             this.itemIndex++;
-                            num2++;
+                            step++;
                         }
                         // One round is one mode 0 pass plus one mode 1 pass. If pageCounter starts
                         // at 0 and maxPages is 2, the rounds end when the third round raises it to
@@ -359,31 +355,30 @@ namespace TaoBaoPririvex
             // The request URL comes from BuildSuggestUrl with the current keyword and the
             // current searchMode.
             string url = this.BuildSuggestUrl(this.keywordList[this.itemIndex].ToString(), this.searchMode);
-            string text = this.webClient.DownloadString(url).Replace(StringDecryptor.DecryptString2(39460), "");
+            string response = this.webClient.DownloadString(url).Replace(StringDecryptor.DecryptString2(39460), "");
             // An empty response skips this keyword. A response with no second 'ÿ' piece throws out
             // to the catch in ProcessKeywords.
-            bool flag = string.IsNullOrEmpty(text);
-            if (flag)
+            if (string.IsNullOrEmpty(response))
             {
                 return;
             }
-            string content = text.Replace(StringDecryptor.DecryptString2(39464), StringDecryptor.DecryptString2(39468));
+            string content = response.Replace(StringDecryptor.DecryptString2(39464), StringDecryptor.DecryptString2(39468));
             string section = content.Split(new char[]
 			{
 				'ÿ'
 			})[1].Replace(StringDecryptor.DecryptString2(39472), StringDecryptor.DecryptString2(39476));
-            string[] array = section.Split(new char[]
+            string[] entries = section.Split(new char[]
 			{
 				'ÿ'
 			})[0].ToLower().Trim().Replace(StringDecryptor.DecryptString2(39480), StringDecryptor.DecryptString2(39484)).Split(new char[]
 			{
 				'ÿ'
 			});
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < entries.Length; i++)
             {
                 // Each entry keeps only its trimmed text before the first comma. The section was
                 // lowercased before splitting, so words that differ only in case share one key.
-                string searchWords = array[i].Split(new char[]
+                string searchWords = entries[i].Split(new char[]
 				{
 					','
 				})[0].Trim();
