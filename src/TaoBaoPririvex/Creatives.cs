@@ -40,29 +40,25 @@ namespace TaoBaoPririvex
         public bool CanBeCreate(object Pid)
         {
             int number;
-            bool flag;
             number = Convert.ToInt32(DataBase.ExecuteObject(string.Format(@"SELECT count(*) FROM 
                 Creatives Where Status in (1, 2) and A_LocalId='{0}'"
                 , Pid), "MelvaVelInfo"));
-            flag = number < 2;
 
-            return flag;
+            return number < 2;
         }
 
         public bool CanBeDelete(object Pid)
         {
-            bool flag;
-            bool lastWord;
-            lastWord = Convert.ToInt32(DataBase.ExecuteObject(string.Format("SELECT COUNT(*) FROM Ad_Creative_rel Where A_LocalId = '{0}'", Pid), "MelvaVelInfo")) > 1;
-            if (!lastWord)
+            bool canDelete;
+            if (!(Convert.ToInt32(DataBase.ExecuteObject(string.Format("SELECT COUNT(*) FROM Ad_Creative_rel Where A_LocalId = '{0}'", Pid), "MelvaVelInfo")) > 1))
             {
-                flag = false;
+                canDelete = false;
             }
             else
             {
-                flag = true;
+                canDelete = true;
             }
-            return flag;
+            return canDelete;
         }
 
         /// <summary>
@@ -146,16 +142,16 @@ namespace TaoBaoPririvex
 
         public void DelCreative(object LocalId, bool DelOrUpdate)
         {
-            string str = string.Empty;
+            string sql = string.Empty;
             if (DelOrUpdate)
             {
-                str = string.Format("Update Creatives Set Status=4,LocalStatus=4 where C_LocalId= {0}", LocalId);
+                sql = string.Format("Update Creatives Set Status=4,LocalStatus=4 where C_LocalId= {0}", LocalId);
             }
             else
             {
-                str = string.Concat(string.Format("delete from Creatives where C_LocalId={0}", LocalId));
+                sql = string.Concat(string.Format("delete from Creatives where C_LocalId={0}", LocalId));
             }
-            DataBase.ExecuteNone(str, "MelvaVelInfo");
+            DataBase.ExecuteNone(sql, "MelvaVelInfo");
         }
         #region         /// <summary>
         /// 关联表
@@ -225,7 +221,7 @@ namespace TaoBaoPririvex
         #region
         public void DelImg(HtmlElement dc, string Localid, string id)
         {
-            string str = ""; //保存local的img
+            string imagePath = ""; //保存local的img
             string[] sl = new string[dc.Children.Count];
             int i = 0;
 
@@ -234,10 +230,10 @@ namespace TaoBaoPririvex
                 string OldImageSrc = ((object[])Common.Strings.GetSrcLink(dc.Children[i].InnerHtml))[1].ToString();
                 if (!OldImageSrc.Contains("ImageId"))
                 {
-                    str =
+                    imagePath =
                    OldImageSrc.Replace("ImageId=", "").Replace("ImageID=", "").Replace("imageId=", "").Replace("imageid=", "").Split('ÿ')[1].Replace("ImagePath=", "");
                 }
-                sl[i] = str;
+                sl[i] = imagePath;
             }
 
             DataTable dt = new AdGroups().GetImageData(Localid);
@@ -251,11 +247,11 @@ namespace TaoBaoPririvex
                 return;
             }
 
-            for (var y = 0; y < dt.Rows.Count; y++)
+            for (var rowIndex = 0; rowIndex < dt.Rows.Count; rowIndex++)
             {
-                if (!sl.Contains((dt.Rows[y]["ImagePath"]).ToString()))
+                if (!sl.Contains((dt.Rows[rowIndex]["ImagePath"]).ToString()))
                 {
-                    DelImage(Localid, dt.Rows[y]["ImagePath"].ToString(), id);//如果记录数不为1，循环，将已经不在的记录除去
+                    DelImage(Localid, dt.Rows[rowIndex]["ImagePath"].ToString(), id);//如果记录数不为1，循环，将已经不在的记录除去
                 }
             }
         }
@@ -301,11 +297,11 @@ namespace TaoBaoPririvex
                 return;
             }
 
-            for (var y = 0; y < dt.Rows.Count; y++)
+            for (var rowIndex = 0; rowIndex < dt.Rows.Count; rowIndex++)
             {
-                if (!sl.Contains(dt.Rows[y]["ImagePath"].ToString()))
+                if (!sl.Contains(dt.Rows[rowIndex]["ImagePath"].ToString()))
                 {
-                    DelImage(Localid, dt.Rows[y]["ImagePath"].ToString(), id, creativeid);//如果线上不包含本地的url，删除本地关联路径
+                    DelImage(Localid, dt.Rows[rowIndex]["ImagePath"].ToString(), id, creativeid);//如果线上不包含本地的url，删除本地关联路径
                 }
             }
             if (mark == "")
@@ -395,20 +391,19 @@ namespace TaoBaoPririvex
         public string GetCreativeIds(string adgroupid)
         {
 
-            string str;
+            string creativeIds;
             string sql = string.Format("select C_LocalId,C_ID from creatives where A_LocalId={0} and C_ID is not null and c_ID<>0", adgroupid);
             DataTable ad = DataBase.ExecuteTable(sql, "MelvaVelInfo");
-            bool flag = ad.Rows.Count >= 2;
 
-            if (flag)
+            if (ad.Rows.Count >= 2)
             {
-                str = (ad.Rows[0]["C_LocalId"].ToString() + ',') + ad.Rows[1]["C_LocalId"].ToString();
+                creativeIds = (ad.Rows[0]["C_LocalId"].ToString() + ',') + ad.Rows[1]["C_LocalId"].ToString();
             }
             else
             {
-                str = ad.Rows[0]["C_LocalId"].ToString();
+                creativeIds = ad.Rows[0]["C_LocalId"].ToString();
             }
-            return str;
+            return creativeIds;
         }
 
         public bool GetCreativeImageId(string[] creativeid)
@@ -443,11 +438,11 @@ namespace TaoBaoPririvex
         public string GetFirstCreativeFromGroupId(string groupId)
         {
 
-            string str;
+            string firstCreative;
             DataTable dt = DataBase.ExecuteTable(string.Format("select * from creatives where A_LocalId = {0}", groupId), "MelvaVelInfo");
             if (dt == null || dt.Rows.Count <= 0)
             {
-                str = "";
+                firstCreative = "";
             }
             else
             {
@@ -457,9 +452,9 @@ namespace TaoBaoPririvex
                 parts[2] = dt.Rows[0]["Title"];
                 parts[3] = "ÿ";
                 parts[4] = dt.Rows[0]["LinkUrl"];
-                str = string.Concat(parts);
+                firstCreative = string.Concat(parts);
             }
-            return str;
+            return firstCreative;
         }
 
         /// <summary>
@@ -541,12 +536,12 @@ namespace TaoBaoPririvex
             }
 
             DataSet dataSetExcute = DataBase.ExecuteDataSet(sql, "MelvaVelInfo");
-            DataTable order1 = (DataTable)dataSetExcute.Tables[0];
+            DataTable creativeTable = (DataTable)dataSetExcute.Tables[0];
             if (order != "" && gorder != "")
             {
-                order1.DefaultView.Sort = order;
+                creativeTable.DefaultView.Sort = order;
             }
-            return order1;
+            return creativeTable;
         }
 
         public void ResCreative(ArrayList list)

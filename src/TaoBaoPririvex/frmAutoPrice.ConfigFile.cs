@@ -24,8 +24,7 @@ namespace TaoBaoPririvex
 			// SelectionBox can be edited only while autoCheckBox is checked. Checking it also sets
 			// IsBusy and shows a warning, and unchecking it clears IsBusy.
 			this.SelectionBox.Enabled = this.autoCheckBox.Checked;
-			bool flag3 = !this.autoCheckBox.Checked;
-			if (flag3)
+			if (!this.autoCheckBox.Checked)
 			{
 				this.IsBusy = false;
 			}
@@ -38,8 +37,7 @@ namespace TaoBaoPririvex
 		private void LoadConfigFile(string fileName)
 		{
 			// Nothing is loaded when TryHideFile returns false; a warning is shown instead.
-			bool flag_upper = !this.TryHideFile();
-			if (flag_upper)
+			if (!this.TryHideFile())
 			{
 				MessageBox.Show(this, StringDecryptor.DecryptString2(11644), StringDecryptor.DecryptString2(11648), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
@@ -48,13 +46,11 @@ namespace TaoBaoPririvex
 				// An empty name lets the user choose a file in a dialog that starts at
 				// WorkVar.InitPath. Any name for which File.Exists is false ends at the not-found
 				// message below.
-				bool flag2 = fileName == "";
-				if (flag2)
+				if (fileName == "")
 				{
 					fileName = SysTools.OpenFileDia(this, StringDecryptor.DecryptString2(11576), WorkVar.InitPath);
 				}
-				bool flag4 = System.IO.File.Exists(fileName);
-				if (flag4)
+				if (System.IO.File.Exists(fileName))
 				{
 					try
 					{
@@ -74,16 +70,14 @@ namespace TaoBaoPririvex
 						});
 						// ArrangeControls runs only when the first sub-field and statusLink's text
 						// match one of two pairs. lineItems[2] is read only in the first case.
-						bool flag5 = lineItems[0] == StringDecryptor.DecryptString2(11592) && this.statusLink.Text == StringDecryptor.DecryptString2(11596);
-						if (flag5)
+						if (lineItems[0] == StringDecryptor.DecryptString2(11592) && this.statusLink.Text == StringDecryptor.DecryptString2(11596))
 						{
 							this.ArrangeControls(null, null);
 							this.countTextBox.Text = Convert.ToInt32(lineItems[2]).ToString();
 						}
 						else
 						{
-							bool flag6 = lineItems[0] == StringDecryptor.DecryptString2(11600) && this.statusLink.Text == StringDecryptor.DecryptString2(11604);
-							if (flag6)
+							if (lineItems[0] == StringDecryptor.DecryptString2(11600) && this.statusLink.Text == StringDecryptor.DecryptString2(11604))
 							{
 								this.ArrangeControls(null, null);
 								this.countTextBox.Text = StringDecryptor.DecryptString2(11608);
@@ -92,8 +86,7 @@ namespace TaoBaoPririvex
 						// lineItems[1] is read whichever branch ran above, so field 1 needs at
 						// least two '|' parts.
 						this.priceTextBox2.Text = SysTools.GetInt(lineItems[1]).ToString();
-						bool flag_upper2 = fileItems[2] == StringDecryptor.DecryptString2(11612);
-						if (flag_upper2)
+						if (fileItems[2] == StringDecryptor.DecryptString2(11612))
 						{
 							this.fuzzyRadio.Checked = true;
 						}
@@ -103,8 +96,7 @@ namespace TaoBaoPririvex
 						}
 						// Any value of field 3 other than the expected one turns auto off and
 						// resets SelectionBox. Field 4 is parsed only when auto is on.
-						bool flag7 = fileItems[3] != StringDecryptor.DecryptString2(11616);
-						if (flag7)
+						if (fileItems[3] != StringDecryptor.DecryptString2(11616))
 						{
 							this.autoCheckBox.Checked = false;
 							this.SelectionBox.Text = StringDecryptor.DecryptString2(11620);
@@ -130,20 +122,17 @@ namespace TaoBaoPririvex
 						for (int j = 0; j < changeIdItems.Length; j++)
 						{
 							string curLine = changeIdItems[j];
-							bool flag9 = curLine.Trim() != "";
-							if (flag9)
+							if (curLine.Trim() != "")
 							{
 								string[] priceItems = curLine.Split(new char[]
 								{
 									'/'
 								});
 								LocalId = new Keywords().GetLocalIdFromKeywordId(priceItems[0]);
-								bool flag11 = LocalId != "";
-								if (flag11)
+								if (LocalId != "")
 								{
 									this.keywordLookup.Add(LocalId, "");
-									bool flag12 = this.autoModeEnabled;
-									if (flag12)
+									if (this.autoModeEnabled)
 									{
 										string[] idItems = priceItems[1].Split(new char[]
 										{
@@ -151,18 +140,17 @@ namespace TaoBaoPririvex
 										});
 										// If the low, high or price part is blank, a fixed marker
 										// string is stored instead of the joined values.
-										bool flag13 = idItems[0].Trim() != "" && idItems[1].Trim() != "" && priceItems[2].Trim() != "";
-										if (flag13)
+										if (idItems[0].Trim() != "" && idItems[1].Trim() != "" && priceItems[2].Trim() != "")
 										{
 											Hashtable PriceHash = this.ItemCodes;
 											string key = LocalId;
-											string[] array = new string[5];
-											array[0] = SysTools.GetInt(idItems[0]).ToString();
-											array[1] = StringDecryptor.DecryptString2(11628);
-											array[2] = SysTools.GetInt(idItems[1]).ToString();
-											array[3] = StringDecryptor.DecryptString2(11632);
-											array[4] = SysTools.GetDouble(priceItems[2]).ToString();
-											PriceHash.Add(key, string.Concat(array));
+											string[] valueParts = new string[5];
+											valueParts[0] = SysTools.GetInt(idItems[0]).ToString();
+											valueParts[1] = StringDecryptor.DecryptString2(11628);
+											valueParts[2] = SysTools.GetInt(idItems[1]).ToString();
+											valueParts[3] = StringDecryptor.DecryptString2(11632);
+											valueParts[4] = SysTools.GetDouble(priceItems[2]).ToString();
+											PriceHash.Add(key, string.Concat(valueParts));
 										}
 										else
 										{
@@ -197,13 +185,11 @@ namespace TaoBaoPririvex
 				// rewritten as that number, and a larger value is replaced by a fixed string. Any
 				// exception is ignored.
 				string TempStr = this.priceTextBox2.Text.Trim();
-				bool flag2 = TempStr == "";
-				if (flag2)
+				if (TempStr == "")
 				{
 					return;
 				}
-				bool flag9 = SysTools.GetInt(TempStr) <= 101;
-				if (flag9)
+				if (SysTools.GetInt(TempStr) <= 101)
 				{
 					this.priceTextBox2.Text = SysTools.GetInt(TempStr).ToString();
 				}
@@ -231,8 +217,7 @@ namespace TaoBaoPririvex
 				xmlDoc.Load(xmlPath);
 				XmlNode rootNode = xmlDoc.SelectSingleNode(StringDecryptor.DecryptString2(11660));
 				XmlNode valueNode = xmlDoc.SelectSingleNode(StringDecryptor.DecryptString2(11664));
-				bool flag = valueNode == null;
-				if (flag)
+				if (valueNode == null)
 				{
 					// When the value node is missing, CheckNodes is called and the query is run
 					// again.
@@ -241,8 +226,7 @@ namespace TaoBaoPririvex
 				}
 				// autoCheckBox2 chooses which of two fixed strings is stored. Any exception during
 				// the save is ignored, so the setting can go unsaved without any message.
-				bool flag2 = this.autoCheckBox2.Checked;
-				if (flag2)
+				if (this.autoCheckBox2.Checked)
 				{
 					valueNode.InnerText = StringDecryptor.DecryptString2(11680);
 				}

@@ -67,79 +67,79 @@ namespace TaoBaoPririvex
                         double num8 = -1.0;
                         double num3 = -1.0;
                         double num9 = 0.0;
-                        string str = "";
-                        string str2 = "";
-                        string b = "";
+                        string goodId = "";
+                        string skuNum = "";
+                        string price = "";
                         string str3 = row.Cells[StringDecryptor.DecryptString2(10000)].Value.ToString();
                         // Trim strips every character of the given string from both ends only, not
                         // from the middle.
                         string sSkuExpressCost = row.Cells[StringDecryptor.DecryptString2(10004)].Value.ToString().Trim(StringDecryptor.DecryptString2(10008).ToCharArray());
-                        bool flag2 = true;
+                        bool rowUsable = true;
 
                         // In this mode both id fields take priceTextBox2's text and the price
                         // comes from priceTextBox for every row. Grid cells are used only for the
                         // cost values.
                         if (autoModeEnabled)
                         {
-                            str = str2 = priceTextBox2.Text;
-                            b = priceTextBox.Text;
+                            goodId = skuNum = priceTextBox2.Text;
+                            price = priceTextBox.Text;
                         }
                         else
                         {
-                            b = row.Cells[StringDecryptor.DecryptString2(10012)].Value.ToString();
+                            price = row.Cells[StringDecryptor.DecryptString2(10012)].Value.ToString();
                             string goodIdAndSkuNum = keywordGrid.Rows[rowIndex].Cells[StringDecryptor.DecryptString2(10016)].Value.ToString();
                             // An empty price or id cell skips the row and marks it the same way as
                             // a non-positive row.
-                            if (b == "" || goodIdAndSkuNum == "")
+                            if (price == "" || goodIdAndSkuNum == "")
                             {
-                                flag2 = false;
+                                rowUsable = false;
                                 Invoke(new AddMessageDelegate(UpdateRowStatus), new object[] { StringDecryptor.DecryptString2(10020), false, rowIndex, false, "" });
                                 UpdateRowValues(keywordGrid.Rows[rowIndex], StringDecryptor.DecryptString2(10024), StringDecryptor.DecryptString2(10028), StringDecryptor.DecryptString2(10032), StringDecryptor.DecryptString2(10036), StringDecryptor.DecryptString2(10040), StringDecryptor.DecryptString2(10044), StringDecryptor.DecryptString2(10048));
                                 Invoke(new UpdateDataGridViewRow(ShadeColumn), new object[] { rowIndex });
                             }
                             else
                             {
-                                // For "123-4", str is "123" and str2 is "4". Text without '-' has
-                                // no element 1, so the next line throws and the method ends in the
-                                // catch.
-                                str = goodIdAndSkuNum.Split(new char[] { '-' })[0];
-                                str2 = goodIdAndSkuNum.Split(new char[] { '-' })[1];
+                                // For "123-4", goodId is "123" and skuNum is "4". Text without '-'
+                                // has no element 1, so the next line throws and the method ends in
+                                // the catch.
+                                goodId = goodIdAndSkuNum.Split(new char[] { '-' })[0];
+                                skuNum = goodIdAndSkuNum.Split(new char[] { '-' })[1];
                             }
                         }
 
-                        if (!flag2)
+                        if (!rowUsable)
                         {
                             retryCount++;
                             continue;
                         }
 
-                        DataRow row2 = priceTable.NewRow();
-                        row2[StringDecryptor.DecryptString2(10052)] = str;
-                        row2[StringDecryptor.DecryptString2(10056)] = str2;
-                        // The same price b fills two columns, so both start equal.
-                        row2[StringDecryptor.DecryptString2(10060)] = b;
-                        row2[StringDecryptor.DecryptString2(10064)] = b;
-                        row2[StringDecryptor.DecryptString2(10068)] = str3;
-                        row2[StringDecryptor.DecryptString2(10072)] = sSkuExpressCost;
+                        DataRow priceRow = priceTable.NewRow();
+                        priceRow[StringDecryptor.DecryptString2(10052)] = goodId;
+                        priceRow[StringDecryptor.DecryptString2(10056)] = skuNum;
+                        // The same price fills two columns, so both start equal.
+                        priceRow[StringDecryptor.DecryptString2(10060)] = price;
+                        priceRow[StringDecryptor.DecryptString2(10064)] = price;
+                        priceRow[StringDecryptor.DecryptString2(10068)] = str3;
+                        priceRow[StringDecryptor.DecryptString2(10072)] = sSkuExpressCost;
                         // The row's grid index is stored with it, so later steps can tell which
                         // grid row a batch row came from.
-                        row2[StringDecryptor.DecryptString2(10076)] = rowIndex;
-                        row2[StringDecryptor.DecryptString2(10080)] = false;
-                        row2[StringDecryptor.DecryptString2(10084)] = false;
-                        row2[StringDecryptor.DecryptString2(10088)] = num8;
-                        row2[StringDecryptor.DecryptString2(10092)] = num3;
+                        priceRow[StringDecryptor.DecryptString2(10076)] = rowIndex;
+                        priceRow[StringDecryptor.DecryptString2(10080)] = false;
+                        priceRow[StringDecryptor.DecryptString2(10084)] = false;
+                        priceRow[StringDecryptor.DecryptString2(10088)] = num8;
+                        priceRow[StringDecryptor.DecryptString2(10092)] = num3;
                         // firstRatio, discount and minPrice are copied as they are when the row is
                         // built. Later changes to them do not alter rows already in the batch.
-                        row2[StringDecryptor.DecryptString2(10096)] = firstRatio;
-                        row2[StringDecryptor.DecryptString2(10100)] = discount;
-                        row2[StringDecryptor.DecryptString2(10104)] = minPrice;
-                        row2[StringDecryptor.DecryptString2(10108)] = num9;
-                        row2[StringDecryptor.DecryptString2(10112)] = iColAdd;
-                        row2[StringDecryptor.DecryptString2(10116)] = 0;
-                        row2[StringDecryptor.DecryptString2(10120)] = 0;
-                        row2[StringDecryptor.DecryptString2(10124)] = 0;
-                        row2[StringDecryptor.DecryptString2(10128)] = 0;
-                        priceTable.Rows.Add(row2);
+                        priceRow[StringDecryptor.DecryptString2(10096)] = firstRatio;
+                        priceRow[StringDecryptor.DecryptString2(10100)] = discount;
+                        priceRow[StringDecryptor.DecryptString2(10104)] = minPrice;
+                        priceRow[StringDecryptor.DecryptString2(10108)] = num9;
+                        priceRow[StringDecryptor.DecryptString2(10112)] = iColAdd;
+                        priceRow[StringDecryptor.DecryptString2(10116)] = 0;
+                        priceRow[StringDecryptor.DecryptString2(10120)] = 0;
+                        priceRow[StringDecryptor.DecryptString2(10124)] = 0;
+                        priceRow[StringDecryptor.DecryptString2(10128)] = 0;
+                        priceTable.Rows.Add(priceRow);
                         LogMessage(StringDecryptor.DecryptString2(10132) + row.Cells[StringDecryptor.DecryptString2(10136)].Value + StringDecryptor.DecryptString2(10140));
                         retryCount++;
                     }
