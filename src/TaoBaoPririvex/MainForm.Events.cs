@@ -364,8 +364,8 @@ namespace TaoBaoPririvex
 
         /// <summary>
         /// The first change seen while isLoading is false only sets the flag and returns. Until
-        /// isLook is set, the only selection acted on is one that StringNotEquals does not report
-        /// as different from a fixed string. That selection sets isLook and records oldIndex. After
+        /// isLook is set, the only selection acted on is one that StringNotEquals reports as
+        /// different from a fixed string. That selection sets isLook and records oldIndex. After
         /// that, a non-matching choice at index 4 or above runs a dynamic search through AdSearchs,
         /// while lower indexes call ChangeIndex. Both paths then reload the list data. A matching
         /// choice searches ads only when isGoTo is 1. The busy state is cleared in every case.
