@@ -286,7 +286,7 @@ namespace TaoBaoPririvex
       Process.Start(toolPath, string.Concat(StringDecryptor.DecryptString2(37608), exportPath, StringDecryptor.DecryptString2(37612)));
     }
 
-    private void OnCreativeGridCellClick2(object sender, DataGridViewCellEventArgs e)
+    private void OnCreativeGridCellContentClick(object sender, DataGridViewCellEventArgs e)
     {
       // Negative indices come from header clicks and are ignored.
       if (e.RowIndex < 0 || e.ColumnIndex < 0)

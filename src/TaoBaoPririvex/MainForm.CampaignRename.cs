@@ -311,15 +311,15 @@ namespace TaoBaoPririvex
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnAdRestoreStateUpdate(object sender, EventArgs e)
+        private void ButtonAdRestore_Click(object sender, EventArgs e)
         {
             // Acts only while the restore button is both visible and enabled.
             if (!this.button_ad_restore.Visible || !this.button_ad_restore.Enabled)
             {
                 return;
             }
-            // Focus moves to the creative grid before saving, and UpdateButtonStates then
-            // refreshes the buttons after the save.
+            // Focus moves to the creative grid before restoring, and UpdateButtonStates then
+            // refreshes the buttons after the restore.
             this.grdCreative.Focus();
             this.RestoreSelectedCreatives();
             this.UpdateButtonStates();

@@ -152,7 +152,7 @@ namespace TaoBaoPririvex
         /// Restores campaigns only while the restore button is both visible and enabled, so firing
         /// this handler otherwise does nothing.
         /// </summary>
-        private void UpdatePlanRestoreButton(object sender, EventArgs e)
+        private void OnPlanRestoreClick(object sender, EventArgs e)
         {
             if (button_plan_restore.Visible && button_plan_restore.Enabled)
             {

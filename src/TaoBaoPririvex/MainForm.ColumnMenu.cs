@@ -182,7 +182,7 @@ namespace TaoBaoPririvex
             RestrictToNumericInput(txt_bady_price, e);
         }
 
-        private void OnMyGoodsCellClick(object sender, DataGridViewCellEventArgs e)
+        private void OnMyGoodsCellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
             // An index of -1 means a header cell was clicked; those clicks are ignored.
             if (e.RowIndex < 0 || e.ColumnIndex < 0)

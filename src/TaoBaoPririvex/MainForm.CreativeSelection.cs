@@ -184,7 +184,7 @@ namespace TaoBaoPririvex
             ExportPageData(dataTable, null);
         }
 
-        private void UpdateMyGoodsButtons(object sender, EventArgs e)
+        private void OnMyGoodsDeleteClick(object sender, EventArgs e)
         {
             // This runs only while the goods delete button is both enabled and visible.
             if (!button_bady_del.Enabled || !button_bady_del.Visible)

@@ -787,7 +787,7 @@ namespace TaoBaoPririvex
             this.ButtonSearch.TabIndex = 3;
             this.ButtonSearch.Text = "搜索";
             this.ButtonSearch.Name = "ButtonSearch";
-            this.ButtonSearch.Click += new System.EventHandler(this.OnRefreshTimerTick);
+            this.ButtonSearch.Click += new System.EventHandler(this.OnSearchClick);
             // 
             // treeView1
             // 
@@ -1012,9 +1012,9 @@ namespace TaoBaoPririvex
             this.grdMyGoods.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressShortcut);
             this.grdMyGoods.SelectionChanged += new System.EventHandler(this.LoadSelectedGoodsIntoEditor);
             this.grdMyGoods.MouseClick += new System.Windows.Forms.MouseEventHandler(this.HandleLeftMouseAction);
-            this.grdMyGoods.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.KeywordGridCellMouseDown);
-            this.grdMyGoods.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnMyGoodsCellClick);
-            this.grdMyGoods.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnGridCellClick);
+            this.grdMyGoods.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.MyGoodsColumnHeaderClick);
+            this.grdMyGoods.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnMyGoodsCellMouseEnter);
+            this.grdMyGoods.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnMyGoodsCellMouseLeave);
             // 
             // grdKeyword
             // 
@@ -1092,16 +1092,16 @@ namespace TaoBaoPririvex
             this.grdCreative.TabIndex = 0;
             this.grdCreative.Name = "grdCreative";
             this.grdCreative.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CreativeGridCellClick);
-            this.grdCreative.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeGridCellClick);
-            this.grdCreative.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeGridCellClick2);
+            this.grdCreative.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeGridCellDoubleClick);
+            this.grdCreative.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeGridCellContentClick);
             this.grdCreative.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.OnCreativeCellFormatting);
             this.grdCreative.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.CreativeHeaderMouseDown);
             this.grdCreative.MouseDown += new System.Windows.Forms.MouseEventHandler(this.CreativeGridMouseDown);
             this.grdCreative.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.grdCreative.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HandleClipboardKeyPress);
             this.grdCreative.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown2);
-            this.grdCreative.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeCellClick);
-            this.grdCreative.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeCellClick2);
+            this.grdCreative.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeCellMouseEnter);
+            this.grdCreative.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnCreativeCellEnter);
             this.grdCreative.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnCreativeCellMouse);
             // 
             // txt_plan
@@ -1184,7 +1184,7 @@ namespace TaoBaoPririvex
             this.button_plan_restore.TabIndex = 64;
             this.button_plan_restore.Text = "还原";
             this.button_plan_restore.Name = "button_plan_restore";
-            this.button_plan_restore.Click += new System.EventHandler(this.UpdatePlanRestoreButton);
+            this.button_plan_restore.Click += new System.EventHandler(this.OnPlanRestoreClick);
             // 
             // campaignHintLabel
             // 
@@ -1266,7 +1266,7 @@ namespace TaoBaoPririvex
             this.button_bady_del.TabIndex = 47;
             this.button_bady_del.Text = "删除";
             this.button_bady_del.Name = "button_bady_del";
-            this.button_bady_del.Click += new System.EventHandler(this.UpdateMyGoodsButtons);
+            this.button_bady_del.Click += new System.EventHandler(this.OnMyGoodsDeleteClick);
             // 
             // button_bady_restore
             // 
@@ -1428,7 +1428,7 @@ namespace TaoBaoPririvex
             this.button_ad_restore.TabIndex = 54;
             this.button_ad_restore.Text = "还原";
             this.button_ad_restore.Name = "button_ad_restore";
-            this.button_ad_restore.Click += new System.EventHandler(this.OnAdRestoreStateUpdate);
+            this.button_ad_restore.Click += new System.EventHandler(this.ButtonAdRestore_Click);
             // 
             // creativeHintLabel
             // 

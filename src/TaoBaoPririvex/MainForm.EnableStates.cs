@@ -207,7 +207,7 @@ namespace TaoBaoPririvex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnGridCellClick(object sender, DataGridViewCellEventArgs e)
+        private void OnMyGoodsCellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             // Header clicks report index -1 and are ignored.
             if (e.RowIndex < 0 || e.ColumnIndex < 0)

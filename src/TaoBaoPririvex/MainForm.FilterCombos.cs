@@ -259,7 +259,7 @@ namespace TaoBaoPririvex
                 // button's availability.
                 if (e.KeyChar == 26 && this.button_ad_restore.Enabled)
                 {
-                    this.OnAdRestoreStateUpdate(null, null);
+                    this.ButtonAdRestore_Click(null, null);
                 }
                 if (e.KeyChar == 24)
                 {

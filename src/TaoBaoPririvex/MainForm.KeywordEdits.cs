@@ -264,7 +264,7 @@ namespace TaoBaoPririvex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnRefreshTimerTick(object sender, EventArgs e)
+        private void OnSearchClick(object sender, EventArgs e)
         {
 
             try
@@ -321,7 +321,7 @@ namespace TaoBaoPririvex
             {}
         }
 
-        private void OnCreativeCellClick(object sender, DataGridViewCellEventArgs e)
+        private void OnCreativeCellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
             // The column index is checked first, because a row-header click gives -1, which the
             // Columns indexer would reject.

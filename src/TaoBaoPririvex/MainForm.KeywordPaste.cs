@@ -252,7 +252,7 @@ namespace TaoBaoPririvex {
 		  /// call at deeper levels.
 		  /// </summary>
 		  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		  void OnCreativeGridCellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+		  void OnCreativeGridCellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             Common.Controls.TreeGridNode tn;
 

@@ -266,7 +266,7 @@ namespace TaoBaoPririvex
                 // Code 26 is Ctrl+Z, acted on only while the plan restore button is enabled.
                 if (e.KeyChar == 26 && button_plan_restore.Enabled)
                 {
-                    UpdatePlanRestoreButton(null, null);
+                    OnPlanRestoreClick(null, null);
                 }
 
                 if (e.KeyChar == 24)

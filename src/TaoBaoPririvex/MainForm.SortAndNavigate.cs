@@ -80,8 +80,8 @@ namespace TaoBaoPririvex
             {
                 return;
             }
-            // UpdateMyGoodsButtons receives null sender and args.
-            this.UpdateMyGoodsButtons(null, null);
+            // OnMyGoodsDeleteClick receives null sender and args.
+            this.OnMyGoodsDeleteClick(null, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

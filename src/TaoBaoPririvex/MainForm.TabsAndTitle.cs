@@ -25,7 +25,7 @@ namespace TaoBaoPririvex
     public partial class MainForm : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void KeywordGridCellMouseDown(object sender, DataGridViewCellMouseEventArgs e) {
+        private void MyGoodsColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e) {
             // adgroupColumn is passed by ref, so SortGridColumn can reassign the shared field that
             // remembers the sort column between clicks.
             SortGridColumn((PririVexGridView)sender, ref adgroupColumn, e);

@@ -301,7 +301,7 @@ namespace TaoBaoPririvex {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCreativeCellClick2(object sender, DataGridViewCellEventArgs e) {
+        private void OnCreativeCellEnter(object sender, DataGridViewCellEventArgs e) {
             // Clicks on header cells arrive with index -1 and are ignored.
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
