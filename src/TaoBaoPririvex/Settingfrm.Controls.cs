@@ -2,7 +2,7 @@
  * The settings window's controls, as its designer code creates them, and the members its designer
  * code and handlers call: the key-press and leave checks of the option boxes, the link handlers of
  * the column panels, load, save and reset. CancelButton is a Button of its own that hides
- * Form.CancelButton, which the designer sets to SaveButton through base.
+ * Form.CancelButton, which the designer sets to it through base.
  */
 using System;
 using System.Collections;
@@ -18,8 +18,8 @@ namespace TaoBaoPririvex
     {
         private Label TitleLabel;
         private TextBox DelayBox;
-        private new Button CancelButton;
         private Button SaveButton;
+        private new Button CancelButton;
         private Label VersionLabel;
         private GroupBox ProxyGroupBox;
         private Label ClickCountLabel;
@@ -190,9 +190,9 @@ namespace TaoBaoPririvex
         }
 
         /// <summary>
-        /// CancelButton 的 Click：保存设置后关闭。
+        /// SaveButton 的 Click：保存设置后关闭。
         /// </summary>
-        private void OnFormLoad(object sender, EventArgs e)
+        private void OnSaveClick(object sender, EventArgs e)
         {
             try
             {
@@ -240,7 +240,7 @@ namespace TaoBaoPririvex
         }
 
         /// <summary>
-        /// SaveButton 的 Click：不保存，关闭。
+        /// CancelButton 的 Click：不保存，关闭。
         /// </summary>
         private void CloseOnClick(object sender, EventArgs e)
         {

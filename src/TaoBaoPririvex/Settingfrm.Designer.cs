@@ -15,8 +15,8 @@ namespace TaoBaoPririvex
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Settingfrm));
 			this.TitleLabel = new System.Windows.Forms.Label();
 			this.DelayBox = new System.Windows.Forms.TextBox();
-			this.CancelButton = new System.Windows.Forms.Button();
 			this.SaveButton = new System.Windows.Forms.Button();
+			this.CancelButton = new System.Windows.Forms.Button();
 			this.VersionLabel = new System.Windows.Forms.Label();
 			this.ProxyGroupBox = new System.Windows.Forms.GroupBox();
 			this.ClickCountLabel = new System.Windows.Forms.Label();
@@ -140,26 +140,26 @@ namespace TaoBaoPririvex
 			this.DelayBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RejectNonDigitKey);
 			this.DelayBox.Leave += new System.EventHandler(this.ValidateValueInput);
 			// 
-			// CancelButton
-			// 
-			this.CancelButton.Location = new System.Drawing.Point(324, 385);
-			this.CancelButton.Name = StringDecryptor.DecryptString2(14344);
-			this.CancelButton.Size = new System.Drawing.Size(55, 23);
-			this.CancelButton.TabIndex = 4;
-			this.CancelButton.Text = StringDecryptor.DecryptString2(14348);
-			this.CancelButton.UseVisualStyleBackColor = true;
-			this.CancelButton.Click += new System.EventHandler(this.OnFormLoad);
-			// 
 			// SaveButton
 			// 
-			this.SaveButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.SaveButton.Location = new System.Drawing.Point(397, 385);
-			this.SaveButton.Name = StringDecryptor.DecryptString2(14352);
+			this.SaveButton.Location = new System.Drawing.Point(324, 385);
+			this.SaveButton.Name = StringDecryptor.DecryptString2(14344);
 			this.SaveButton.Size = new System.Drawing.Size(55, 23);
-			this.SaveButton.TabIndex = 5;
-			this.SaveButton.Text = StringDecryptor.DecryptString2(14356);
+			this.SaveButton.TabIndex = 4;
+			this.SaveButton.Text = StringDecryptor.DecryptString2(14348);
 			this.SaveButton.UseVisualStyleBackColor = true;
-			this.SaveButton.Click += new System.EventHandler(this.CloseOnClick);
+			this.SaveButton.Click += new System.EventHandler(this.OnSaveClick);
+			// 
+			// CancelButton
+			// 
+			this.CancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.CancelButton.Location = new System.Drawing.Point(397, 385);
+			this.CancelButton.Name = StringDecryptor.DecryptString2(14352);
+			this.CancelButton.Size = new System.Drawing.Size(55, 23);
+			this.CancelButton.TabIndex = 5;
+			this.CancelButton.Text = StringDecryptor.DecryptString2(14356);
+			this.CancelButton.UseVisualStyleBackColor = true;
+			this.CancelButton.Click += new System.EventHandler(this.CloseOnClick);
 			// 
 			// VersionLabel
 			// 
@@ -1152,7 +1152,7 @@ namespace TaoBaoPririvex
 			// Settingfrm
 			// 
 			this.BackColor = System.Drawing.SystemColors.Control;
-			base.CancelButton = this.SaveButton;
+			base.CancelButton = this.CancelButton;
 			this.ClientSize = new System.Drawing.Size(474, 434);
 			this.Controls.Add(this.IntervalLabel);
 			this.Controls.Add(this.TimingGroupBox);
@@ -1160,8 +1160,8 @@ namespace TaoBaoPririvex
 			this.Controls.Add(this.BrowseButton);
 			this.Controls.Add(this.AdvancedGroupBox);
 			this.Controls.Add(this.ProxyGroupBox);
-			this.Controls.Add(this.SaveButton);
 			this.Controls.Add(this.CancelButton);
+			this.Controls.Add(this.SaveButton);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringDecryptor.DecryptString2(15212))));
 			this.MaximizeBox = false;

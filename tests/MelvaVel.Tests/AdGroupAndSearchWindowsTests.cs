@@ -174,7 +174,7 @@ namespace MelvaVel.Tests
                     Assert.All(boxes, b => Assert.True(b.Checked));
                     boxes[0].Checked = false;
                     untickedColumn = boxes[0].Tag.ToString();
-                    Field<Button>(settings, "CancelButton").PerformClick();
+                    Field<Button>(settings, "SaveButton").PerformClick();
                     Assert.True(settings.IsDisposed);
                 }
 
