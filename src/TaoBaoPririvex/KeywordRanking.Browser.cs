@@ -62,7 +62,7 @@ namespace TaoBaoPririvex
             }
         }
 
-        private void OnRankTimerTick(object sender, EventArgs e)
+        private void OnRankSelectedClick(object sender, EventArgs e)
         {
             // Only the selected rows are counted here. This is navigationState 2, and timer3 waits
             // refreshInterval before it fires.
@@ -130,7 +130,7 @@ namespace TaoBaoPririvex
                 MessageBox.Show(this, StringDecryptor.DecryptString2(128), StringDecryptor.DecryptString2(132), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
-        private void ShowSearchMenu(object sender, EventArgs e)
+        private void ShowColumnMenu(object sender, EventArgs e)
         {
             contextmenu2.Visible = true;
         }
@@ -201,7 +201,7 @@ namespace TaoBaoPririvex
             }
         }
 
-        private void OnRefreshTimerTick(object sender, EventArgs e)
+        private void OnRankByStateClick(object sender, EventArgs e)
         {
             int SelectedRowNumber = CountMatchingRows(1);
             // navigationState 1 uses the rows counted by CountMatchingRows(1). Both zero rows and

@@ -86,7 +86,7 @@ namespace TaoBaoPririvex
         }
 
         //删除选中的行，并重新记录表格中的词语
-        private void RefreshRankingRows(object sender, EventArgs e)
+        private void RemoveSelectedRows(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in resultGrid.SelectedRows)
             {

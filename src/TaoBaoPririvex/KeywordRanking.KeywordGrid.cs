@@ -147,7 +147,7 @@ namespace TaoBaoPririvex
             ApplyKeywordValues();
         }
 
-        private void ValidateInputWords(object sender, EventArgs e)
+        private void OnFormActivated(object sender, EventArgs e)
         {
             // Unless CanBeInputWords is set nothing happens; otherwise only the window title
             // changes.
@@ -200,10 +200,10 @@ namespace TaoBaoPririvex
 
         private void OnResultGridKeyDown(object sender, KeyEventArgs e)
         {
-            // Delete pressed without Ctrl or Shift calls RefreshRankingRows with a null sender and
+            // Delete pressed without Ctrl or Shift calls RemoveSelectedRows with a null sender and
             // null arguments.
             if (e.KeyCode == Keys.Delete && !e.Control && !e.Shift)
-                RefreshRankingRows(null, null);
+                RemoveSelectedRows(null, null);
 
             // Ctrl+A puts the grid's row count into the status label.
             if (e.Control && e.KeyCode == Keys.A)

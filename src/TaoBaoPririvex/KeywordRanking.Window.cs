@@ -120,7 +120,7 @@ namespace TaoBaoPririvex
             this.closeButton.Size = new Size(90, 25);
             this.closeButton.TabIndex = 4;
             this.closeButton.Text = "查询选中排名";
-            this.closeButton.Click += new EventHandler(this.OnRankTimerTick);
+            this.closeButton.Click += new EventHandler(this.OnRankSelectedClick);
             // refreshButton
             this.refreshButton.Location = new Point(510, 6);
             this.refreshButton.Name = "refreshButton";
@@ -151,8 +151,8 @@ namespace TaoBaoPririvex
             this.resultGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.resultGrid.Size = new Size(784, 408);
             this.resultGrid.TabIndex = 2;
-            this.resultGrid.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.OnResultGridCellMouseDown);
-            this.resultGrid.CellEndEdit += new DataGridViewCellEventHandler(this.OnResultGridCellClick);
+            this.resultGrid.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.OnResultGridCellBeginEdit);
+            this.resultGrid.CellEndEdit += new DataGridViewCellEventHandler(this.OnResultGridCellEndEdit);
             this.resultGrid.CellMouseDown += new DataGridViewCellMouseEventHandler(this.OnResultCellMouseDown);
             this.resultGrid.KeyDown += new KeyEventHandler(this.OnResultGridKeyDown);
             this.resultGrid.MouseClick += new MouseEventHandler(this.OnResultGridMouseClick);
@@ -168,23 +168,23 @@ namespace TaoBaoPririvex
             this.sortMenuItem.Name = "sortMenuItem";
             this.sortMenuItem.Size = new Size(160, 22);
             this.sortMenuItem.Text = "显示列";
-            this.sortMenuItem.Click += new EventHandler(this.ShowSearchMenu);
+            this.sortMenuItem.Click += new EventHandler(this.ShowColumnMenu);
             // SearchMenuItem
             this.SearchMenuItem.Enabled = false;
             this.SearchMenuItem.Name = "SearchMenuItem";
             this.SearchMenuItem.Size = new Size(160, 22);
             this.SearchMenuItem.Text = "查询选中排名";
-            this.SearchMenuItem.Click += new EventHandler(this.OnRankTimerTick);
+            this.SearchMenuItem.Click += new EventHandler(this.OnRankSelectedClick);
             // showMenuItem
             this.showMenuItem.Name = "showMenuItem";
             this.showMenuItem.Size = new Size(160, 22);
             this.showMenuItem.Text = "查询指定状态排名";
-            this.showMenuItem.Click += new EventHandler(this.OnRefreshTimerTick);
+            this.showMenuItem.Click += new EventHandler(this.OnRankByStateClick);
             // copyMenuItem
             this.copyMenuItem.Name = "copyMenuItem";
             this.copyMenuItem.Size = new Size(160, 22);
             this.copyMenuItem.Text = "从列表中移除";
-            this.copyMenuItem.Click += new EventHandler(this.RefreshRankingRows);
+            this.copyMenuItem.Click += new EventHandler(this.RemoveSelectedRows);
             // contextmenu2
             this.contextmenu2.Name = "contextmenu2";
             this.contextmenu2.Size = new Size(61, 4);
@@ -217,7 +217,7 @@ namespace TaoBaoPririvex
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "关键词排名查询";
-            this.Activated += new EventHandler(this.ValidateInputWords);
+            this.Activated += new EventHandler(this.OnFormActivated);
             this.Disposed += new EventHandler(this.CleanUpOnDisposed);
             this.FormClosing += new FormClosingEventHandler(this.OnFormClosingConfirm);
             ((ISupportInitialize)this.resultGrid).EndInit();

@@ -218,10 +218,10 @@ private bool ValidateKeyword(string text) {
     return true;
 }
 
-private void OnResultGridCellClick(object sender, DataGridViewCellEventArgs e) {
+private void OnResultGridCellEndEdit(object sender, DataGridViewCellEventArgs e) {
     DataGridViewRow dgvr = ((DataGridView)this.resultGrid).Rows[e.RowIndex];
     object keyword = dgvr.Cells[e.ColumnIndex].Value;
-    // Work happens only when the trimmed cell value differs from the value captured on mouse-down.
+    // Work happens only when the trimmed cell value differs from the value captured at edit start.
     if (keyword.ToString().Trim() == selectedKeyword) {
         return;
     }
@@ -251,7 +251,7 @@ private void OnResultGridCellClick(object sender, DataGridViewCellEventArgs e) {
     hasEdits = true;
 }
 
-private void OnResultGridCellMouseDown(object sender, DataGridViewCellCancelEventArgs e) {
+private void OnResultGridCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e) {
     selectedKeyword = this.resultGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 }
 
