@@ -1,7 +1,7 @@
 /*
  * A Windows Forms dialog downloads a campaign's ad groups over HTTP with saved session values and
  * brings the local database in line with them. It then walks a table of rows to process keywords
- * and creatives. HandleTimerTick loads the session values, ProjectName and BaseUrl.
+ * and creatives. HandleFormLoad loads the session values, ProjectName and BaseUrl.
  * AccumulateProgress drives FetchGroupsPage, which reads the first page and passes later pages to
  * FetchAdGroupPages before the local table is pruned. The methods share mutable fields (webClient,
  * currentUrl, htmlDocument, ProgressDivisor, RetryCount) and reach controls only through Invoke.
@@ -229,7 +229,7 @@ namespace TaoBaoPririvex
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleTimerTick(object sender, EventArgs e)
+        private void HandleFormLoad(object sender, EventArgs e)
         {
             SourceName = (string)GetUserName();
             accountName = (string)GetLoadName();

@@ -130,8 +130,8 @@ namespace TaoBaoPririvex
 
 
         /// <summary>
-        /// Designer layout: timer1 ticks ShowErrorMessage, timer2 ticks OnStartClick, the button
-        /// toggles pause/resume, and Load runs HandleTimerTick.
+        /// Designer layout: timer1 ticks ShowErrorMessage, timer2 ticks StartDownloadWorker, the
+        /// button toggles pause/resume, and Load runs HandleFormLoad.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
@@ -291,7 +291,7 @@ namespace TaoBaoPririvex
             // 
             // timer2
             // 
-            this.timer2.Tick += new System.EventHandler(this.OnStartClick);
+            this.timer2.Tick += new System.EventHandler(this.StartDownloadWorker);
             // 
             // DownloadByWeb
             // 
@@ -325,7 +325,7 @@ namespace TaoBaoPririvex
             this.Text = "宝贝获取中";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.HandleFormClosed);
-            this.Load += new System.EventHandler(this.HandleTimerTick);
+            this.Load += new System.EventHandler(this.HandleFormLoad);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressed);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -1,6 +1,6 @@
 /*
  * Drives a form that downloads advertising data page by page on a worker thread and reports
- * progress back to the UI thread. The click handler starts RunDownloadWorker, which either loads
+ * progress back to the UI thread. A timer handler starts RunDownloadWorker, which either loads
  * campaigns or starts the selected download. The download path goes from campaign rows to ad-group
  * pages, then to keywords and creatives per row. Control.Invoke with the form's delegates does
  * every control update and every WebBrowser parse, because those objects belong to the UI thread.
@@ -74,7 +74,7 @@ namespace TaoBaoPririvex
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OnStartClick(object sender, EventArgs e)
+    private void StartDownloadWorker(object sender, EventArgs e)
     {
       this.timer2.Stop();
       this.workerThread = new Thread(new ThreadStart(this.RunDownloadWorker));

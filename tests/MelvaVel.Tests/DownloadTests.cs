@@ -59,7 +59,7 @@ namespace MelvaVel.Tests
                             started = true;
                             Set(open, "ProjectName", cookie);
                             Set(open, "BaseUrl", "token");
-                            typeof(DownloadByWeb).GetMethod("OnStartClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(open, new object[] { null, EventArgs.Empty });
+                            typeof(DownloadByWeb).GetMethod("StartDownloadWorker", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(open, new object[] { null, EventArgs.Empty });
                         }
                         else if (!(open is DownloadByWeb))
                         {
