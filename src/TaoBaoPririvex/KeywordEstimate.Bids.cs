@@ -1,11 +1,11 @@
 /*
  * Checks bids typed into a keyword grid and saves each as a formatted price. It compares the bid
  * with the stored price through Keywords and records a local status, selecting the rows whose bid
- * changed. A timer tick checks how many rows match before starting timer2. LoadSettings turns the
- * owner form's joined keyword ids into SelectedKeys before filling the grid. Other helpers parse
- * prices with a fallback default, read a link and name from a page, show a code-entry dialog, size
- * columns and rebuild rowCache, with fields such as stopRequested, IsCancelled and rowCache shared
- * between handlers.
+ * changed. A menu click checks how many rows match before starting timer2. LoadSelectedKeywords
+ * turns the owner form's joined keyword ids into SelectedKeys before filling the grid. Other
+ * helpers parse prices with a fallback default, read a link and name from a page, show a
+ * code-entry dialog, size columns and rebuild rowCache, with fields such as stopRequested,
+ * IsCancelled and rowCache shared between handlers.
  */
 using System;
 using System.Collections;
@@ -128,10 +128,10 @@ namespace TaoBaoPririvex
             return float.Parse(text);
         }
 
-        private void OnStatusTimerTick(object sender, EventArgs e)
+        private void OnStatusMenuClick(object sender, EventArgs e)
         {
             // IsCancelled is set before the checks, so it stays set even when a message box ends
-            // the tick early.
+            // the click early.
             IsCancelled = true;
 
             int count = CountMatchingRows(2);
@@ -166,7 +166,7 @@ namespace TaoBaoPririvex
             ScanProgress.Maximum = maximum;
         }
 
-        private void LoadSettings(object sender, EventArgs e)
+        private void LoadSelectedKeywords(object sender, EventArgs e)
         {
             // Stopping timer4 first makes this load run once per start of the timer.
             timer4.Stop();

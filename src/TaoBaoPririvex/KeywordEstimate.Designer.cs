@@ -124,21 +124,21 @@ namespace TaoBaoPririvex
             this.filterCheckBox.Size = new Size(72, 16);
             this.filterCheckBox.TabIndex = 1;
             this.filterCheckBox.Text = "精确匹配";
-            this.filterCheckBox.CheckedChanged += new EventHandler(this.OnKeywordTextChanged2);
+            this.filterCheckBox.CheckedChanged += new EventHandler(this.OnFilterCheckedChanged);
             // BrowseButton
             this.BrowseButton.Location = new Point(242, 6);
             this.BrowseButton.Name = "BrowseButton";
             this.BrowseButton.Size = new Size(75, 25);
             this.BrowseButton.TabIndex = 2;
             this.BrowseButton.Text = "查询排名";
-            this.BrowseButton.Click += new EventHandler(this.OnSearchTick);
+            this.BrowseButton.Click += new EventHandler(this.OnBrowseClick);
             // ExecuteButton
             this.ExecuteButton.Location = new Point(323, 6);
             this.ExecuteButton.Name = "ExecuteButton";
             this.ExecuteButton.Size = new Size(75, 25);
             this.ExecuteButton.TabIndex = 3;
             this.ExecuteButton.Text = "出价预估";
-            this.ExecuteButton.Click += new EventHandler(this.CheckSelectionTimerTick);
+            this.ExecuteButton.Click += new EventHandler(this.OnExecuteClick);
             // PauseButton
             this.PauseButton.Enabled = false;
             this.PauseButton.Location = new Point(404, 6);
@@ -146,7 +146,7 @@ namespace TaoBaoPririvex
             this.PauseButton.Size = new Size(60, 25);
             this.PauseButton.TabIndex = 4;
             this.PauseButton.Text = "停止";
-            this.PauseButton.Click += new EventHandler(this.HandleStartClick);
+            this.PauseButton.Click += new EventHandler(this.OnPauseClick);
             // keywordTextBox
             this.keywordTextBox.Location = new Point(470, 8);
             this.keywordTextBox.Name = "keywordTextBox";
@@ -209,12 +209,12 @@ namespace TaoBaoPririvex
             this.deleteMenuItem.Name = "deleteMenuItem";
             this.deleteMenuItem.Size = new Size(160, 22);
             this.deleteMenuItem.Text = "预估选中关键词";
-            this.deleteMenuItem.Click += new EventHandler(this.OnTimer2Tick);
+            this.deleteMenuItem.Click += new EventHandler(this.OnEstimateSelectedMenuClick);
             // statusMenuItem
             this.statusMenuItem.Name = "statusMenuItem";
             this.statusMenuItem.Size = new Size(160, 22);
             this.statusMenuItem.Text = "预估指定状态关键词";
-            this.statusMenuItem.Click += new EventHandler(this.OnStatusTimerTick);
+            this.statusMenuItem.Click += new EventHandler(this.OnStatusMenuClick);
             // pasteMenuItem
             this.pasteMenuItem.Name = "pasteMenuItem";
             this.pasteMenuItem.Size = new Size(160, 22);
@@ -249,7 +249,7 @@ namespace TaoBaoPririvex
             this.timer3.Tick += new EventHandler(this.OnMinimizedTimerTick);
             this.timer4.Enabled = true;
             this.timer4.Interval = 100;
-            this.timer4.Tick += new EventHandler(this.LoadSettings);
+            this.timer4.Tick += new EventHandler(this.LoadSelectedKeywords);
             // KeywordEstimate
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;

@@ -267,7 +267,7 @@ namespace TaoBaoPririvex
             }
         }
 
-        private void OnTimer2Tick(object sender, EventArgs e)
+        private void OnEstimateSelectedMenuClick(object sender, EventArgs e)
         {
             IsCancelled = true;
             // While the selection count is at or below ErrorThreshold, the controls are updated,

@@ -205,7 +205,7 @@ namespace TaoBaoPririvex
             }
         }
 
-        private void CheckSelectionTimerTick(object sender, EventArgs e)
+        private void OnExecuteClick(object sender, EventArgs e)
         {
             // The flag is set before the checks, so it stays true even when either message box
             // ends the handler early.

@@ -111,7 +111,7 @@ namespace TaoBaoPririvex
             AutoSizeColumns(resultGrid);
         }
 
-        private void OnKeywordTextChanged2(object sender, EventArgs e)
+        private void OnFilterCheckedChanged(object sender, EventArgs e)
         {
             if (searchTextBox.nText == searchTextBox.nBText)
             {

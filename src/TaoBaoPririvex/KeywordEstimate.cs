@@ -3,8 +3,8 @@
  * and link values, and writing them into the matching grid row. ProcessKeywords handles the entry
  * at currentIndex and uses RowKeywords to find its grid row. It then overwrites the KeywordList
  * entry with its outcome, advances currentIndex and ResultIndex, and hands control to
- * ProcessKeywordQueue or RefreshKeywordList. OnSearchTick checks the grid size and starts timer2
- * with retries reset, while HandleStartClick only asks for confirmation and sets the search flags.
+ * ProcessKeywordQueue or RefreshKeywordList. OnBrowseClick checks the grid size and starts timer2
+ * with retries reset, while OnPauseClick only asks for confirmation and sets the search flags.
  */
 using System;
 using System.Windows.Forms;
@@ -216,7 +216,7 @@ namespace TaoBaoPririvex
         /// isSearching. Yes sets isSearching and CanBeInputWords and disables PauseButton; no timer
         /// is started here.
         /// </summary>
-        private void HandleStartClick(object sender, EventArgs e)
+        private void OnPauseClick(object sender, EventArgs e)
         {
             string message;
             if (IsCancelled)
@@ -317,7 +317,7 @@ namespace TaoBaoPririvex
             return count;
         }
 
-        private void OnSearchTick(object sender, EventArgs e)
+        private void OnBrowseClick(object sender, EventArgs e)
         {
             // IsCancelled is cleared before the checks, so it is false even when the start is
             // refused.
