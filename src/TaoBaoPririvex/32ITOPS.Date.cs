@@ -239,11 +239,11 @@ namespace TaoBaoPririvex
 
 		private void HandleGridKeyDown(object sender, KeyEventArgs e)
 		{
-			// A plain Delete calls the selection-changed handler with null arguments, so that
+			// A plain Delete calls the delete menu item's handler with null arguments, so that
 			// handler must not rely on sender or e.
 			if (e.KeyCode == Keys.Delete && !e.Control && !e.Shift)
 			{
-				OnGridSelectionChanged(null, null);
+				OnDeleteMenuClick(null, null);
 			}
 			if (e.Control && e.KeyCode == Keys.A)
 			{

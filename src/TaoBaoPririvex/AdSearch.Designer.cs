@@ -343,7 +343,7 @@ namespace TaoBaoPririvex
             this.searchButton.TabIndex = 3;
             this.searchButton.Text = "查 询";
             this.searchButton.UseVisualStyleBackColor = true;
-            this.searchButton.Click += new System.EventHandler(this.OnResetClicked);
+            this.searchButton.Click += new System.EventHandler(this.OnSearchClicked);
             // 
             // cancelButton
             // 

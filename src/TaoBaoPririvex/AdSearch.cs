@@ -265,7 +265,7 @@ namespace TaoBaoPririvex
         /// <summary>
         /// Hands combobox7, combobox8 and textbox4 to BuildSearchCriteria.
         /// </summary>
-        private void OnResetClicked(object sender, EventArgs e)
+        private void OnSearchClicked(object sender, EventArgs e)
         {
             BuildSearchCriteria(combobox7, combobox8, textbox4);
         }

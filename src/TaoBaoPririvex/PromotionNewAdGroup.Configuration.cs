@@ -225,7 +225,7 @@ namespace TaoBaoPririvex
             ShowGridContextMenu(grdAllItems, e);
         }
 
-        private void OnFormLoadCampaigns(object sender, EventArgs e)
+        private void ResetItemList(object sender, EventArgs e)
         {
             // The campaign list is only initialised when the drop-down is enabled, but
             // campaignItems is cleared in every case.

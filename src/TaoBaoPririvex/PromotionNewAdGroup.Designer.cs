@@ -124,7 +124,7 @@ namespace TaoBaoPririvex
 			this.grdAllItems.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellMouseClick);
 			this.grdAllItems.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellMouseDown);
 			this.grdAllItems.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown);
-			this.grdAllItems.Scroll += new System.Windows.Forms.ScrollEventHandler(this.TrackBarEx1ValueChanged);
+			this.grdAllItems.Scroll += new System.Windows.Forms.ScrollEventHandler(this.OnGridScroll);
 			// 
 			// Checktype
 			// 
@@ -215,7 +215,7 @@ namespace TaoBaoPririvex
 			this.btnSave.TabIndex = 7;
 			this.btnSave.Text = "重新加载";
 			this.btnSave.UseVisualStyleBackColor = true;
-			this.btnSave.Click += new System.EventHandler(this.OnFormLoadCampaigns);
+			this.btnSave.Click += new System.EventHandler(this.ResetItemList);
 			// 
 			// btnCancel
 			// 
@@ -249,7 +249,7 @@ namespace TaoBaoPririvex
 			this.Text = "新建推广组";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmFormClosing);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.PromotionNewAdGroupFormClosed);
-			this.Load += new System.EventHandler(this.OnFormLoadCampaigns);
+			this.Load += new System.EventHandler(this.ResetItemList);
 			this.Load += new System.EventHandler(this.OnFormLoad2);
 			this.Shown += new System.EventHandler(this.OnFormShown);
 			this.toolbarPanel.ResumeLayout(false);
@@ -283,7 +283,7 @@ namespace TaoBaoPririvex
 		/// <summary>
 		/// 全局屏蔽鼠标右键菜单     V2.0.6
 		/// </summary>
-		void TrackBarEx1ValueChanged(object sender, EventArgs e)
+		void OnGridScroll(object sender, EventArgs e)
 		{
 			this.contextmenu1.Visible = false;
 		}

@@ -304,9 +304,9 @@ namespace TaoBaoPririvex
             }
         }
 
-        private void OnGridSelectionChanged(object sender, EventArgs e)
+        private void OnDeleteMenuClick(object sender, EventArgs e)
         {
-            // Every change of selection deletes all selected rows from the grid. Any later
+            // Each call deletes all selected rows from the grid. Any later
             // priceTable index into keywordGrid then points at shifted rows.
             foreach (DataGridViewRow row in keywordGrid.SelectedRows)
             {
@@ -316,7 +316,7 @@ namespace TaoBaoPririvex
             // grid's total row count.
             statusLabel.Text = string.Concat(StringDecryptor.DecryptString2(11556), keywordGrid.Rows.GetRowCount(DataGridViewElementStates.Selected).ToString(), StringDecryptor.DecryptString2(11560), keywordGrid.Rows.Count.ToString());
 
-            // keywordLookup is rebuilt from scratch on each change, so it holds exactly the keys
+            // keywordLookup is rebuilt from scratch on each call, so it holds exactly the keys
             // of the rows left in the grid.
             keywordLookup = new Hashtable();
             foreach (DataGridViewRow row in keywordGrid.Rows)

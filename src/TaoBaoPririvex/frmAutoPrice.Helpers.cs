@@ -31,7 +31,7 @@ namespace TaoBaoPririvex
             keywordGrid.ClipboardCopyMode = DataGridViewClipboardCopyMode.Disable;
         }
 
-        private void OnCheckTimerTick(object sender, EventArgs e)
+        private void OnStartClick(object sender, EventArgs e)
         {
             // The start button's handler. An empty string means the inputs were valid and the run
             // has started, so a repeat still pending on timer2 is stopped; any other text is shown

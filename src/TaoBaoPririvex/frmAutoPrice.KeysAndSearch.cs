@@ -167,7 +167,7 @@ namespace TaoBaoPririvex
         /// Filters the typed character against countTextBox rather than sender, whichever control
         /// raised the event.
         /// </summary>
-        private void OnSearchKeyPress(object sender, KeyPressEventArgs e)
+        private void OnCountKeyPress(object sender, KeyPressEventArgs e)
         {
             FilterDecimalInput(countTextBox, e, false);
         }

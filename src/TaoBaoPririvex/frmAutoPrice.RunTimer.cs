@@ -26,7 +26,7 @@ namespace TaoBaoPririvex
         /// throws, which the empty catch swallows, so the box keeps whatever the user typed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ValidateDelayInput(object sender, EventArgs e)
+        private void ValidateCountBoxInput(object sender, EventArgs e)
         {
             if (StringDecryptor.TryDecryptResource(636))
             {
@@ -62,10 +62,10 @@ namespace TaoBaoPririvex
         }
 
         /// <summary>
-        /// The run button only forwards to OnGridCopy.
+        /// The copy menu item only forwards to OnGridCopy.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnRunButtonClick(object sender, EventArgs e)
+        private void OnCopyMenuClick(object sender, EventArgs e)
         {
             OnGridCopy();
         }

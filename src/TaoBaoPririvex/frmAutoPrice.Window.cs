@@ -249,8 +249,8 @@ namespace TaoBaoPririvex
             this.countTextBox.Name = "countTextBox";
             this.countTextBox.Size = new System.Drawing.Size(40, 21);
             this.countTextBox.TabIndex = 7;
-            this.countTextBox.TextChanged += new System.EventHandler(this.ValidateDelayInput);
-            this.countTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnSearchKeyPress);
+            this.countTextBox.TextChanged += new System.EventHandler(this.ValidateCountBoxInput);
+            this.countTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnCountKeyPress);
             // 
             // searchButton
             // 
@@ -393,7 +393,7 @@ namespace TaoBaoPririvex
             this.button_price.TabIndex = 3;
             this.button_price.Text = "抢排名";
             this.button_price.UseVisualStyleBackColor = true;
-            this.button_price.Click += new System.EventHandler(this.OnCheckTimerTick);
+            this.button_price.Click += new System.EventHandler(this.OnStartClick);
             // 
             // button_sortprice
             // 
@@ -488,14 +488,14 @@ namespace TaoBaoPririvex
             this.copyMenuItem.Name = "copyMenuItem";
             this.copyMenuItem.Size = new System.Drawing.Size(100, 22);
             this.copyMenuItem.Text = "复制";
-            this.copyMenuItem.Click += new System.EventHandler(this.OnRunButtonClick);
+            this.copyMenuItem.Click += new System.EventHandler(this.OnCopyMenuClick);
             // 
             // deleteMenuItem
             // 
             this.deleteMenuItem.Name = "deleteMenuItem";
             this.deleteMenuItem.Size = new System.Drawing.Size(100, 22);
             this.deleteMenuItem.Text = "删除";
-            this.deleteMenuItem.Click += new System.EventHandler(this.OnGridSelectionChanged);
+            this.deleteMenuItem.Click += new System.EventHandler(this.OnDeleteMenuClick);
             // 
             // contextmenu2
             // 
