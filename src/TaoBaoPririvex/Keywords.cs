@@ -37,13 +37,14 @@ namespace TaoBaoPririvex
             + KeywordJoinSql;
 
         /// <summary>
-        /// 关键词表格的列：列表的列，加上表格按名字读的列（推广组本地ID、词、出价、删除与还原的状态、类目出价）
+        /// 关键词表格的列：列表的列，加上表格按名字读的列（推广组本地ID、词、出价、删除与还原的状态、类目出价，
+        /// 优先倍数本地不存，为空）
         /// </summary>
         private const string KeywordGridSql = "select b.*, g.AG_ID, g.title AS adgroupName, p.campaignid, p.title AS campaignName"
             + ", b.A_LocalId AS adgroupID, b.A_LocalId AS myGoodsID, b.word AS targetLabelname, b.word AS wordinfo, b.price AS cpc"
             + ", CASE WHEN b.LocalStatus = 4 THEN 'Deleted' ELSE b.wordstatus END AS Status, CASE WHEN b.LocalStatus = 4 THEN 'True' ELSE 'False' END AS isDel"
             + ", CASE b.LocalStatus WHEN 1 THEN 'del' WHEN 2 THEN 'restore' ELSE '' END AS editState, CASE WHEN b.LocalStatus = 4 THEN 'recover' ELSE 'delete' END AS radio"
-            + ", CASE WHEN c.paused = '0' THEN '是' ELSE '否' END AS isUseCategoryPri, c.catId AS categoryId"
+            + ", CASE WHEN c.paused = '0' THEN '是' ELSE '否' END AS isUseCategoryPri, c.catId AS categoryId, '' AS 优先倍数"
             + KeywordJoinSql + " left join tb_adcat c on c.A_LocalId = b.A_LocalId";
 
         /// <summary>

@@ -101,6 +101,15 @@ namespace MelvaVel.Tests
                 ClickCell(form.grdKeyword, 0);
                 Assert.Equal("0.75", Find<TextBox>(form, "text_出价").Text);
                 Assert.False(category.Enabled);
+
+                // Several rows of a group bid by category: the bids differ, the category is shared.
+                DataBase.ExecuteNone("insert into tb_keyword (wordId, A_LocalId, word, price) values ('8', 1, '玫瑰', 0.5)", "test");
+                DataBase.ExecuteNone("insert into tb_adcat (A_LocalId, catId, paused) values (1, '-5', '0')", "test");
+                ShowKeywords(form);
+                SelectAll(form.grdKeyword);
+                ClickCell(form.grdKeyword, 0);
+                Assert.Equal("-", Find<TextBox>(form, "text_出价").Text);
+                Assert.True(category.Enabled);
             });
         }
 
