@@ -68,7 +68,7 @@ namespace TaoBaoPririvex
                 return;
 
             }
-            string LastUpdateTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            string LastUpdateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             ArrayList trans = new ArrayList();
             foreach (DataRow dr in dt.Rows)
             {

@@ -20,7 +20,7 @@ namespace TaoBaoPririvex
         /// <param name="ImageId"></param>
         public void AddOneCreative(string Pid, string Title, string LinkUrl, object ImageId)
         {
-            object id = DataBase.ExecuteObject("select A_LocalId from Campaigns where C_ID='{0}'", "MelvaVelInfo");
+            object id = DataBase.ExecuteObject(string.Format("select A_LocalId from Campaigns where C_ID='{0}'", Pid), "MelvaVelInfo");
             ArrayList list = new ArrayList();
 
 

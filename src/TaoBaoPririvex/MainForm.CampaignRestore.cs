@@ -60,8 +60,8 @@ namespace TaoBaoPririvex
 				Hashtable planPauseById = new Hashtable();
 				foreach (DataRow dataRow in campaignInfoFrombl.Rows)
 				{
-					// Hashtable.Add throws on a duplicate Id; the outer catch then abandons the
-					// whole restore silently.
+					// Hashtable.Add throws on a duplicate Id; the outer catch then shows the error
+					// and abandons the whole restore.
 					planPauseById.Add(dataRow["Id"], dataRow["PlanPause"]);
 				}
 				lookupIds = null;
@@ -147,8 +147,9 @@ namespace TaoBaoPririvex
 				timer2.Interval = timerInterval;
 				timer2.Start();
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

@@ -26,8 +26,8 @@ namespace TaoBaoPririvex
         /// </summary>
         private void RefreshKeywordGrid()
         {
-            // Any exception ends the method silently, so later steps such as the database write,
-            // the button refresh and the restart of timer2 are then skipped.
+            // Any exception is shown and ends the method, so later steps such as the database
+            // write, the button refresh and the restart of timer2 are then skipped.
             try
             {
                 #region 变量声明
@@ -257,7 +257,10 @@ namespace TaoBaoPririvex
                 timer2.Interval = timerInterval;
                 timer2.Enabled = true;
             }
-            catch{}
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         /// <summary>
         /// 数据获取

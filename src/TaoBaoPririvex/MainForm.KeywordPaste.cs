@@ -22,8 +22,8 @@ namespace TaoBaoPririvex {
 		  /// <summary>
 		  /// Pastes the rows held in dtForCopyAndCut into the keyword group selected in treeView1.
 		  /// Up to MinSelectionCount rows are pasted in one call; more are split into batches, with
-		  /// LoadWorker reporting progress. Any exception after the group check is swallowed, so a
-		  /// failed paste leaves no message.
+		  /// LoadWorker reporting progress. Any exception after the group check is shown in a
+		  /// message box.
 		  /// </summary>
 		  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		  void ProcessPasteKeywords()
@@ -136,8 +136,9 @@ namespace TaoBaoPririvex {
               }
               UpdateStatusText(grdKeyword);
           }
-          catch
+          catch (Exception ex)
           {
+              MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
 
         }

@@ -105,10 +105,10 @@ namespace TaoBaoPririvex
                         hashReturn.Add(strStatus, dr[StringDecryptor.DecryptString2(5972)].ToString());
                         break;
                     }
-                    else if (!hashReturn.ContainsKey(order.Key.ToString()))
+                    else if (creativeKey.Equals(order.Value.ToString()) && !hashReturn.ContainsKey(order.Key.ToString()))
                     {
-                        // With several rows, each row takes the first order key not yet used, so
-                        // the pairing follows the Hashtable's enumeration order.
+                        // With several rows, each row takes the first order key not yet used whose
+                        // image path and title match its own, so rows alike get distinct keys.
                         hashReturn.Add(order.Key.ToString(), dr[StringDecryptor.DecryptString2(5976)].ToString());
                         break;
                     }

@@ -4,8 +4,8 @@
  * match the period option, and BuildReportTitle turns the same option plus both date pickers into
  * the report title. ExportReport uses that title to name the file and removes any existing file at
  * that path. It then hands the data to WriteTableToDatabase or ExportDataSetToAccess. Finally it
- * may open the file and always ends with FinishExport, passing false only when the user cancels
- * after a failed delete.
+ * may open the file and always ends with FinishExport, passing false when the user cancels after
+ * a failed delete or when nothing was written.
  */
 using System;
 using System.Data;
@@ -109,27 +109,26 @@ namespace TaoBaoPririvex
 
             // When rangeRadio is checked, only the first table is written; otherwise the whole
             // DataSet goes to ExportDataSetToAccess.
+            bool exported;
             if (rangeRadio.Checked)
             {
-                WriteTableToDatabase(path, babyDataSet.Tables[0], reportTitle);
+                exported = WriteTableToDatabase(path, babyDataSet.Tables[0], reportTitle);
             }
             else
             {
-                ExportDataSetToAccess(path, babyDataSet, reportTitle);
+                exported = ExportDataSetToAccess(path, babyDataSet, reportTitle);
             }
 
-            // The file opens in its associated program only when isBusy is false and
+            // The written file opens in its associated program only when isBusy is false and
             // includeCheckBox is checked.
-            if (!isBusy && includeCheckBox.Checked)
+            if (exported && !isBusy && includeCheckBox.Checked)
             {
                 Process.Start(path);
             }
-            // This is reached even when WriteTableToDatabase failed, since that method logs and
-            // swallows its own exceptions.
-            FinishExport(true);
+            FinishExport(exported);
         }
 
-        private void WriteTableToDatabase(string filePath, DataTable table, string tableName)
+        private bool WriteTableToDatabase(string filePath, DataTable table, string tableName)
         {
             try
             {
@@ -144,7 +143,7 @@ namespace TaoBaoPririvex
                     // An empty title falls back to sheet1 as the table name.
                     tableName = "sheet1";
                 }
-                string strSQL = "Create table " + tableName + " (";
+                string strSQL = "Create table [" + tableName + "] (";
                 foreach (DataColumn col in table.Columns)
                 {
                     string typecolumn = col.DataType.Name;
@@ -165,7 +164,7 @@ namespace TaoBaoPririvex
                     }
                 }
                 // Substring strips the trailing comma; for example, Id (Int32) and Name (String)
-                // give "Create table T (Id integer,Name TEXT)".
+                // give "Create table [T] (Id integer,Name TEXT)".
                 OleDbCommand cmdd = new OleDbCommand(strSQL.Substring(0, strSQL.Length - 1) + ")", conn);
                 cmdd.ExecuteNonQuery();
 
@@ -212,17 +211,18 @@ namespace TaoBaoPririvex
                     }
                     stro = stro.Substring(0, stro.Length - 1);
                     stcolums = stcolums.Substring(0, stcolums.Length - 1);
-                    oleDbCommand.CommandText = "insert into " + tableName + "(" + stcolums + ")" + " values (" + stro + ")";
+                    oleDbCommand.CommandText = "insert into [" + tableName + "](" + stcolums + ")" + " values (" + stro + ")";
                     oleDbCommand.ExecuteNonQuery();
                 }
 
                 conn.Close();
+                return true;
             }
             catch (Exception ex)
             {
-                // The error is only logged and not rethrown, so the caller cannot tell that the
-                // write failed.
                 log.Error("写入报表数据错误" + ex);
+                MessageBox.Show(this, "报表导出失败。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
     }

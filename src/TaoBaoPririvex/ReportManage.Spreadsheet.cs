@@ -41,7 +41,7 @@ namespace TaoBaoPririvex
             }
         }
 
-        private void ExportDataSetToAccess(string tableName, DataSet ds, string excelName)
+        private bool ExportDataSetToAccess(string tableName, DataSet ds, string excelName)
         {
             try
             {
@@ -65,10 +65,10 @@ namespace TaoBaoPririvex
 
                     #region 创建标题
 
-                    var s = "create table " + excelName + "(";
+                    var s = "create table [" + excelName + "](";
                     var n = 1;
                     string sCols = "";
-                    // For DateTime, Int32 and String columns this builds "create table sheet1(F1
+                    // For DateTime, Int32 and String columns this builds "create table [sheet1](F1
                     // date,F2  double,F3  text,". The trailing comma is cut before execution, and
                     // any other type, such as decimal, becomes text.
                     foreach (DataColumn dc in dtSchema.Columns)
@@ -110,7 +110,7 @@ namespace TaoBaoPririvex
                             strJ += "?,";
                         }
                         string strvalues = strJ.Substring(0, strJ.Length - 1);
-                        var insertSql = "insert into " + excelName + "(" + strfields + ")values(" + strvalues + ")";
+                        var insertSql = "insert into [" + excelName + "](" + strfields + ")values(" + strvalues + ")";
 
                         cmd = new OleDbCommand(insertSql, connection);
                         // A title row holds the table name in the first column when it is a text
@@ -149,6 +149,7 @@ namespace TaoBaoPririvex
                     #endregion
 
                     connection.Close();
+                    return true;
                 }
                 else
                 {
@@ -159,7 +160,9 @@ namespace TaoBaoPririvex
             catch (Exception ex)
             {
                 log.Error("案例报告excel" + ex.ToString());
+                MessageBox.Show(this, "报表导出失败。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            return false;
         }
 
         #endregion

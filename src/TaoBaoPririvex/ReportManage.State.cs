@@ -172,7 +172,7 @@ namespace TaoBaoPririvex
         }
 
         /// <summary>
-        /// 导出结束后收尾；用户取消时为 false。
+        /// 导出结束后收尾；用户取消或未写出文件时为 false。
         /// </summary>
         private void FinishExport(bool exported)
         {

@@ -1,7 +1,6 @@
 /*
- * Small helpers of the price window: choosing a file, reading numbers from text, deleting a file.
+ * Small helpers of the price window: choosing a file and reading numbers from text.
  */
-using System.IO;
 using System.Windows.Forms;
 
 namespace TaoBaoPririvex
@@ -40,17 +39,6 @@ namespace TaoBaoPririvex
         {
             double value;
             return double.TryParse(text.Trim(), out value) ? value : 0;
-        }
-
-        /// <summary>
-        /// 删除文件（文件不存在时什么也不做）
-        /// </summary>
-        public static void DelFile(string path)
-        {
-            if (File.Exists(path))
-            {
-                File.Delete(path);
-            }
         }
     }
 }

@@ -166,9 +166,8 @@ namespace TaoBaoPririvex
 					catch
 					{
 						// The form keeps whatever fields were set before the failure, and the file
-						// is then removed with SysTools.DelFile.
+						// stays as it is.
 						MessageBox.Show(this, StringDecryptor.DecryptString2(11636), StringDecryptor.DecryptString2(11640), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-						SysTools.DelFile(fileName);
 					}
 				}
 				else

@@ -48,21 +48,15 @@ namespace TaoBaoPririvex
         {
             try
             {
-                // 1-based position of the current row, compared against the entry counts of both
-                // dictionaries.
-                int index = 0;
                 // The grid's Tag chooses between two column layouts: this branch writes five
                 // detail fields, the other writes three.
                 if (this.keywordGrid.Tag.Equals(StringDecryptor.DecryptString2(13832)))
                 {
                     foreach (DataGridViewRow row in this.keywordGrid.Rows)
                     {
-                        index++;
                         string code = row.Cells[StringDecryptor.DecryptString2(13836)].Value.ToString();
-                        // A row is filled only when its position does not exceed the dictionary's
-                        // entry count and its code is a key. With 3 detail entries and 2 code
-                        // entries, rows 1-3 are checked for details and rows 1-2 for codes.
-                        if (index <= this.ItemDetails.Count && this.ItemDetails.ContainsKey(code))
+                        // A row is filled from each dictionary that has its code as a key.
+                        if (this.ItemDetails.ContainsKey(code))
                         {
                             // Each stored value is one string with fields separated by 'ÿ'. This
                             // branch reads parts 0-4, so the value needs at least five fields.
@@ -73,17 +67,11 @@ namespace TaoBaoPririvex
                             row.Cells[StringDecryptor.DecryptString2(13852)].Value = details[3];
                             row.Cells[StringDecryptor.DecryptString2(13856)].Value = details[4];
                         }
-                        if (index <= this.ItemCodes.Count && this.ItemCodes.ContainsKey(code))
+                        if (this.ItemCodes.ContainsKey(code))
                         {
                             string[] codes = this.ItemCodes[code].ToString().Split(new char[] { 'ÿ' });
                             row.Cells[StringDecryptor.DecryptString2(13860)].Value = codes[0];
                             row.Cells[StringDecryptor.DecryptString2(13864)].Value = codes[1];
-                        }
-                        // Once the position passes both counts, later rows are never examined. In
-                        // the example above, the loop ends at row 4.
-                        if (index > this.ItemDetails.Count && index > this.ItemCodes.Count)
-                        {
-                            break;
                         }
                     }
                 }
@@ -91,24 +79,19 @@ namespace TaoBaoPririvex
                 {
                     foreach (DataGridViewRow row in this.keywordGrid.Rows)
                     {
-                        index++;
                         string code = row.Cells[StringDecryptor.DecryptString2(13868)].Value.ToString();
-                        if (index <= this.ItemDetails.Count && this.ItemDetails.ContainsKey(code))
+                        if (this.ItemDetails.ContainsKey(code))
                         {
                             string[] details = this.ItemDetails[code].ToString().Split(new char[] { 'ÿ' });
                             row.Cells[StringDecryptor.DecryptString2(13872)].Value = details[0];
                             row.Cells[StringDecryptor.DecryptString2(13876)].Value = details[1];
                             row.Cells[StringDecryptor.DecryptString2(13880)].Value = details[2];
                         }
-                        if (index <= this.ItemCodes.Count && this.ItemCodes.ContainsKey(code))
+                        if (this.ItemCodes.ContainsKey(code))
                         {
                             string[] codes = this.ItemCodes[code].ToString().Split(new char[] { 'ÿ' });
                             row.Cells[StringDecryptor.DecryptString2(13884)].Value = codes[0];
                             row.Cells[StringDecryptor.DecryptString2(13888)].Value = codes[1];
-                        }
-                        if (index > this.ItemDetails.Count && index > this.ItemCodes.Count)
-                        {
-                            break;
                         }
                     }
                 }

@@ -304,7 +304,7 @@ namespace MelvaVel.Tests
         }
 
         [Fact]
-        public void ASettingsFileThatCannotBeWrittenOrReadWarnsAndAnUnreadableOneIsRemoved()
+        public void ASettingsFileThatCannotBeWrittenOrReadWarnsAndAnUnreadableOneIsKept()
         {
             using (frmAutoPrice form = OpenWithKeywords())
             {
@@ -315,7 +315,7 @@ namespace MelvaVel.Tests
                 Assert.Single(Boxes(() => Assert.Equal(false, Call(form, "ExportSettings", path))));
                 Assert.Equal(0, new FileInfo(path).Length);
                 Assert.Single(Boxes(() => Call(form, "LoadConfigFile", path)));
-                Assert.False(File.Exists(path));
+                Assert.True(File.Exists(path));
             }
         }
 

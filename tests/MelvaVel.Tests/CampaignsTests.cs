@@ -73,6 +73,8 @@ namespace MelvaVel.Tests
             Assert.Empty(new Campaigns().getCampaignForPub("root").Rows);
             Assert.Equal(2L, Scalar("select count(*) from tb_campaign"));
             Assert.Equal(0L, Scalar("select LocalStatus from tb_campaign where campaign_id = 1"));
+            // On the 24-hour clock, as the time stamps beside it.
+            Assert.InRange((System.DateTime.Now - System.DateTime.Parse((string)Scalar("select LastUpdateTime from tb_campaign where campaign_id = 1"))).TotalMinutes, -1, 1);
             Assert.Equal(1L, Scalar("select count(*) from tb_keyword where LocalStatus = 0"));
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -70,6 +71,30 @@ namespace MelvaVel.Tests
                     ComboBox items = (ComboBox)typeof(ReportManage).GetField("ItemComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
                     // After the "No Data" entry, each campaign on the platform by name and platform id.
                     Assert.Equal(new[] { "春季:101", "夏季:102" }, items.Items.Cast<ClsItemObject>().Skip(1).Select(i => i.Text + ":" + i.Value));
+                }
+                finally
+                {
+                    Config.LoadName = string.Empty;
+                }
+            });
+        }
+
+        [Fact]
+        public void AReportExportThatWritesNoFileSaysSoAndReportsNothingDone()
+        {
+            WithMainForm(form =>
+            {
+                Config.LoadName = "test";
+                try
+                {
+                    Click(Find<Control>(form, "piclabel_report"));
+                    ReportManage report = (ReportManage)form.MdiChildren.Single();
+                    ((RadioButton)typeof(ReportManage).GetField("rangeRadio", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report)).Checked = true;
+                    DataSet set = new DataSet();
+                    set.Tables.Add("春季").Columns.Add("日期");
+                    // The sheet is written through Jet, which this machine lacks.
+                    MethodInfo export = typeof(ReportManage).GetMethod("ExportReport", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Assert.Equal(new[] { "报表导出失败。" }, Modal(form, () => export.Invoke(report, new object[] { set })));
                 }
                 finally
                 {

@@ -111,6 +111,7 @@ namespace MelvaVel.Tests
         [Fact]
         public void ACreativeAddedToTheGroupChosenInTheTreeIsStored()
         {
+            DataBase.ExecuteNone("insert into Campaigns (A_LocalId, C_ID) values (70, '7')", "test");
             WithMainForm(form =>
             {
                 TreeGridNode group = Tree(form).Nodes[0].Nodes.Add("春季").Nodes.Add("连衣裙");
@@ -127,6 +128,7 @@ namespace MelvaVel.Tests
             });
             DataRow row = DataBase.ExecuteTable("select * from Creatives", "test").Rows.Cast<DataRow>().Single();
             Assert.Equal(7L, row["A_LocalId"]);
+            Assert.Equal("70", row["AG_ID"]);
             Assert.Equal("新款 '上市'", row["Title"]);
             Assert.EndsWith("%2Fitem", (string)row["LinkUrl"]);
             Assert.Equal("", row["ImageID"]);
