@@ -79,10 +79,10 @@ namespace MelvaVel.Tests
                 SelectAll(form.grdKeyword);
                 Button restore = Find<Button>(form, "button_keyword_restore");
                 restore.Enabled = true;
-                restore.PerformClick();
+                // The saving stops at ParseAmount's hidden default, and the error is shown.
+                Assert.Single(Modal(form, () => restore.PerformClick()));
 
-                // The new keyword leaves the list, the deleted one shows its last published bid;
-                // the saving then stops at ParseAmount's hidden default.
+                // The new keyword leaves the list, the deleted one shows its last published bid.
                 DataGridViewRow row = Assert.Single(form.grdKeyword.Rows.Cast<DataGridViewRow>());
                 Assert.Equal(0.8, Convert.ToDouble(row.Cells["price"].Value), 3);
                 Assert.Equal("False", row.Cells["isDel"].Value);
